@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using IMS.AppCore;
+
+namespace WinApp.FormUI.Controls
+{
+    /// <summary>
+    /// Paging details arrive only in PagingEventArgs, because no sender is passed.
+    /// </summary>
+    public delegate void PagingEventHandler(PagingEventArgs e);
+}

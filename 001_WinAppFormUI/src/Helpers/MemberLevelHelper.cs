@@ -1,0 +1,103 @@
+namespace WinApp.FormUI.Helpers
+{
+    using Data.Entity;
+    using iMS.AppCore;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public class MemberLevelHelper
+    {
+        public static string IDToName(int levelID)
+        {
+            using (IEnumerator<ModelMemberLevel> enumerator = new MemberLevelService().GetModelListByCache().Where<ModelMemberLevel>(delegate (ModelMemberLevel current) {
+                return current.ID == levelID;
+            }).GetEnumerator())
+            {
+                if (enumerator.MoveNext())
+                {
+                    ModelMemberLevel level = enumerator.Current;
+                    return level.LevelName;
+                }
+            }
+            // An unknown ID gives an empty name, not null.
+            return "";
+        }
+
+        public static decimal IDToPercent(int levelID)
+        {
+            using (IEnumerator<ModelMemberLevel> enumerator = new MemberLevelService().GetModelListByCache().Where<ModelMemberLevel>(delegate (ModelMemberLevel current) {
+                return current.ID == levelID;
+            }).GetEnumerator())
+            {
+                if (enumerator.MoveNext())
+                {
+                    ModelMemberLevel level = enumerator.Current;
+                    return level.Percent;
+                }
+            }
+            // An unknown ID gives a rate of 1.
+            return 1M;
+        }
+
+        public static decimal IDToPoint(int levelID)
+        {
+            // An unknown ID gives 0.
+            return new MemberLevelService().GetModelListByCache().Where<ModelMemberLevel>(m => m.ID == levelID).Select<ModelMemberLevel, decimal>(m => m.Point).FirstOrDefault<decimal>();
+        }
+
+        public static void UpdateMemberLevel(int type, ModelMember memInfo)
+        {
+            ModelMemberLevel level = null;
+            List<ModelMemberLevel> memberLevelList = new MemberLevelService().GetModelListByCache();
+            // Nothing changes unless IsPointAuto is 1. The type argument is not read.
+            if (memInfo.IsPointAuto == 1)
+            {
+                int num = 0;
+                foreach (ModelMemberLevel level2 in memberLevelList)
+                {
+                    // NeedPoint is parsed on every comparison, so a tier whose NeedPoint is not an
+                    // integer throws a FormatException. The result depends on the order of the
+                    // cached list.
+                    if (memInfo.Point < int.Parse(level2.NeedPoint))
+                    {
+                        if (num == 0)
+                        {
+                            level = level2;
+                            num = int.Parse(level2.NeedPoint);
+                            continue;
+                        }
+                        if (num > int.Parse(level2.NeedPoint))
+                        {
+                            level = level2;
+                            num = int.Parse(level2.NeedPoint);
+                        }
+                        continue;
+                    }
+                    // A member whose points exactly equal a tier's NeedPoint matches neither
+                    // branch, so that tier is never chosen.
+                    if (memInfo.Point > int.Parse(level2.NeedPoint))
+                    {
+                        level = level2;
+                    }
+                }
+                if (level != null)
+                {
+                    // No write happens when the chosen tier is already the member's.
+                    if (level.ID == memInfo.LevelID)
+                    {
+                        return;
+                    }
+                    ModelMemberLevel level4 = memberLevelList.FirstOrDefault<ModelMemberLevel>(current2 => current2.ID == memInfo.LevelID);
+                    // A move to a tier with a lower NeedPoint than the current one is a demotion.
+                    // It is skipped unless SysConfig.Membership.AutoLessenLevel is set. If the
+                    // current LevelID matches no tier, the move always goes ahead.
+                    if (((level4 != null) && (int.Parse(level.NeedPoint) < int.Parse(level4.NeedPoint))) && !SysConfig.Membership.AutoLessenLevel)
+                    {
+                        return;
+                    }
+                    new MemberService().UpdateLevel(memInfo.ID, level.ID);
+                }
+            }
+        }
+    }
+}

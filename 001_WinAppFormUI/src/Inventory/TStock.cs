@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using iPower.Controls;
+using Data.Entity;
+using IMS.AppCore;
+using IMS.AppCore.ServiceFactory;
+using WinApp.FormUI.FormsProduct;
+
+namespace WinApp.FormUI.Inventory
+{
+    /// <summary>
+    /// Purchase is 0 and Return is 1; keep these numbers stable wherever the value is saved as an
+    /// integer.
+    /// </summary>
+    public enum TStock
+    {
+        Purchase = 0, //进货
+        Return = 1  //退回
+    }
+}
