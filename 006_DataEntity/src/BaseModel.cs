@@ -1,0 +1,10 @@
+using System;
+
+namespace Data.Entity
+{
+    public abstract class BaseModel
+    {
+        [Except]
+        public int ID { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Data.Entity.Enum
+{
+    public enum IntegralLogType { ConvertGoods = 2 }
+}

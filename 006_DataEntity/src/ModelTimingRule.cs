@@ -1,0 +1,10 @@
+using System;
+
+namespace Data.Entity
+{
+    [DataTable("TimingRule")]
+    public class ModelTimingRule : BaseModel      // only RuleName is attested
+    {
+        public string RuleName { get; set; }
+    }
+}
