@@ -3,11 +3,15 @@ using System;
 namespace Data.Entity
 {
     [DataTable("SysLog")]
-    public class ModelSysLog : BaseModel          // columns are NOT fixed by the code (only ID, CreateTime); proposal
+    /// <summary>
+    /// 系统日志，操作员为 LoginUser.Current 或 Principle.User
+    /// </summary>
+    public class ModelSysLog : BaseModel
     {
         public ModelSysLog() { CreateTime = DateTime.Now; }
-        public ModelSysLog(ModelUser user, string title, Fx.Common.DbOperation operation, string content, DateTime createTime)
+        public ModelSysLog(object operatorUser, string title, Fx.Common.DbOperation operation, string content, DateTime createTime)
         {
+            ModelUser user = operatorUser as ModelUser;
             if (user != null) { MasterID = user.ID; MasterName = user.Name; }
             Title = title; Operation = operation.ToString(); Content = content; CreateTime = createTime;
         }
