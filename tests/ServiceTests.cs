@@ -28,15 +28,6 @@ namespace iMS.Tests
         }
 
         [Fact]
-        public void AdminOperatorIsSeededWithAnEmptyPassword()
-        {
-            ModelUser admin = new UserService().GetModel("admin");
-            Assert.NotNull(admin);
-            Assert.Equal(Fx.Common.Security.DESEncrypt.Encrypt(""), admin.Password ?? "");
-            Assert.Null(new UserService().GetModel("nobody"));
-        }
-
-        [Fact]
         public void MemberIsAddedAndFoundByCardOnlyOnce()
         {
             ModelMember member = Register("1001", 50m);

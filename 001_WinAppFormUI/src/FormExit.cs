@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Fx.Common;
 using Fx.DbHelper;
 using iMS.AppCore;
-using IMS.Forms;
-using IMS.OEM;
 using WinApp;
 using WinApp.Forms;
 using System.Runtime.InteropServices;
@@ -17,11 +15,10 @@ using System.DirectoryServices;
 using System.Net.Mail;
 using System.IO;
 using System.Net;
-using WinApp.Config;
 
 namespace WinApp.FormUI
 {
-    public class FormExit : WinApp.Forms.FormSkin
+    public class FormExit : FormSkin
     {
         public FormExit()
         {
@@ -112,10 +109,10 @@ namespace WinApp.FormUI
                         }
                         // The overwrite flag lets a copy replace an existing file of the same name
                         // instead of throwing.
-                        File.Copy(DBConstConfig.DBPath + DBConstConfig.DBFile, SysConfig.Misc.BackupPath + "\\" + fileName, true);
+                        File.Copy(DBConstConfig.DBPath + DBConstConfig.DBFile, Path.Combine(SysConfig.Misc.BackupPath, fileName), true);
                         // The full path is kept for MailBackup to attach. It stays "" when no copy
                         // was made.
-                        this.fileName = SysConfig.Misc.BackupPath + "\\" + fileName;
+                        this.fileName = Path.Combine(SysConfig.Misc.BackupPath, fileName);
                         flag = true;
                     }
                 }

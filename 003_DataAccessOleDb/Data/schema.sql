@@ -429,10 +429,10 @@ CREATE TABLE RemindLog (
 -- Seed rows
 -- ------------------------------------------------------------------------------------------------
 
--- The admin operator, as after Context.ClearAllData: empty password. Account 'admin' passes every
--- privilege check, so its Authority list is empty (",").
+-- The admin operator, password 'admin' (stored as DESEncrypt.Encrypt gives it). Account 'admin' passes
+-- every privilege check, so its Authority list is empty (",").
 INSERT INTO Master (ID, Account, Password, Name, Sex, Telephone, ClassID, Authority)
-VALUES (1, 'admin', '', '管理员', '', '', 0, ',');
+VALUES (1, 'admin', '00023E761B63C7F3', '管理员', '', '', 0, ',');
 
 -- SMS templates 1-8, the texts Context.ClearAllData re-inserts.
 INSERT INTO SmsTemplate (ID, TempName, TempContent) VALUES (1, '消费短信', '您尾号为{LCardID}的会员卡，于{Time}在本店消费{TempMoney}元，余额{Money}元，积分{Point}，感谢您的光临！');

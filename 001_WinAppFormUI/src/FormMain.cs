@@ -1,0 +1,115 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Data.Entity;
+
+namespace WinApp.FormUI
+{
+    /// <summary>
+    /// 主窗口：菜单按操作员权限打开各功能窗口
+    /// </summary>
+    public class FormMain : FormSkin
+    {
+        private static FormMain instance;
+
+        public FormMain()
+        {
+            instance = this;
+            InitializeComponent();
+            this.Icon = WinApp.OEM.License.AppIcon;
+            LoginUser.UpdateEvent += new LoginUser.UpdateEventHandler(LoginUser_UpdateEvent);
+            LoginUser_UpdateEvent(LoginUser.Current);
+            AddMenuItem(menuSystem, "锁定屏幕(Ctrl+F12)", (s, e) => ProcessHotkey("1"));
+            AddMenuItem(menuSystem, "退出系统", (s, e) => this.Close());
+        }
+
+        /// <summary>
+        /// 打开功能窗口，所属窗口为主窗口
+        /// </summary>
+        public static void Jump(Form form)
+        {
+            FormSkin skin = form as FormSkin;
+            if (skin != null)
+            {
+                skin.Show(instance);
+            }
+            else
+            {
+                form.Show(instance);
+            }
+        }
+
+        /// <summary>
+        /// 添加功能窗口菜单，权限键为窗口类名
+        /// </summary>
+        private void AddForm<T>(ToolStripMenuItem menu, string text, string tag) where T : Form, new()
+        {
+            ToolStripMenuItem item = AddMenuItem(menu, text, (s, e) => Jump(new T() { Tag = tag }));
+            item.Enabled = LoginUser.Current.HasPrivilege(typeof(T).Name);
+        }
+
+        private static ToolStripMenuItem AddMenuItem(ToolStripMenuItem menu, string text, EventHandler click)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(text);
+            item.Click += click;
+            menu.DropDownItems.Add(item);
+            return item;
+        }
+
+        private void LoginUser_UpdateEvent(ModelUser u)
+        {
+            lblOperator.Text = u == null ? "" : "操作员:" + u.Name;
+        }
+
+        /// <summary>
+        /// 关闭主窗口时由退出窗口选择备份、退出或继续使用
+        /// </summary>
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                return;
+            }
+            e.Cancel = true;
+            ((Form)new FormExit()).Show(this);
+        }
+
+        private MenuStrip menuStrip;
+        private ToolStripMenuItem menuSystem;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel lblOperator;
+
+        private void InitializeComponent()
+        {
+            this.menuStrip = new MenuStrip();
+            this.menuSystem = new ToolStripMenuItem();
+            this.statusStrip = new StatusStrip();
+            this.lblOperator = new ToolStripStatusLabel();
+            this.menuStrip.SuspendLayout();
+            this.statusStrip.SuspendLayout();
+            this.SuspendLayout();
+            this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuSystem });
+            this.menuStrip.Name = "menuStrip";
+            this.menuSystem.Name = "menuSystem";
+            this.menuSystem.Text = "系统(&S)";
+            this.statusStrip.Items.AddRange(new ToolStripItem[] { this.lblOperator });
+            this.statusStrip.Name = "statusStrip";
+            this.lblOperator.Name = "lblOperator";
+            this.ClientSize = new Size(1000, 680);
+            this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
+            this.Name = "FormMain";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = WinApp.OEM.License.VersionName + " 会员管理系统";
+            this.WindowState = FormWindowState.Maximized;
+            this.FormClosing += new FormClosingEventHandler(this.FormMain_FormClosing);
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
