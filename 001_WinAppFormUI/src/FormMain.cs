@@ -19,6 +19,50 @@ namespace WinApp.FormUI
             this.Icon = WinApp.OEM.License.AppIcon;
             LoginUser.UpdateEvent += new LoginUser.UpdateEventHandler(LoginUser_UpdateEvent);
             LoginUser_UpdateEvent(LoginUser.Current);
+            InitMembershipMenu();
+            InitPaymentMenu();
+            InitReportMenu();
+            InitInventoryMenu();
+            InitSystemMenu();
+            foreach (ToolStripMenuItem menu in menuStrip.Items)
+            {
+                menu.Visible = menu.DropDownItems.Count > 0;
+            }
+        }
+
+        /// <summary>
+        /// 会员管理
+        /// </summary>
+        private void InitMembershipMenu()
+        {
+        }
+
+        /// <summary>
+        /// 收银消费与积分
+        /// </summary>
+        private void InitPaymentMenu()
+        {
+        }
+
+        /// <summary>
+        /// 统计报表
+        /// </summary>
+        private void InitReportMenu()
+        {
+        }
+
+        /// <summary>
+        /// 商品管理与短信平台
+        /// </summary>
+        private void InitInventoryMenu()
+        {
+        }
+
+        /// <summary>
+        /// 系统设置
+        /// </summary>
+        private void InitSystemMenu()
+        {
             AddMenuItem(menuSystem, "锁定屏幕(Ctrl+F12)", (s, e) => ProcessHotkey("1"));
             AddMenuItem(menuSystem, "退出系统", (s, e) => this.Close());
         }
@@ -75,6 +119,10 @@ namespace WinApp.FormUI
         }
 
         private MenuStrip menuStrip;
+        private ToolStripMenuItem menuMembership;
+        private ToolStripMenuItem menuPayment;
+        private ToolStripMenuItem menuReport;
+        private ToolStripMenuItem menuInventory;
         private ToolStripMenuItem menuSystem;
         private StatusStrip statusStrip;
         private ToolStripStatusLabel lblOperator;
@@ -82,14 +130,26 @@ namespace WinApp.FormUI
         private void InitializeComponent()
         {
             this.menuStrip = new MenuStrip();
+            this.menuMembership = new ToolStripMenuItem();
+            this.menuPayment = new ToolStripMenuItem();
+            this.menuReport = new ToolStripMenuItem();
+            this.menuInventory = new ToolStripMenuItem();
             this.menuSystem = new ToolStripMenuItem();
             this.statusStrip = new StatusStrip();
             this.lblOperator = new ToolStripStatusLabel();
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
-            this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuSystem });
+            this.menuStrip.Items.AddRange(new ToolStripItem[] { this.menuMembership, this.menuPayment, this.menuReport, this.menuInventory, this.menuSystem });
             this.menuStrip.Name = "menuStrip";
+            this.menuMembership.Name = "menuMembership";
+            this.menuMembership.Text = "会员管理(&M)";
+            this.menuPayment.Name = "menuPayment";
+            this.menuPayment.Text = "收银消费(&C)";
+            this.menuReport.Name = "menuReport";
+            this.menuReport.Text = "统计报表(&R)";
+            this.menuInventory.Name = "menuInventory";
+            this.menuInventory.Text = "商品管理(&G)";
             this.menuSystem.Name = "menuSystem";
             this.menuSystem.Text = "系统(&S)";
             this.statusStrip.Items.AddRange(new ToolStripItem[] { this.lblOperator });

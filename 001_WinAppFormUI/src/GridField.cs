@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using Fx.Common;
 using iMS.AppCore;
-using Data.Access;
 
 namespace WinApp.FormUI
 {
