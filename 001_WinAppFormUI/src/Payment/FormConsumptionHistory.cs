@@ -108,7 +108,7 @@ namespace WinApp.FormUI.Payment
 
             // GetList fills recordCount through its out parameter, so LoadGridMaster must run
             // before BindPagerMaster.
-            DataTable dt = _OrderLogService.GetList(pageSize, pageIndex, GetSearchCriteria(), out recordCount).Tables[0];
+            DataTable dt = _OrderLogService.GetList(pageSize, pageIndex, GetSearchCriteria(), ref recordCount).Tables[0];
             dgvMaster.Rows.Clear();
             // The detail grid is cleared so it never shows items of an order no longer listed.
             dgvDetail.DataSource = null;//清除详细内容
@@ -313,7 +313,7 @@ namespace WinApp.FormUI.Payment
                 }
                 else
                 {
-                    if (Fx.Common.SysConfig.Printing.Enabled == true)
+                    if (SysConfig.Printing.Enabled == true)
                     {
                         this.contextMenuStripMaster.Items.Add("重打印小票", null, new EventHandler(this.contextMenuStripMaster_ItemClick));
                     }
@@ -818,10 +818,10 @@ namespace WinApp.FormUI.Payment
             int _columnCount = exportGrid.ColumnCount;
 
             //设置列头
-            ICellStyle _head = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.GREEN.index, 12, 1);
-            ICellStyle _title = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.WHITE.index, 12, 255);
-            ICellStyle _title2 = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.GREY_25_PERCENT.index, 12, 255);
-            ICellStyle _title3 = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.GREY_50_PERCENT.index, 12, 255);
+            ICellStyle _head = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.Green.Index, 12, 1);
+            ICellStyle _title = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.White.Index, 12, 255);
+            ICellStyle _title2 = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.Grey25Percent.Index, 12, 255);
+            ICellStyle _title3 = NPOIHelper.CreateCellStyle(_workbook, HSSFColor.Grey50Percent.Index, 12, 255);
 
             int _columnIndex;
             int _rowIndex = 0;

@@ -12,7 +12,6 @@ using Fx.Common;
 using iMS.AppCore;
 using WinApp.FormUI.Controls;
 using WinApp.FormUI.Helpers;
-using WinApp.FormUI.Properties;
 using WinApp.FormUI.VAS;
 #endregion
 

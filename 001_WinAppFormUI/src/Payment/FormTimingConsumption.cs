@@ -1,7 +1,6 @@
 using Data.Entity;
 using Fx.Common;
 using iMS.AppCore;
-using IMS.ICCard.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

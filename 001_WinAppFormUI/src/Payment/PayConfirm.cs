@@ -2,8 +2,6 @@ using System;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Data.Entity;
-using FastMemberShip.CashierServiceSoap;
-using IMS.AppCore;
 using Data.Entity.Enum;
 
 namespace WinApp.FormUI.Payment

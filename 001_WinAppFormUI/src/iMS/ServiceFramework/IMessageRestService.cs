@@ -1,4 +1,3 @@
-using IMS.OMCS.Entity;
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Web;
