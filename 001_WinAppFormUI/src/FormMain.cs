@@ -42,6 +42,12 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitPaymentMenu()
         {
+            AddForm<Payment.FormCommodityConsumption>(menuPayment, "商品消费", "CommodityConsumption");
+            AddForm<Payment.FormCountingConsumption>(menuPayment, "计次消费", "CountingConsumption");
+            AddForm<Payment.FormTimingConsumption>(menuPayment, "计时消费", "TimingConsumption");
+            AddForm<Payment.FormConsumptionHistory>(menuPayment, "消费记录", "ConsumptionHistory");
+            AddForm<AdPoint.FormAdPointHandling>(menuPayment, "会员加减积分", "AdPointHandling");
+            AddForm<AdPoint.FormAdPoint2Cash>(menuPayment, "积分返现", "AdPoint2Cash");
         }
 
         /// <summary>

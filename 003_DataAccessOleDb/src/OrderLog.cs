@@ -105,7 +105,7 @@ namespace DataAccess.OleDb
             if (order.PayType != OrderPayType.微信支付 && order.PayType != OrderPayType.支付宝支付)
             {
                 string sbMem = "update MemCard set Point=Point+" + order.GavePoint + ",TotalMoney=TotalMoney+" + order.DiscountMoney;
-                if (order.PayType == OrderPayType.现金) sbMem += ",[Money]=[Money]-" + order.DiscountMoney;
+                if (order.PayType == OrderPayType.储值卡) sbMem += ",[Money]=[Money]-" + order.DiscountMoney;
                 else if (order.PayType == OrderPayType.会员账户) sbMem += ",[Money]=[Money]-" + payCard;
                 sbMem += " where ID=" + order.MemID;
 
@@ -356,7 +356,7 @@ namespace DataAccess.OleDb
             //扣除相应积分
             string subPointSql = string.Format("update MemCard set [Point]=[Point]-({0}) where ID={1} ", cancelInfo.GavePoint, cancelInfo.MemID);
             listSql.Add(new DictionaryEntry(subPointSql, null));
-            if (cancelInfo.PayType == OrderPayType.现金)
+            if (cancelInfo.PayType == OrderPayType.储值卡)
             {
                 string sbCardSql = string.Format("update MemCard set [money]=[money]+({0}) where ID={1} ", cancelInfo.Recash, cancelInfo.MemID);
                 listSql.Add(new DictionaryEntry(sbCardSql, null));
@@ -630,7 +630,7 @@ namespace DataAccess.OleDb
 
 
             string sbCard = "update MemCard set Point=Point+" + order.GavePoint + ",TotalMoney=TotalMoney+" + order.DiscountMoney;
-            if (order.PayType == OrderPayType.现金) sbCard += ",[Money]=[Money]-" + order.DiscountMoney;
+            if (order.PayType == OrderPayType.储值卡) sbCard += ",[Money]=[Money]-" + order.DiscountMoney;
             else if (order.PayType == OrderPayType.会员账户) sbCard += ",[Money]=[Money]-" + payCard;
             sbCard += " where ID=" + order.MemID;
             sqlList.Add(new DictionaryEntry(sbCard, null));
@@ -674,7 +674,7 @@ namespace DataAccess.OleDb
             sqlList.Add(new DictionaryEntry(orderLog, codeParameters));
 
             string memCard = "update MemCard set Point=Point+" + pointAll + ",TotalMoney=TotalMoney+" + priceAll;
-            if (expType == OrderPayType.现金) memCard += ",[Money]=[Money]-" + priceAll;
+            if (expType == OrderPayType.储值卡) memCard += ",[Money]=[Money]-" + priceAll;
             else if (expType == OrderPayType.会员账户) memCard += ",[Money]=[Money]-" + payCard;
             memCard += " where CardID='" + SqlText(cardID) + "'";
             sqlList.Add(new DictionaryEntry(memCard, null));

@@ -48,6 +48,10 @@ namespace WinApp.FormUI.Payment
         protected override void OnMemberUpdate()
         {
             IntializeControls();
+            // 换了会员，上一位会员选的计次项目作废
+            countings = new List<Order>();
+            picked = new List<OrderCountInfo>();
+            dgvPicked.Rows.Clear();
             LoadCountingGrid();
         } 
         #endregion
@@ -365,6 +369,8 @@ namespace WinApp.FormUI.Payment
             }
             if (orderCountInfo != null)
             {
+                LoadCommodityInfo();
+                label_Guid.Text = "";
                 Pick();
                 return;
             }
