@@ -17,14 +17,14 @@ namespace iMS.Tests
     /// </summary>
     public class CheckoutTests : DatabaseTest
     {
-        private static ModelMember Member(string cardID, decimal money = 0, int point = 0)
+        private static ModelMember Member(string cardID, decimal money = 0, int point = 0, List<ModelCardByCount> counts = null)
         {
             ModelMember member = new ModelMember
             {
                 CardID = cardID, CardmianID = cardID, Name = "会员" + cardID, Password = "", Mobile = "1390000" + cardID, LevelID = 1,
-                Birthday = new DateTime(1990, 1, 1), PastTime = DateTime.Today.AddYears(1), Money = money, Point = point, State = CardState.Normal, CreateTime = DateTime.Now
+                Birthday = new DateTime(1990, 1, 1), PastTime = DateTime.Today.AddYears(1), Money = money, Point = point, State = CardState.Normal, IsPointAuto = 1, CreateTime = DateTime.Now
             };
-            Assert.Equal(1, new MemberService().Add(member, new Hashtable(), new List<ModelCardByCount>(), new List<ModelRechargeLog>(), new List<ModelAdPointLog>()));
+            Assert.Equal(1, new MemberService().Add(member, new Hashtable(), counts ?? new List<ModelCardByCount>(), new List<ModelRechargeLog>(), new List<ModelAdPointLog>()));
             return new MemberService().GetModel(cardID);
         }
 
@@ -67,9 +67,43 @@ namespace iMS.Tests
             timer.Start();
         }
 
-        private static void SetText(Control form, string name, string text)
+        /// <summary>
+        /// The form's control field of that name (some forms leave Name unset).
+        /// </summary>
+        private static T Field<T>(Form form, string name) where T : Control
         {
-            form.Controls.Find(name, true)[0].Text = text;
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
+        }
+
+        private static void SetText(Form form, string name, string text)
+        {
+            Field<Control>(form, name).Text = text;
+        }
+
+        /// <summary>
+        /// Ui.Run, then closes the forms it opened so no later member change reaches them.
+        /// </summary>
+        private static List<string> Run(Action action, DialogResult answer = DialogResult.Yes)
+        {
+            return Ui.Run(() =>
+            {
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FormMain)).Reverse().ToList())
+                        f.Close();
+                    foreach (Form f in Application.OpenForms.OfType<FormMain>().ToList())
+                        f.Dispose();
+                }
+            }, answer);
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, args);
         }
 
         private static void PressEnter(Control box)
@@ -87,7 +121,7 @@ namespace iMS.Tests
         {
             Member("21001", 100m);
             Goods("21001", 15m);
-            List<string> messages = Ui.Run(() =>
+            List<string> messages = Run(() =>
             {
                 var form = Open<WinApp.FormUI.Payment.FormCommodityConsumption>("商品消费");
                 MemberCard.Enter("21001");
@@ -113,8 +147,146 @@ namespace iMS.Tests
             DataRow walkIn = Order("0");
             Assert.Equal(2, Convert.ToInt32(walkIn["PayType"]));
             Assert.Equal("0|30.00|0|0|20.00", walkIn["PayInfo"].ToString());
-            Assert.Contains(messages, m => m.Contains("找零:20.00"));
+            Assert.Contains(messages, m => m.Contains("找零:￥20.00"));
             Assert.Equal(96m, new CommodityService().GetModel("21001").Number);
+        }
+    
+
+        [Fact]
+        public void HistorySettlesAHeldOrderFromTheBalanceThenCancelsIt()
+        {
+            ModelMember member = Member("21002", 100m);
+            ModelCommodity goods = Goods("21002", 40m);
+            ModelOrderLog held = new ModelOrderLog("2100200001", 0, member.ID, "21002", member.Name, 1, 40m, 40m, "", 40, DateTime.Now, 1, "管理员", OrderPayType.Temp, "", "");
+            Assert.True(new OrderLogService().Add(held, new List<ModelOrderDetail> { new ModelOrderDetail("2100200001", goods.ID, "21002", goods.Name, 40m, 40m, 1, false) }));
+            Form history = null;
+            Action rightClickFirstRow = () =>
+            {
+                DataGridView grid = (DataGridView)history.Controls.Find("dgvMaster", true)[0];
+                Invoke(history, "dataGridViewMaster_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            };
+            Run(() =>
+            {
+                history = Open<WinApp.FormUI.Payment.FormConsumptionHistory>("消费记录");
+                SetText(history, "txtCardNumber", "21002");
+                Ui.Click(history, "btnQuery");
+                rightClickFirstRow();
+                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                ContextMenuStrip menu = (ContextMenuStrip)history.GetType().GetField("contextMenuStripMaster", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(history);
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "结算此订单").PerformClick();
+            }, DialogResult.No);
+            Assert.Equal(60m, new MemberService().GetModel("21002").Money);
+            Assert.Equal(1, Convert.ToInt32(Order("21002")["PayType"]));
+            List<string> messages = Run(() =>
+            {
+                history = Open<WinApp.FormUI.Payment.FormConsumptionHistory>("消费记录");
+                SetText(history, "txtCardNumber", "21002");
+                Ui.Click(history, "btnQuery");
+                rightClickFirstRow();
+                ContextMenuStrip menu = (ContextMenuStrip)history.GetType().GetField("contextMenuStripMaster", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(history);
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "撤销此订单").PerformClick();
+            });
+            Assert.Contains("订单撤销成功.", messages);
+            Assert.Equal(100m, new MemberService().GetModel("21002").Money);
+            Assert.Empty(new OrderLogService().GetList("OrderLog.CardID='21002'").Tables[0].Rows);
+        }
+
+        [Fact]
+        public void CountCardVisitIsUsedAndTheNextMemberStartsWithNoPicks()
+        {
+            ModelCommodity service = Goods("21003", 30m, 1);
+            Member("21003", 0, 0, new List<ModelCardByCount> { new ModelCardByCount(service.ID, 0, "剪发", "21003", 150m, DateTime.Today, DateTime.Today.AddYears(1), 5, 5, 1) { CardID = "21003" } });
+            Member("21013");
+            Run(() =>
+            {
+                Form form = Open<WinApp.FormUI.Payment.FormCountingConsumption>("计次消费");
+                MemberCard.Enter("21003");
+                SetText(form, "tbCode", "21003");
+                Ui.Click(form, "btnPick");
+                Ui.Click(form, "btnPick");
+                MemberCard.Enter("21013");
+                Assert.Empty(((DataGridView)form.Controls.Find("dgvPicked", true)[0]).Rows);
+                MemberCard.Enter("21003");
+                Ui.Click(form, "btnPick");
+                Ui.Click(form, "button_Expense");
+            });
+            Assert.Equal(4, new iMS.AppCore.CardByCount().Find("21003").Single().OverCount);
+            DataRow order = Order("21003");
+            Assert.Equal(100, Convert.ToInt32(order["PayType"]));
+            Assert.Equal(1m, Convert.ToDecimal(order["TotalNumber"]));
+        }
+
+        [Fact]
+        public void TimedServiceStartsEndsAndIsCheckedOutOnce()
+        {
+            Member("21004", 100m);
+            new TimingRuleService().Add(new ModelTimingRule { RuleName = "按小时" });
+            int rule = Convert.ToInt32(new TimingRuleService().GetList().Rows.Cast<DataRow>().Last()["ID"]);
+            new TimingServiceService().Add(new ModelTimingService { ServiceName = "台球", RuleID = rule });
+            Run(() =>
+            {
+                Form form = Open<WinApp.FormUI.Payment.FormTimingConsumption>("计时消费");
+                MemberCard.Enter("21004");
+                ((ComboBox)form.Controls.Find("cbTimingService", true)[0]).SelectedIndex = 1;
+                Ui.Click(form, "btnStartTime");
+                Assert.Equal(-1, new OrderTimingService().Exists("21004"));
+                DataGridView grid = (DataGridView)form.Controls.Find("dataGridView", true)[0];
+                Action clickLink = () =>
+                {
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == "21004"));
+                    row.Selected = true;
+                    Invoke(form, "dataGridView_List_CellClick", grid, new DataGridViewCellEventArgs(9, row.Index));
+                };
+                clickLink();
+                clickLink();
+                Form quick = Application.OpenForms.OfType<WinApp.FormUI.Payment.FormQuickConsumption>().Single();
+                SetText(quick, "txtMoney", "30");
+                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.Click(quick, "btnCheckout");
+            });
+            Assert.NotEqual(-1, new OrderTimingService().Exists("21004"));
+            DataRow order = Order("21004");
+            Assert.Equal(3, Convert.ToInt32(order["OrderType"]));
+            Assert.Equal(70m, new MemberService().GetModel("21004").Money);
+        }
+
+        [Fact]
+        public void PointsAddedByHandLiftTheLevelAndAreLogged()
+        {
+            new MemberLevelService().Add(new ModelMemberLevel { LevelName = "金卡", NeedPoint = "200", Point = 1, Percent = 0.9m });
+            Member("21005", 0, 100);
+            Run(() =>
+            {
+                Form form = Open<WinApp.FormUI.AdPoint.FormAdPointHandling>("会员加减积分");
+                MemberCard.Enter("21005");
+                SetText(form, "tbPoint", "150");
+                Ui.Click(form, "btnOK");
+            });
+            ModelMember member = new MemberService().GetModel("21005");
+            Assert.Equal(250, member.Point);
+            Assert.Equal("金卡", member.MemberLevel.LevelName);
+            DataRow log = new AdPointLogService().GetList("PointLog.CardID='21005'").Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Contains("变动后积分数:250", log["Info"].ToString());
+        }
+
+        [Fact]
+        public void PointsTurnIntoMoneyOnTheCardButNotWhenPaidInCash()
+        {
+            Member("21006", 10m, 300);
+            Run(() =>
+            {
+                Form form = Open<WinApp.FormUI.AdPoint.FormAdPoint2Cash>("积分返现");
+                MemberCard.Enter("21006");
+                SetText(form, "txtPoint2Cash", "100");
+                Field<Button>(form, "btnSave").PerformClick();
+                Field<RadioButton>(form, "radioButton_Point2").Checked = true;
+                SetText(form, "txtPoint2Cash", "100");
+                Field<Button>(form, "btnSave").PerformClick();
+            });
+            ModelMember member = new MemberService().GetModel("21006");
+            Assert.Equal(60m, member.Money);
+            Assert.Equal(100, member.Point);
+            Assert.Equal(2, new OrderLogService().GetListC("MemID = " + member.ID + " AND OrderType = 8").Tables[0].Rows.Count);
         }
     }
 }

@@ -614,7 +614,7 @@ namespace WinApp.FormUI.AdPoint
 
 		private void FormAdPoint2Cash_Load(object sender, System.EventArgs e)
 		{
-			this.dateTimePicker_Black.Text = System.DateTime.Now.ToString();
+			this.dateTimePicker_Black.Value = System.DateTime.Now;
 			LoadHistoryGrid();
 		}
 
@@ -635,10 +635,10 @@ namespace WinApp.FormUI.AdPoint
 			{
 				// Cash equals points divided by Point_Number, times Point_Cash, rounded to one
 				// decimal. E.g. with 100 points worth 1.0, entering 250 gives 2.5.
-				this.txtCash.Text = "" + System.Math.Round((decimal)((decimal.Parse(this.txtPoint2Cash.Text) / decimal.Parse(((double)SysConfig.Membership.Point_Number).ToString())) * SysConfig.Membership.Point_Cash), 1);
+				this.txtCash.Text = "" + System.Math.Round((decimal)((decimal.Parse("0" + this.txtPoint2Cash.Text) / decimal.Parse(((double)SysConfig.Membership.Point_Number).ToString())) * SysConfig.Membership.Point_Cash), 1);
 				// Without a member, or for a FIT member, the remaining points show 0 and are not
 				// taken from a balance.
-				this.txtRemainingPoint.Text = "" + (this.member == null || this.member.IsFIT ? "0" : ((decimal)member.Point - decimal.Parse(this.txtPoint2Cash.Text)).ToString());
+				this.txtRemainingPoint.Text = "" + (this.member == null || this.member.IsFIT ? "0" : ((decimal)member.Point - decimal.Parse("0" + this.txtPoint2Cash.Text)).ToString());
 				this.txtRemark.Text = string.Format("减少积分:{0} 返现金额:{1} 返现方式:{2} 返现后的积分:{3}", this.txtPoint2Cash.Text.Trim(), txtCash.Text.Trim(), WinApp.FormUI.Helpers.PayHelper.ToPayName(this.rbCashType.Checked ? Data.Entity.Enum.OrderPayType.储值卡 : Data.Entity.Enum.OrderPayType.现金), txtRemainingPoint.Text.Trim());
 			}
 			else

@@ -135,11 +135,11 @@ namespace WinApp.FormUI.AdPoint
                     {
                         case THandling.Increase:
                             info = "增加积分";
-                            new AdPointLogService().Add(new ModelAdPointLog(this.member.CardID, this.member.Name, change, PointLogType.ChangeHand, "手动增加积分,积分变动:" + change.ToString() + ",变动后积分数:" + ((decimal)member.Point + change).ToString() + (string.IsNullOrEmpty(this.textBox_Remark.Text) ? string.Empty : ",备注:" + this.textBox_Remark.Text.Trim()), DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name));
+                            new AdPointLogService().Add(new ModelAdPointLog(this.member.CardID, this.member.Name, change, PointLogType.ChangeHand, "手动增加积分,积分变动:" + change.ToString() + ",变动后积分数:" + member.Point.ToString() + (string.IsNullOrEmpty(this.textBox_Remark.Text) ? string.Empty : ",备注:" + this.textBox_Remark.Text.Trim()), DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name));
                             break;
                         case THandling.Decrease:
                             info = "减少积分";
-                            new AdPointLogService().Add(new ModelAdPointLog(this.member.CardID, this.member.Name, change * -1, PointLogType.ChangeHand, "手动减去积分,积分变动:" + change.ToString() + ",变动后积分数:" + ((decimal)member.Point + change * -1).ToString() + (string.IsNullOrEmpty(this.textBox_Remark.Text) ? string.Empty : ",备注:" + this.textBox_Remark.Text.Trim()), DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name));
+                            new AdPointLogService().Add(new ModelAdPointLog(this.member.CardID, this.member.Name, change * -1, PointLogType.ChangeHand, "手动减去积分,积分变动:" + change.ToString() + ",变动后积分数:" + member.Point.ToString() + (string.IsNullOrEmpty(this.textBox_Remark.Text) ? string.Empty : ",备注:" + this.textBox_Remark.Text.Trim()), DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name));
                             break;
                         case THandling.Zero:
                             info = "积分清零";

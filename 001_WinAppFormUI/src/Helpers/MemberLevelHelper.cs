@@ -56,9 +56,9 @@ namespace WinApp.FormUI.Helpers
                 foreach (ModelMemberLevel level2 in memberLevelList)
                 {
                     // NeedPoint is parsed on every comparison, so a tier whose NeedPoint is not an
-                    // integer throws a FormatException. The result depends on the order of the
-                    // cached list.
-                    if (memInfo.Point < int.Parse(level2.NeedPoint))
+                    // integer throws a FormatException. The reached tier with the highest
+                    // NeedPoint is chosen.
+                    if (memInfo.Point >= int.Parse(level2.NeedPoint))
                     {
                         if (num == 0)
                         {
@@ -66,15 +66,13 @@ namespace WinApp.FormUI.Helpers
                             num = int.Parse(level2.NeedPoint);
                             continue;
                         }
-                        if (num > int.Parse(level2.NeedPoint))
+                        if (num < int.Parse(level2.NeedPoint))
                         {
                             level = level2;
                             num = int.Parse(level2.NeedPoint);
                         }
                         continue;
                     }
-                    // A member whose points exactly equal a tier's NeedPoint matches neither
-                    // branch, so that tier is never chosen.
                     if (memInfo.Point > int.Parse(level2.NeedPoint))
                     {
                         level = level2;
