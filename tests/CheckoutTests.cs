@@ -288,5 +288,44 @@ namespace iMS.Tests
             Assert.Equal(100, member.Point);
             Assert.Equal(2, new OrderLogService().GetListC("MemID = " + member.ID + " AND OrderType = 8").Tables[0].Rows.Count);
         }
+    
+
+        [Fact]
+        public void ReceiptIsReprintedWithChangeOnTheSettingsPrinter()
+        {
+            // The start command and CI set up the virtual printer "PDF" (cups-pdf), which writes ~/PDF/*.pdf.
+            string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            int before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.pdf").Length : 0;
+            ModelMember member = Member("21007", 100m);
+            ModelOrderLog order = new ModelOrderLog("2100700001", 0, member.ID, "21007", member.Name, 1, 10m, 10m, "", 0, DateTime.Now, 1, "管理员", OrderPayType.Temp, "", "");
+            Assert.True(new OrderLogService().Add(order, new List<ModelOrderDetail>()));
+            order = new OrderLogService().GetModel("2100700001");
+            order.PayType = OrderPayType.储值卡;
+            Assert.True(new OrderLogService().Update(order, 10m, 0, 0, 0));
+            SysConfig.Printing.Enabled = SysConfig.Printing.PrintChange = true;
+            SysConfig.Printing.Printer = "PDF";
+            try
+            {
+                Run(() =>
+                {
+                    Form history = Open<WinApp.FormUI.Payment.FormConsumptionHistory>("消费记录");
+                    SetText(history, "txtCardNumber", "21007");
+                    Ui.Click(history, "btnQuery");
+                    DataGridView grid = Field<DataGridView>(history, "dgvMaster");
+                    Invoke(history, "dataGridViewMaster_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                    Field<ContextMenuStrip>(history, "contextMenuStripMaster").Items.Cast<ToolStripItem>().Single(i => i.Text == "重打印小票").PerformClick();
+                });
+                for (int i = 0; i < 30 && (System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*.pdf").Length : 0) == before; i++)
+                {
+                    System.Threading.Thread.Sleep(500);
+                }
+                Assert.Equal(before + 1, System.IO.Directory.GetFiles(folder, "*.pdf").Length);
+            }
+            finally
+            {
+                SysConfig.Printing.Enabled = SysConfig.Printing.PrintChange = false;
+                SysConfig.Printing.Printer = "";
+            }
+        }
     }
 }

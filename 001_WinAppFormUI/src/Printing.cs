@@ -121,8 +121,8 @@ namespace WinApp.FormUI
         {
             //余额付款金额|现金付款金额|银联卡付款金额|代金券支付金额|现金找零
             decimal result = 0;
-            // payInfo must hold at least five "|"-separated fields in this order: card balance,
-            // cash, bank card, voucher, change. Fewer fields throw IndexOutOfRangeException.
+            // payInfo holds "|"-separated fields in this order: card balance, cash, bank card,
+            // voucher and, when written at checkout, change.
             string[] info = payInfo.Split("|".ToCharArray());
             // A field prints only when it is non-blank, parses as a decimal and is non-zero. Zero
             // and unparsable amounts are silently left off.
@@ -135,7 +135,7 @@ namespace WinApp.FormUI
             if (!string.IsNullOrEmpty(info[3].Trim()) && decimal.TryParse(info[3].Trim(), out result) && result != 0)
                 _content.Para("代金券付款:" + result.Format());
             // Change is printed only when the PrintChange setting is on.
-            if (SysConfig.Printing.PrintChange)
+            if (SysConfig.Printing.PrintChange && info.Length > 4)
                 if (!string.IsNullOrEmpty(info[4].Trim()) && decimal.TryParse(info[4].Trim(), out result) && result != 0)
                     _content.Para("现金找零:" + result.Format());
         }
