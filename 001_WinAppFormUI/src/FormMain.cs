@@ -35,6 +35,9 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitMembershipMenu()
         {
+            AddForm<Membership.FormMemberList>(menuMembership, "会员列表", "MemberList");
+            AddForm<Membership.FormRegister>(menuMembership, "会员登记", "MemberRegister");
+            AddForm<Membership.FormRechargeMoney>(menuMembership, "储值卡充值", "CardRecharge");
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using IMS.AppCore;
 
 namespace WinApp.FormUI.Controls
 {

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using ESBasic.Helpers;
-using ESBasic.Security;
 using WinApp.FormUI.Common;
 using WinApp.ICCard;
 

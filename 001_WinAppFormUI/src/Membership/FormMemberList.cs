@@ -1,12 +1,10 @@
 using iMS.AppCore;
-using IMS.Forms;
 using System;
 using System.Data;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using WinApp.FormUI.Common;
-using WinApp.FormUI.ControlEx;
 using WinApp.FormUI.Report;
 using WinApp.FormUI.Payment;
 using WinApp.Forms;
@@ -86,7 +84,7 @@ namespace WinApp.FormUI.Membership
                     item.Visible = LoginUser.Current.HasPrivilege((item.Tag as string));
                 }
             }
-            this.btnExportExcel.Enabled = LoginUser.Current.HasPrivilege("CommodityExportExcel");
+            this.btnExportExcel.Enabled = LoginUser.Current.HasPrivilege("MemExportExcel");
         }
 
         private void LoadDataGridView()
@@ -576,7 +574,7 @@ namespace WinApp.FormUI.Membership
                 row["CreateTime1"] = Convert.ToDateTime(row["CreateTime"]).FormatShortAsPrinting();
             }
             reportList.Tables[0].TableName = "Table";
-            Report report = new Report();
+            FastReport.Report report = new FastReport.Report();
             report.Load(Application.StartupPath + @"/ReportFiles/MemberList.frx");
             report.RegisterData(reportList);
             // sumNumber is the number of rows in the grid. The three sums come from the rows
@@ -778,8 +776,8 @@ namespace WinApp.FormUI.Membership
 
             // 首行背景设置
             var rowCount = dataGridView.RowCount;
-            ICellStyle style = NPOIHelper.CreateCellStyle(book, HSSFColor.GREEN.index, 12, BoldWeight.BOLD);
-            ICellStyle cellTextStyle = NPOIHelper.CreateCellStyle(book, HSSFColor.WHITE.index, 12, HorizontalAlignment.CENTER);
+            ICellStyle style = NPOIHelper.CreateCellStyle(book, HSSFColor.Green.Index, 12, BoldWeight.BOLD);
+            ICellStyle cellTextStyle = NPOIHelper.CreateCellStyle(book, HSSFColor.White.Index, 12, NPOI.SS.UserModel.HorizontalAlignment.Center);
 
             IRow rowH = sheet.CreateRow(0);
             // The header row is filled while the first data row is written. With no rows the sheet
@@ -810,7 +808,7 @@ namespace WinApp.FormUI.Membership
             //写Excel
             try
             {
-                using (FileStream stream = File.OpenWrite(fileName))
+                using (FileStream stream = File.Create(fileName))
                 {
                     book.Write(stream);
                 }

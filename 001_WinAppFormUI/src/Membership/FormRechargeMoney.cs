@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using WinApp.Forms;
 using iMS.AppCore;
 using Data.Entity;
+using Data.Entity.Enum;
 using Fx.DbHelper;
 using Fx.Common;
 using WinApp.FormUI.VAS;
