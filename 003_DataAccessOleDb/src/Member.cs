@@ -254,7 +254,7 @@ namespace DataAccess.OleDb
             //添加充值记录
             foreach (ModelRechargeLog item in recList)
             {
-                var sql = "insert into RechargeLog(CardID,MemName,[Type],[Money],CountInfo,MasterID,MasterName,Remark,CreateTime,MemID) values('{0}','{1}',{2},{3},'{4}',{5},'{6}','{7}','" + DateTime.Now + "'," + model.ID + ")";
+                var sql = "insert into RechargeLog(CardID,MemName,[Type],[Money],CountInfo,MasterID,MasterName,Remark,CreateTime,MemID) select '{0}','{1}',{2},{3},'{4}',{5},'{6}','{7}','" + DateTime.Now + "',ID from MemCard where CardID='{0}'";
                 sql = string.Format(sql, EscapeSql(model.CardID), EscapeSql(model.Name), (int)item.Type, item.Money, EscapeSql(item.CountInfo), item.MasterID, EscapeSql(item.MasterName), EscapeSql(item.Remark));
                 arrayList.Add(new DictionaryEntry(sql, null));
             }

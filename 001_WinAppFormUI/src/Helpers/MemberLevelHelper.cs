@@ -55,29 +55,13 @@ namespace WinApp.FormUI.Helpers
                 int num = 0;
                 foreach (ModelMemberLevel level2 in memberLevelList)
                 {
+                    // The member gets the highest tier whose NeedPoint the points have reached.
                     // NeedPoint is parsed on every comparison, so a tier whose NeedPoint is not an
-                    // integer throws a FormatException. The result depends on the order of the
-                    // cached list.
-                    if (memInfo.Point < int.Parse(level2.NeedPoint))
-                    {
-                        if (num == 0)
-                        {
-                            level = level2;
-                            num = int.Parse(level2.NeedPoint);
-                            continue;
-                        }
-                        if (num > int.Parse(level2.NeedPoint))
-                        {
-                            level = level2;
-                            num = int.Parse(level2.NeedPoint);
-                        }
-                        continue;
-                    }
-                    // A member whose points exactly equal a tier's NeedPoint matches neither
-                    // branch, so that tier is never chosen.
-                    if (memInfo.Point > int.Parse(level2.NeedPoint))
+                    // integer throws a FormatException.
+                    if (memInfo.Point >= int.Parse(level2.NeedPoint) && (level == null || int.Parse(level2.NeedPoint) >= num))
                     {
                         level = level2;
+                        num = int.Parse(level2.NeedPoint);
                     }
                 }
                 if (level != null)

@@ -229,6 +229,7 @@ namespace WinApp.FormUI.Membership
             {
                 //刷新表格
                 LoadRechargeHistoryGrid();
+                MemberCard.Refresh();
                 //日志
                 SysLogService sysLogService = new SysLogService();
                 sysLogService.Add(new ModelSysLog(LoginUser.Current, "储值卡充值", Fx.Common.DbOperation.Add,
@@ -375,6 +376,7 @@ namespace WinApp.FormUI.Membership
                         CustomMessageBox.Show("充值撤单成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // 刷新表格
                         LoadRechargeHistoryGrid();
+                        MemberCard.Refresh();
                         // 日志
                         ModelSysLog model = new ModelSysLog(LoginUser.Current, "会员充值", Fx.Common.DbOperation.Update, "会员充值撤单", DateTime.Now);
                         new SysLogService().Add(model);
