@@ -4,37 +4,36 @@ using System.Windows.Forms;
 namespace WinApp.FormUI.Common
 {
     /// <summary>
-    /// 后台操作(导出等)进行中的状态窗口
+    /// 进度提示窗口:后台任务运行时显示LabText,任务完成后由调用方关闭
     /// </summary>
     public class FormStateDiagram : Form
     {
-        private readonly Label lblText = new Label();
-
-        /// <summary>
-        /// 显示的状态文字，可在后台线程设置
-        /// </summary>
-        public string LabText
-        {
-            set
-            {
-                if (lblText.InvokeRequired)
-                    lblText.BeginInvoke(new MethodInvoker(() => lblText.Text = value));
-                else
-                    lblText.Text = value;
-            }
-        }
+        private readonly Label label = new Label { Name = "label", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
 
         public FormStateDiagram()
         {
-            lblText.Dock = DockStyle.Fill;
-            lblText.TextAlign = ContentAlignment.MiddleCenter;
-            this.Controls.Add(lblText);
-            this.ClientSize = new Size(260, 70);
-            this.ControlBox = false;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.Name = "FormStateDiagram";
-            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "请稍候";
+            this.ClientSize = new Size(320, 80);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.ControlBox = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Controls.Add(label);
+        }
+
+        public string LabText
+        {
+            get { return label.Text; }
+            set
+            {
+                if (label.InvokeRequired)
+                {
+                    label.BeginInvoke(new MethodInvoker(() => label.Text = value));
+                }
+                else
+                {
+                    label.Text = value;
+                }
+            }
         }
     }
 }
