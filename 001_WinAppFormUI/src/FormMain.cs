@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Data.Entity;
+using WinApp.FormUI.Report;
 
 namespace WinApp.FormUI
 {
@@ -49,6 +50,21 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitReportMenu()
         {
+            AddForm<FormOverallReport>(menuReport, "综合统计报表", "OverallReport");
+            AddForm<FormMemberConsumptionReport>(menuReport, "会员消费统计", "MemberConsumptionReport");
+            AddForm<FormCommoditySalesReport>(menuReport, "商品销售统计", "CommoditySalesReport");
+            AddForm<FormCountingConsumptionReport>(menuReport, "计次消费统计", "CountingConsumptionReport");
+            AddForm<FormAdPoint2CashReport>(menuReport, "积分返现统计", "AdPoint2CashReport");
+            AddForm<FormRegisterCommissionReport>(menuReport, "员工办卡提成统计", "RegisterCommissionReport");
+            AddForm<FormSalesCommissionReport>(menuReport, "员工销售提成统计", "SalesCommissionReport");
+            // 首页：综合统计（只统计当前操作员）嵌在主窗口中
+            if (LoginUser.Current.HasPrivilege(typeof(FormOverallReport).Name))
+            {
+                FormOverallReport home = new FormOverallReport { InHomePage = true, TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill, Tag = "OverallReport" };
+                this.Controls.Add(home);
+                home.BringToFront();
+                home.Show();
+            }
         }
 
         /// <summary>
