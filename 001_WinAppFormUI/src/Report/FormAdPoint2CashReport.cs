@@ -77,7 +77,7 @@ namespace WinApp.FormUI.Report
             }
             if (dptEnd.Checked)
             {
-                _sb.AppendFormat(" and OrderLog.CreateTime <= #{0}#", dptEnd.Value.AddDays(1).AddSeconds(-1).FormatAccess());
+                _sb.AppendFormat(" and OrderLog.CreateTime <= #{0}#", dptEnd.Value.Date.AddDays(1).AddSeconds(-1).FormatAccess());
             }
             if (cbMemberLevel.SelectedIndex != -1 && cbMemberLevel.SelectedIndex != 0)
             {
@@ -124,6 +124,7 @@ namespace WinApp.FormUI.Report
             cbCashType.DisplayMember = "Key";
             cbCashType.ValueMember = "Value";
             cbCashType.SelectedIndex = 0;
+            comboBox_C_Sign1.SelectedIndex = 0;
         }
 
         private void tbMemberKey_KeyDown(object sender, KeyEventArgs e)

@@ -176,7 +176,7 @@ namespace WinApp.FormUI.Report
                 " ,OrderLog.OrderType,orderDetail.DiscountPrice from orderLog" +
                 "  left join orderDetail on orderLog.orderCode=orderDetail.orderCode " +
                 " ) as a " +
-                "  left join goods as b on b.goodscode=a.goodscode " +
+                "  left join (select ID as GoodsID,GoodsCode,Name as GoodsName,Price,BuyPrice from goods) as b on b.goodscode=a.goodscode " +
                 " where  " + GetSearchCriteria() +
                 " and a.goodsCode in(select goodscode from goods) and a.OrderType not in (2,3,8)" +
                 " group by  a.goodsCode,a.goodsName,a.price,b.buyprice");
@@ -281,7 +281,7 @@ namespace WinApp.FormUI.Report
                                         " ,OrderLog.OrderType,orderDetail.DiscountPrice from orderLog" +
                                         "  left join orderDetail on orderLog.orderCode=orderDetail.orderCode " +
                                         " ) as a " +
-                                        "  left join goods as b on b.goodscode=a.goodscode " +
+                                        "  left join (select ID as GoodsID,GoodsCode,Name as GoodsName,Price,BuyPrice from goods) as b on b.goodscode=a.goodscode " +
                                         " where  " + GetSearchCriteria() +
                                        " and a.OrderType not in (2,3,8)" +
                                         " group by  a.goodsCode,a.goodsName,a.price,b.buyprice");

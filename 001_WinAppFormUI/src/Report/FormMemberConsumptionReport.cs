@@ -61,13 +61,13 @@ namespace WinApp.FormUI.Report
                 //获取该类下所有的子类
                 var classidstr = WinApp.FormUI.Helpers.CommodityClassHelper.GetChildClassListStr(commodityClassTable, classid);
                 // If the helper returns no child list, only the selected class itself is used.
-                sb.AppendFormat(" and GoodsID in (select ID from Goods where ClassID in ({0}))", (string.IsNullOrEmpty(classidstr) ? classid : classidstr));
+                sb.AppendFormat(" and OrderLog.OrderCode in (select OrderCode from OrderDetail where GoodsID in (select ID from Goods where ClassID in ({0})))", (string.IsNullOrEmpty(classidstr) ? classid : classidstr));
             }
 
             // Zero means no price filter, so an exact price of 0 can't be searched for.
             if (textBox_M_Price.Value != 0)
             {
-                sb.AppendFormat(" and [Price]={0}", textBox_M_Price.Value);
+                sb.AppendFormat(" and OrderLog.OrderCode in (select OrderCode from OrderDetail where [Price] {0} {1})", cbSign.Text, textBox_M_Price.Value);
             }
 
             return sb.ToString();

@@ -42,8 +42,8 @@ namespace WinApp.FormUI.Report
 
         private void InitializeControls()
         {
-            dateTimePicker_Start.Text = DateTime.Now.AddMonths(-1).ToShortDateString();
-            dateTimePicker_End.Text = DateTime.Now.ToShortDateString();
+            dateTimePicker_Start.Value = DateTime.Today.AddMonths(-1);
+            dateTimePicker_End.Value = DateTime.Today;
             // The pickers stay disabled until the span option is checked.
             dateTimePicker_Start.Enabled = false;
             dateTimePicker_End.Enabled = false;

@@ -65,7 +65,7 @@ namespace WinApp.FormUI.Report
             {
                 // A midnight end value becomes 23:59:59 of that day, so the whole end day is
                 // included.
-                sb.Append(" and CreateTime<=#" + this.dtpEnd.Value.AddDays(1).AddSeconds(-1).FormatAccess() + "#");
+                sb.Append(" and CreateTime<=#" + this.dtpEnd.Value.Date.AddDays(1).AddSeconds(-1).FormatAccess() + "#");
             }
 
 
@@ -111,7 +111,7 @@ namespace WinApp.FormUI.Report
             }
             if (this.dtpEnd.Checked)
             {
-                sb.Append(" and CreateTime<=#" + this.dtpEnd.Value.AddDays(1).AddSeconds(-1).ToString("yyyy'/'MM'/'dd HH':'mm':'ss") + "#");
+                sb.Append(" and CreateTime<=#" + this.dtpEnd.Value.Date.AddDays(1).AddSeconds(-1).ToString("yyyy'/'MM'/'dd HH':'mm':'ss") + "#");
             }
 
 
@@ -120,7 +120,6 @@ namespace WinApp.FormUI.Report
             {
                 sb.Append(" and StaffID=" + ((System.Collections.DictionaryEntry)this.cbStaff.SelectedItem).Value);
             }
-            this.dgvCommission.Rows.Clear();
 
             CardStaffMoneyService cardSMService = new CardStaffMoneyService();
             DataSet ds = cardSMService.GetListC(sb.ToString());
