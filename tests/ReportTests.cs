@@ -145,7 +145,9 @@ namespace iMS.Tests
                 {
                     item.PerformClick();
                 }
-                Assert.Equal(7, Application.OpenForms.Cast<Form>().Count(f => f.GetType().Namespace == typeof(FormOverallReport).Namespace && f.Owner == main));
+                List<Form> reports = Application.OpenForms.Cast<Form>().Where(f => f.Owner == main).ToList();
+                Assert.Equal(7, reports.Count(f => f.GetType().Namespace == typeof(FormOverallReport).Namespace));
+                reports.ForEach(f => f.Close());
                 main.Dispose();
             });
         }
