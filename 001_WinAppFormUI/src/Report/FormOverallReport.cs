@@ -4,24 +4,16 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using iMS.AppCore;
-using OMCS.Passport;
 using WinApp.FormUI.Helpers;
-using NickLee.WinForm;
 using Microsoft.SqlServer;
 using Microsoft.SqlServer.Server;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using IMS.ICCard;
-using OMCS.Base.Person;
-using IMS.Forms;
 using Data.Entity.Enum;
-using NickLee.Common;
 using Data.Entity;
 using Fx.DbHelper;
 using Fx.Common;
 using DataAccess.Core;
-using System.ServiceModel;
-using System.ServiceModel.Description;
 using NPOI.HSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
@@ -50,8 +42,8 @@ namespace WinApp.FormUI.Report
 
         private void InitializeControls()
         {
-            dateTimePicker_Start.Text = DateTime.Now.AddMonths(-1).ToShortDateString();
-            dateTimePicker_End.Text = DateTime.Now.ToShortDateString();
+            dateTimePicker_Start.Value = DateTime.Today.AddMonths(-1);
+            dateTimePicker_End.Value = DateTime.Today;
             // The pickers stay disabled until the span option is checked.
             dateTimePicker_Start.Enabled = false;
             dateTimePicker_End.Enabled = false;
