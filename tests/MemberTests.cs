@@ -153,7 +153,7 @@ namespace iMS.Tests
             new MemberLevelService().Add(new ModelMemberLevel { LevelName = "金卡10", NeedPoint = "500", Point = 1, Percent = 0.8m });
             new MemberLevelService().Add(new ModelMemberLevel { LevelName = "银卡10", NeedPoint = "100", Point = 1, Percent = 0.9m });
             ModelMember member = Register("10007");
-            member.Point = 200;
+            member.Point = 150;
             member.IsPointAuto = 1;
             MemberLevelHelper.UpdateMemberLevel(0, member);
             Assert.Equal("银卡10", MemberLevelHelper.IDToName(new MemberService().GetModel("10007").LevelID));
