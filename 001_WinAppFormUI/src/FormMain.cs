@@ -56,6 +56,10 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitInventoryMenu()
         {
+            AddForm<Inventory.FormCommodityList>(menuInventory, "商品列表", "FormCommodityList");
+            AddForm<Inventory.FormCommodity>(menuInventory, "商品登记", "FormCommodity");
+            AddForm<Inventory.FormCommodityClass>(menuInventory, "商品分类", "FormCommodityClass");
+            AddForm<VAS.FormMessageAccount>(menuInventory, "短信帐号设置", "FormMessageAccount");
         }
 
         /// <summary>

@@ -42,6 +42,7 @@ namespace WinApp.FormUI.Inventory
                     new GridField("Point", "所得积分", true),
                     new GridField("MinPercent", "最低折扣", true),
                     new GridField("CreateTime" , "入库时间", true),
+                    new GridField("BuyPrice", "进货价", true),
                 };
                 CustomFieldService svc = new CustomFieldService();
                 // The cast assumes GetList returns DataRow items; any other type throws

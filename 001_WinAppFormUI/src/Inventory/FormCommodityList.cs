@@ -14,7 +14,6 @@ using Fx.Common;
 using iMS.AppCore;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;
-using Fx.DbHelper;
 
 
 namespace WinApp.FormUI.Inventory
@@ -525,7 +524,7 @@ namespace WinApp.FormUI.Inventory
         #region Excel
         private void alButton_excle_Click(object sender, EventArgs e)
         {
-            if (this.dgvList == null)
+            if (this.dgvList.Rows.Count == 0)
             {
                 CustomMessageBox.Show("表格中没有数据,无法导出数据!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -536,7 +535,7 @@ namespace WinApp.FormUI.Inventory
                 CustomMessageBox.Show("您必须选择一个存储位置并指定文件名.", "提醒", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            this.formStateDiagram.LabText = "导出会员列表中..";
+            this.formStateDiagram.LabText = "导出商品列表中..";
             this.backgroundWorkerExport.DoWork -= this.ExportExcel;
             this.backgroundWorkerExport.ProgressChanged -= this.ExportProgress;
             this.backgroundWorkerExport.RunWorkerCompleted -= this.ExportFinish;
@@ -551,11 +550,11 @@ namespace WinApp.FormUI.Inventory
         private void ExportExcel(object sender, DoWorkEventArgs e)
         {
             IWorkbook workbook = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            ISheet sheet = workbook.CreateSheet("会员列表");
+            ISheet sheet = workbook.CreateSheet("商品列表");
             int rowCount = this.dgvList.RowCount;
             int columnCount = this.dgvList.ColumnCount;
-            ICellStyle style = NPOIHelper.CreateCellStyle(workbook, HSSFColor.GREEN.index, 12, 1);
-            ICellStyle iCellStyle = NPOIHelper.CreateCellStyle(workbook, HSSFColor.WHITE.index, 12, 255);
+            ICellStyle style = NPOIHelper.CreateCellStyle(workbook, HSSFColor.Green.Index, 12, 1);
+            ICellStyle iCellStyle = NPOIHelper.CreateCellStyle(workbook, HSSFColor.White.Index, 12, 255);
             IRow row = sheet.CreateRow(0);
             for (int i = 0; i < rowCount; i++)
             {
@@ -686,7 +685,7 @@ namespace WinApp.FormUI.Inventory
                     stringBuilder.Append("drst[" + name + "],");
                 }
             }
-            DataSet reportList = new CommodityService().GetReportList(exportFileName);
+            DataSet reportList = new CommodityService().GetReportList(whereConditions == null ? "" : string.Join(" and ", whereConditions));
             foreach (DataRow dataRow in reportList.Tables[0].Rows)
             {
                 num2 += decimal.Parse(dataRow["Number"].ToString()) * decimal.Parse(dataRow["Price"].ToString());

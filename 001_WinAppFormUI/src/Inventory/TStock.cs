@@ -1,9 +1,3 @@
-using System.Windows.Forms;
-using iPower.Controls;
-using Data.Entity;
-using IMS.AppCore;
-using IMS.AppCore.ServiceFactory;
-using WinApp.FormUI.FormsProduct;
 
 namespace WinApp.FormUI.Inventory
 {

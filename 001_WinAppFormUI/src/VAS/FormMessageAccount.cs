@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using iMS.ServiceFramework;
-using WinApp.WcfImpl;
 
 namespace WinApp.FormUI.VAS
 {

@@ -1,15 +1,11 @@
 using System;
-using System.Collections.Generic;
 
 using System.ServiceModel;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Remoting.Messaging;
 using System.Reflection;
-using System.ServiceModel.Description;
 using iMS.ServiceFramework;
 using WinApp.OEM;
-using System.Runtime.Remoting.Proxies;
-using iMS.AppCore;
 using Fx.Common;
 
 

@@ -1,9 +1,4 @@
-using IMS.OEM.Entity.EWalletSystem.DataTableModel;
-using IMS.OEM.Entity.FlyingParkSystem;
-using IMS.OEM.Entity.FlyingParkSystem.DataTableModel;
-using IMS.OMCS.Entity;
 using System.ServiceModel;
-using System.ServiceModel.Web;
 
 namespace iMS.ServiceFramework
 {

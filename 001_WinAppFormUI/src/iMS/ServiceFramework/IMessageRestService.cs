@@ -1,7 +1,5 @@
-using IMS.OMCS.Entity;
 using System;
 using System.ServiceModel;
-using System.ServiceModel.Web;
 
 namespace iMS.ServiceFramework
 {
