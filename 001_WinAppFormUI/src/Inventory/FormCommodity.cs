@@ -167,7 +167,7 @@ namespace WinApp.FormUI.Inventory
 
         private static NumericUpDown Number(int decimalPlaces, decimal maximum)
         {
-            return new NumericUpDown { DecimalPlaces = decimalPlaces, Maximum = maximum, TextAlign = HorizontalAlignment.Right };
+            return new NumericUpDown { DecimalPlaces = decimalPlaces, Maximum = maximum };
         }
 
         private void InitializeComponent()
