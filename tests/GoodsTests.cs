@@ -256,6 +256,9 @@ namespace iMS.Tests
                 TreeView tree = Find<TreeView>(list, "treeView_Class");
                 tree.SelectedNode = tree.Nodes.Find("class_" + classID, true)[0];
                 WhenShown(f => f.Text == "导出到Microsoft Excel Document", f => SaveAs(f, file));
+                // Mono posts the worker's completion to the first UI thread of the process, which is gone when
+                // other form tests ran before: the progress window is closed here once the file is written
+                WhenShown(f => f is WinApp.FormUI.Common.FormStateDiagram && File.Exists(file) && Application.OpenForms.Count == 2, f => f.Close());
                 Find<Button>(list, "btnExportExcel").PerformClick();
                 list.Close();
             }, DialogResult.Cancel);
