@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Data.Entity;
+using WinApp.FormUI.Report;
 
 namespace WinApp.FormUI
 {
@@ -35,6 +36,9 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitMembershipMenu()
         {
+            AddForm<Membership.FormMemberList>(menuMembership, "会员列表", "MemberList");
+            AddForm<Membership.FormRegister>(menuMembership, "会员登记", "MemberRegister");
+            AddForm<Membership.FormRechargeMoney>(menuMembership, "储值卡充值", "CardRecharge");
         }
 
         /// <summary>
@@ -42,6 +46,12 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitPaymentMenu()
         {
+            AddForm<Payment.FormCommodityConsumption>(menuPayment, "商品消费", "CommodityConsumption");
+            AddForm<Payment.FormCountingConsumption>(menuPayment, "计次消费", "CountingConsumption");
+            AddForm<Payment.FormTimingConsumption>(menuPayment, "计时消费", "TimingConsumption");
+            AddForm<Payment.FormConsumptionHistory>(menuPayment, "消费记录", "ConsumptionHistory");
+            AddForm<AdPoint.FormAdPointHandling>(menuPayment, "会员加减积分", "AdPointHandling");
+            AddForm<AdPoint.FormAdPoint2Cash>(menuPayment, "积分返现", "AdPoint2Cash");
         }
 
         /// <summary>
@@ -49,6 +59,21 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitReportMenu()
         {
+            AddForm<FormOverallReport>(menuReport, "综合统计报表", "OverallReport");
+            AddForm<FormMemberConsumptionReport>(menuReport, "会员消费统计", "MemberConsumptionReport");
+            AddForm<FormCommoditySalesReport>(menuReport, "商品销售统计", "CommoditySalesReport");
+            AddForm<FormCountingConsumptionReport>(menuReport, "计次消费统计", "CountingConsumptionReport");
+            AddForm<FormAdPoint2CashReport>(menuReport, "积分返现统计", "AdPoint2CashReport");
+            AddForm<FormRegisterCommissionReport>(menuReport, "员工办卡提成统计", "RegisterCommissionReport");
+            AddForm<FormSalesCommissionReport>(menuReport, "员工销售提成统计", "SalesCommissionReport");
+            // 首页：综合统计（只统计当前操作员）嵌在主窗口中
+            if (LoginUser.Current.HasPrivilege(typeof(FormOverallReport).Name))
+            {
+                FormOverallReport home = new FormOverallReport { InHomePage = true, TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill, Tag = "OverallReport" };
+                this.Controls.Add(home);
+                home.BringToFront();
+                home.Show();
+            }
         }
 
         /// <summary>

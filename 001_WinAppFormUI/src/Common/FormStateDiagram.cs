@@ -4,41 +4,36 @@ using System.Windows.Forms;
 namespace WinApp.FormUI.Common
 {
     /// <summary>
-    /// 后台任务进行中的状态提示窗口
+    /// 进度提示窗口:后台任务运行时显示LabText,任务完成后由调用方关闭
     /// </summary>
     public class FormStateDiagram : Form
     {
-        private Label lblState;
+        private readonly Label label = new Label { Name = "label", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
 
         public FormStateDiagram()
         {
-            InitializeComponent();
+            this.Text = "请稍候";
+            this.ClientSize = new Size(320, 80);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.ControlBox = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Controls.Add(label);
         }
 
-        /// <summary>
-        /// 提示文字
-        /// </summary>
         public string LabText
         {
-            set { this.lblState.Text = value; }
-        }
-
-        private void InitializeComponent()
-        {
-            this.lblState = new Label();
-            this.SuspendLayout();
-            this.lblState.Dock = DockStyle.Fill;
-            this.lblState.Name = "lblState";
-            this.lblState.TextAlign = ContentAlignment.MiddleCenter;
-            this.ClientSize = new Size(300, 80);
-            this.ControlBox = false;
-            this.Controls.Add(this.lblState);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.Name = "FormStateDiagram";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "请稍候";
-            this.ResumeLayout(false);
+            get { return label.Text; }
+            set
+            {
+                if (label.InvokeRequired)
+                {
+                    label.BeginInvoke(new MethodInvoker(() => label.Text = value));
+                }
+                else
+                {
+                    label.Text = value;
+                }
+            }
         }
     }
 }

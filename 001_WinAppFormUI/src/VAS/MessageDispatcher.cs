@@ -1,21 +1,18 @@
-using iMS.ServiceFramework;
+using System;
 
 namespace WinApp.FormUI.VAS
 {
     /// <summary>
-    /// 短信发送：经短信通道发出，并显示通道的应答
+    /// 短信发送：经短信平台通道发送，平台的答复(试用版不支持短信功能等)记入错误日志
     /// </summary>
     public class MessageDispatcher
     {
-        /// <summary>
-        /// 向一个手机号发送一条短信
-        /// </summary>
         public void Notify(string mobile, string content)
         {
-            ServiceReturn result = MessageChannelFactory.Create().SendMessage(new string[] { mobile }, content, null, 0);
+            var result = MessageChannelFactory.Create().SendMessage(new[] { mobile }, content, null, 0);
             if (!result.IsOK)
             {
-                CustomMessageBox.Show(result.Message, "短信发送");
+                Fx.Common.ErrorLog.Add("短信发送", result.Message, mobile);
             }
         }
     }

@@ -1,18 +1,11 @@
 namespace iMS.ServiceFramework
 {
     /// <summary>
-    /// 服务调用的返回结果
+    /// 服务调用结果：是否成功和提示信息
     /// </summary>
     public class ServiceReturn
     {
-        /// <summary>
-        /// 是否成功
-        /// </summary>
         public bool IsOK { get; set; }
-
-        /// <summary>
-        /// 提示信息
-        /// </summary>
         public string Message { get; set; }
     }
 
@@ -21,9 +14,6 @@ namespace iMS.ServiceFramework
     /// </summary>
     public class ServiceReturn<T> : ServiceReturn
     {
-        /// <summary>
-        /// 返回内容
-        /// </summary>
         public T Content { get; set; }
     }
 }
