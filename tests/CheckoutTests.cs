@@ -37,14 +37,14 @@ namespace iMS.Tests
         /// <summary>
         /// Opens the form through the 收银消费 menu of a new main window.
         /// </summary>
-        private static T Open<T>(string menuText) where T : Form
+        private static T Open<T>(string menuText, string menuName = "menuPayment") where T : Form
         {
             LoginUser.Current = new UserService().GetModel("admin");
             MemberCard.Clear();
             Form main = new FormMain();
             main.Show();
             MenuStrip menu = (MenuStrip)main.Controls.Find("menuStrip", true)[0];
-            ToolStripMenuItem payment = (ToolStripMenuItem)menu.Items["menuPayment"];
+            ToolStripMenuItem payment = (ToolStripMenuItem)menu.Items[menuName];
             payment.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == menuText).PerformClick();
             return Application.OpenForms.OfType<T>().Last();
         }
@@ -52,12 +52,12 @@ namespace iMS.Tests
         /// <summary>
         /// Acts on the next dialog of type T once it is shown (for modal dialogs).
         /// </summary>
-        private static void WhenShown<T>(Action<T> action) where T : Form
+        private static void WhenShown<T>(Action<T> action, Func<T, bool> match = null) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
                 if (dialog != null)
                 {
                     timer.Stop();
@@ -327,5 +327,150 @@ namespace iMS.Tests
                 SysConfig.Printing.Printer = "";
             }
         }
-    }
+    
+        private static readonly string PdfFolder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+
+        private static int PdfCount()
+        {
+            return System.IO.Directory.Exists(PdfFolder) ? System.IO.Directory.GetFiles(PdfFolder, "*.pdf").Length : 0;
+        }
+
+        /// <summary>
+        /// Runs the action with receipts on the virtual printer "PDF" and waits for its file.
+        /// </summary>
+        private static void PrintsAReceipt(Action action)
+        {
+            int before = PdfCount();
+            SysConfig.Printing.Enabled = true;
+            SysConfig.Printing.Printer = "PDF";
+            try
+            {
+                Run(action);
+                for (int i = 0; i < 30 && PdfCount() == before; i++)
+                    System.Threading.Thread.Sleep(500);
+                Assert.Equal(before + 1, PdfCount());
+            }
+            finally
+            {
+                SysConfig.Printing.Enabled = false;
+                SysConfig.Printing.Printer = "";
+            }
+        }
+
+        private static void AddHeldOrder(ModelMember member, ModelCommodity goods, string code)
+        {
+            Assert.True(new OrderLogService().Add(new ModelOrderLog(code, 0, member.ID, member.CardID, member.Name, 1, goods.Price, goods.Price, "", (int)goods.Price, DateTime.Now, 1, "管理员", OrderPayType.Temp, "", ""),
+                new List<ModelOrderDetail> { new ModelOrderDetail(code, goods.ID, goods.GoodsCode, goods.Name, goods.Price, goods.Price, 1, false) }));
+        }
+
+        /// <summary>
+        /// Opens 消费记录 on the card's orders and right-clicks the order of that code.
+        /// </summary>
+        private static Form HistoryMenu(string cardID, string orderCode)
+        {
+            Form history = Open<WinApp.FormUI.Payment.FormConsumptionHistory>("消费记录");
+            SetText(history, "txtCardNumber", cardID);
+            Ui.Click(history, "btnQuery");
+            DataGridView grid = Field<DataGridView>(history, "dgvMaster");
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[1].Value) == orderCode).Index;
+            grid.Rows[row].Selected = true;
+            Invoke(history, "dataGridViewMaster_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            return history;
+        }
+
+        private static void ClickMenu(Form form, string menu, string text)
+        {
+            Field<ContextMenuStrip>(form, menu).Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+        }
+
+        [Fact]
+        public void HistoryOpensAHeldOrderForEditingThenSettlesAllTheMembersHeldOrders()
+        {
+            ModelMember member = Member("70001", 100m);
+            ModelCommodity goods = Goods("70001", 20m);
+            foreach (string code in new[] { "7000100001", "7000100002", "7000100003" })
+                AddHeldOrder(member, goods, code);
+            Run(() =>
+            {
+                ClickMenu(HistoryMenu("70001", "7000100001"), "contextMenuStripMaster", "修改此会员挂账/挂单订单");
+                Form edit = Application.OpenForms.OfType<WinApp.FormUI.Payment.FormCommodityConsumption>().Single();
+                TextBox code = Field<TextBox>(edit, "txtGoodsCode");
+                code.Text = "70001";
+                PressEnter(code);
+                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.Click(edit, "btnCheckout");
+
+                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                ClickMenu(HistoryMenu("70001", "7000100002"), "contextMenuStripMaster", "结算此会员所有订单");
+            });
+            DataTable orders = new OrderLogService().GetList("OrderLog.CardID='70001'").Tables[0];
+            Assert.Equal(3, orders.Rows.Count);
+            Assert.All(orders.Rows.Cast<DataRow>(), r => Assert.Equal(1, Convert.ToInt32(r["PayType"])));
+            Assert.Equal(2, new OrderDetailService().GetOrderDetailByOrderCode("7000100001").Rows.Cast<DataRow>().Sum(r => Convert.ToInt32(r["Number"])));
+            member = new MemberService().GetModel("70001");
+            Assert.Equal(20m, member.Money);
+            Assert.Equal(80, member.Point);
+        }
+
+        [Fact]
+        public void HistoryExportsTheOrdersWithTheirItems()
+        {
+            AddHeldOrder(Member("70002"), Goods("70002", 12m), "7000200001");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "orders-" + Guid.NewGuid().ToString("N") + ".xls");
+            Run(() =>
+            {
+                Form history = HistoryMenu("70002", "7000200001");
+                WhenShown<Form>(f =>
+                {
+                    List<Control> all = new List<Control>();
+                    Action<Control> walk = null;
+                    walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+                    walk(f);
+                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                }, f => f.Text == "导出到Microsoft Excel Document");
+                // Mono posts the worker's completion to the process's first UI thread, and after other form tests the
+                // worker's message box never shows: the progress window is closed here 2 s after the file is written
+                DateTime written = DateTime.MaxValue;
+                WhenShown<Form>(f => f.Close(), f =>
+                {
+                    if (written == DateTime.MaxValue && System.IO.File.Exists(file))
+                        written = DateTime.Now;
+                    return f is WinApp.FormUI.Common.FormStateDiagram && DateTime.Now.AddSeconds(-2) > written && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == "MessageBoxForm");
+                });
+                Field<ContextMenuStrip>(history, "contextMenuStripExport").Items.Cast<ToolStripItem>().Single(i => "3".Equals(i.Tag)).PerformClick();
+            }, DialogResult.Cancel);
+            using (System.IO.FileStream stream = System.IO.File.OpenRead(file))
+            {
+                NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(stream).GetSheet("会员列表");
+                Assert.Equal("7000200001", sheet.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal("商品编号", sheet.GetRow(2).GetCell(1).StringCellValue);
+                Assert.Equal("70002", sheet.GetRow(3).GetCell(1).StringCellValue);
+            }
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
+        public void MemberListOpensCheckoutForTheChosenCard()
+        {
+            Member("70003", 50m);
+            Goods("70003", 10m);
+            Run(() =>
+            {
+                Form list = Open<WinApp.FormUI.Membership.FormMemberList>("会员列表", "menuMembership");
+                SetText(list, "tbMemberKey", "70003");
+                Ui.Click(list, "btnQuery");
+                Field<DataGridView>(list, "dataGridView").Rows[0].Selected = true;
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["ToolStripMenuItem_Order"].PerformClick();
+                Form form = Application.OpenForms.OfType<WinApp.FormUI.Payment.FormCommodityConsumption>().Single();
+                TextBox code = Field<TextBox>(form, "txtGoodsCode");
+                code.Text = "70003";
+                PressEnter(code);
+                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.Click(form, "btnCheckout");
+            });
+            Assert.Equal(40m, new MemberService().GetModel("70003").Money);
+            Assert.Equal(10m, Convert.ToDecimal(Order("70003")["DiscountMoney"]));
+        }
+}
 }

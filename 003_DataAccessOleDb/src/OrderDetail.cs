@@ -57,11 +57,11 @@ namespace DataAccess.OleDb
         }
 
         /// <summary>
-        /// 获得订单明细
+        /// 获得订单明细：商品编号、名称、单价、数量、合计（消费记录按此列序导出）
         /// </summary>
         public DataSet GetOrderDetailByOrderCode(string orderCode)
         {
-            string strSql = "select ID,OrderCode,GoodsID,GoodsCode,GoodsName,Price,[Percent],DiscountPrice,[Number] from OrderDetail where OrderCode = @OrderCode order by ID";
+            string strSql = "select GoodsCode,GoodsName,Price,[Number],DiscountPrice from OrderDetail where OrderCode = @OrderCode order by ID";
             return OleDbHelper.Query(strSql, new OleDbParameter[] { new OleDbParameter("@OrderCode", orderCode) });
         }
     }

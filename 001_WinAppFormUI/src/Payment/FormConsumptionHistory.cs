@@ -599,6 +599,7 @@ namespace WinApp.FormUI.Payment
                     ds = new iMS.AppCore.OrderLogService().GetList(" OrderLog.CardID='" + EscapeSql(CardID) + "' and OrderLog.PayType=10 ");//此卡的挂账消费记录
                 }
 
+                pendingOrderCodes = ""; pendingTotalPoint = 0;//收银窗口关闭未付款时,上次的合计不带入
                 foreach (DataRow rows in ds.Tables[0].Rows)
                 {
                     totalDiscountMoney += decimal.Parse(rows["DiscountMoney"].ToString());//合计挂单总额
