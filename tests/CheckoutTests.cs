@@ -472,5 +472,50 @@ namespace iMS.Tests
             Assert.Equal(40m, new MemberService().GetModel("70003").Money);
             Assert.Equal(10m, Convert.ToDecimal(Order("70003")["DiscountMoney"]));
         }
+
+        [Fact]
+        public void SaleShowsAmountAndChangeOnThePoleDisplayAndPrintsTheReceipt()
+        {
+            // The start command and CI set up the pole display: the pseudo-terminal /tmp/ims-pole, its bytes in /tmp/ims-pole.log
+            const string log = "/tmp/ims-pole.log";
+            long before = new System.IO.FileInfo(log).Length;
+            Goods("70004", 12m);
+            SysConfig.PoleDisplay.Enabled = true;
+            SysConfig.PoleDisplay.Port = "/tmp/ims-pole";
+            try
+            {
+                PrintsAReceipt(() =>
+                {
+                    var form = Open<WinApp.FormUI.Payment.FormCommodityConsumption>("商品消费");
+                    MemberCard.Enter("0");
+                    SetText(form, "txtNumber", "2");
+                    TextBox code = Field<TextBox>(form, "txtGoodsCode");
+                    code.Text = "70004";
+                    PressEnter(code);
+                    WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => { SetText(c, "txtReceived", "30"); Ui.Click(c, "btnOK"); });
+                    Ui.Click(form, "btnCheckout");
+                });
+            }
+            finally
+            {
+                SysConfig.PoleDisplay.Enabled = false;
+            }
+            Assert.Equal("\u001bQA24.00\r\u001bs2\u001bQA6.00\r\u001bs4", System.IO.File.ReadAllText(log).Substring((int)before));
+        }
+
+        [Fact]
+        public void CountCardVisitPrintsItsReceipt()
+        {
+            ModelCommodity service = Goods("70005", 30m, 1);
+            Member("70005", 0, 0, new List<ModelCardByCount> { new ModelCardByCount(service.ID, 0, "洗车", "70005", 150m, DateTime.Today, DateTime.Today.AddYears(1), 5, 5, 1) { CardID = "70005" } });
+            PrintsAReceipt(() =>
+            {
+                Form form = Open<WinApp.FormUI.Payment.FormCountingConsumption>("计次消费");
+                MemberCard.Enter("70005");
+                SetText(form, "tbCode", "70005");
+                Ui.Click(form, "btnPick");
+                Ui.Click(form, "button_Expense");
+            });
+        }
 }
 }
