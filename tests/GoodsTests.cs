@@ -293,7 +293,7 @@ namespace iMS.Tests
         }
 
         [Fact]
-        public void TemplateTextIsMadeForTheMemberAndTheDispatcherLogsTheChannelAnswer()
+        public void TemplateTextIsMadeForTheMemberAndTheDispatcherShowsTheChannelAnswer()
         {
             ModelMember member = new ModelMember
             {
@@ -306,9 +306,7 @@ namespace iMS.Tests
             Assert.Contains("充值20.00元，余额80.00元", text);
             Assert.Equal("", MessageTemplate.ParseCommon("55099", 20m, 2));
 
-            Assert.Empty(Ui.Run(() => new MessageDispatcher().Notify(member.Mobile, text)));
-            string log = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log"));
-            Assert.Contains("试用版不支持短信功能！" + Environment.NewLine + "13800055002", log);
+            Assert.Contains("试用版不支持短信功能！", Ui.Run(() => new MessageDispatcher().Notify(member.Mobile, text)));
         }
     }
 }
