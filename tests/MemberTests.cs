@@ -53,6 +53,72 @@ namespace iMS.Tests
             }
         }
 
+        /// <summary>
+        /// Acts on the form of type T once it is shown (for dialogs the code opens modally) and ready is true.
+        /// </summary>
+        private static void When<T>(Action<T> action, Func<bool> ready = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null && (ready == null || ready()))
+                {
+                    timer.Stop();
+                    action(form);
+                }
+            };
+            timer.Start();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void ClickLink(Form form, string name)
+        {
+            LinkLabel link = (LinkLabel)form.Controls.Find(name, true)[0];
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
+        private static DataGridView Grid(Form list)
+        {
+            return (DataGridView)list.Controls.Find("dataGridView", true)[0];
+        }
+
+        /// <summary>
+        /// Checks every row of the list and clicks the toolbar button with the given tag.
+        /// </summary>
+        private static void Toolbar(FormMemberList list, string tag)
+        {
+            foreach (DataGridViewRow row in Grid(list).Rows)
+            {
+                row.Cells[0].Value = true;
+            }
+            ToolStrip strip = (ToolStrip)list.Controls.Find("toolStrip1", true)[0];
+            strip.Items.Cast<ToolStripItem>().Single(i => tag.Equals(i.Tag)).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the count picker: the goods by its code, the count and the money.
+        /// </summary>
+        private static void PickCount(string goodsCode, string count, string money)
+        {
+            When<FormCountingPicker>(picker =>
+            {
+                When<FormCommodityPicker>(goods =>
+                {
+                    goods.Controls["txtKey"].Text = goodsCode;
+                    Ui.Click(goods, "btnOK");
+                });
+                ClickLink(picker, "linkLabel_Choose");
+                picker.Controls["tbCount"].Text = count;
+                picker.Controls["tbMoney"].Text = money;
+                Ui.Click(picker, "button_Save");
+            });
+        }
+
         private static FormMemberList OpenList(string key)
         {
             FormMemberList list = new FormMemberList();
@@ -191,6 +257,68 @@ namespace iMS.Tests
             });
             Assert.Contains(messages, m => m.Contains("会员等级不存在"));
             Assert.Equal(20m, new MemberService().GetModel("10008").Money);
+        }
+
+        [Fact]
+        public void CountTopUpOfOneCardAndOfManyFromTheList()
+        {
+            Register("60001");
+            Register("60002");
+            new CommodityService().Add(new ModelCommodity { GoodsCode = "G60001", Name = "洗车60001", Price = 30m, Number = 100, GoodsType = 1, CreateTime = DateTime.Now }, new System.Collections.Hashtable());
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("60001");
+                Grid(list).Rows[0].Selected = true;
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["ToolStripMenuItem_RechargeCount"].PerformClick();
+                FormRechargeCounting single = Application.OpenForms.OfType<FormRechargeCounting>().Single();
+                PickCount("G60001", "5", "100");
+                ClickLink(single, "linkLabel_Count_Add");
+                Assert.Equal("洗车60001", Grid(single).Rows[0].Cells[1].Value);
+                // Mono posts the worker's completion to the process's first UI thread, gone under the test host:
+                // the progress window is closed here once the top-up is written
+                When<FormStateDiagram>(f => f.Close(), () => new MemberService().GetModel("60001").TotalCount == 5);
+                Ui.Click(single, "button_saveTemp");
+                single.Close();
+                list.Controls.Find("tbMemberKey", true)[0].Text = "6000";
+                Ui.Click(list, "btnQuery");
+                When<FormBatchRechargeCounting>(batch =>
+                {
+                    PickCount("G60001", "3", "60");
+                    ClickLink(batch, "linkLabel_Count_Add");
+                    When<FormStateDiagram>(f => f.Close(), () => new MemberService().GetModel("60002").TotalCount == 3);
+                    Ui.Click(batch, "button_saveTemp");
+                    batch.Close();
+                });
+                Toolbar(list, "FormBatchRechargeCounting");
+                CloseAll();
+            });
+            Assert.Equal(8, new MemberService().GetModel("60001").TotalCount);
+            Assert.Equal(3, new MemberService().GetModel("60002").OverCount);
+            DataTable cards = OleDbHelper.Query("select CardID, TotalCount, OverCount, [Money] from CardByCount where CardID like '6000%' order by CardID").Tables[0];
+            Assert.Equal(new object[] { "60001", 8, 8, 160m, "60002", 3, 3, 60m }, cards.Rows.Cast<DataRow>().SelectMany(r => new[] { r[0], Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDecimal(r[3]) }).ToArray());
+        }
+
+        [Fact]
+        public void BatchRechargeFromTheListSkipsLockedCards()
+        {
+            Register("60003");
+            Register("60004");
+            OleDbHelper.ExecuteSql("update MemCard set State=1 where CardID='60004'");
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6000");
+                When<FormBatchRechargeMoney>(batch =>
+                {
+                    batch.Controls["txtMoney"].Text = "40";
+                    batch.Controls["txtGiveMoney"].Text = "5";
+                    Ui.Click(batch, "btnSave");
+                });
+                Toolbar(list, "FormBatchRechargeMoney");
+                CloseAll();
+            });
+            Assert.Contains(messages, m => m.Contains("成功1个会员") && m.Contains("跳过1个"));
+            Assert.Equal(45m, new MemberService().GetModel("60003").Money);
+            Assert.Equal(0m, new MemberService().GetModel("60004").Money);
         }
     }
 }

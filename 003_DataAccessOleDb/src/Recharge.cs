@@ -292,7 +292,7 @@ namespace DataAccess.OleDb
                 if (countModel.Rechargetype != 1)
                 {
                     string sqlend = "update CardByCount set EndTime = DateAdd('m',{0},IIf(EndTime>Now(),EndTime,Now())) where ID={1}";
-                    sqlend = string.Format(sqlend, countModel.Rechargetype == 1 ? 1 : countModel.Rechargetype == 2 ? 3 : 12, id);
+                    sqlend = string.Format(sqlend, countModel.Rechargetype == 2 ? 1 : countModel.Rechargetype == 3 ? 3 : 12, id);
                     list.Add(new DictionaryEntry(sqlend, null));
                 }
             }
