@@ -76,7 +76,7 @@ namespace iMS.Tests
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
         }
 
-        private static void ClickLink(Form form, string name)
+        private static void ClickLink(Control form, string name)
         {
             LinkLabel link = (LinkLabel)form.Controls.Find(name, true)[0];
             typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
@@ -319,6 +319,35 @@ namespace iMS.Tests
             Assert.Contains(messages, m => m.Contains("成功1个会员") && m.Contains("跳过1个"));
             Assert.Equal(45m, new MemberService().GetModel("60003").Money);
             Assert.Equal(0m, new MemberService().GetModel("60004").Money);
+        }
+
+        [Fact]
+        public void SearchWithEveryFilterAndPageThroughTheList()
+        {
+            for (int i = 0; i <= 50; i++)
+            {
+                OleDbHelper.ExecuteSql(string.Format("insert into MemCard(CardID, Name, LevelID, Point, [Money], TotalMoney, State) values ('{0}', '会员{0}', 1, {1}, {1}, {1}, {2})", 61000 + i, i, i == 46 || i == 40 ? 2 : 0));
+            }
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("610");
+                Control pager = list.Controls.Find("pager", true)[0];
+                Assert.Equal(50, Grid(list).Rows.Count);
+                Assert.Equal("共51条记录 第1/2页", pager.Controls["lblInfo"].Text);
+                ClickLink(pager, "lnkNext");
+                Assert.Equal("61000", Grid(list).Rows.Cast<DataGridViewRow>().Single().Cells["CardID"].Value);
+                Assert.Equal("共51条记录 第2/2页", pager.Controls["lblInfo"].Text);
+                ComboBox level = (ComboBox)list.Controls.Find("cbMemberLevel", true)[0];
+                level.SelectedItem = level.Items.Cast<System.Collections.DictionaryEntry>().First(e => 1.Equals(e.Value));
+                ((ComboBox)list.Controls.Find("cbMemberState", true)[0]).SelectedIndex = 2;
+                ((ComboBox)list.Controls.Find("query_sign_Point", true)[0]).SelectedItem = "<=";
+                list.Controls.Find("query_Point", true)[0].Text = "47";
+                list.Controls.Find("query_Money", true)[0].Text = "45";
+                list.Controls.Find("query_TotalMoney", true)[0].Text = "46";
+                Ui.Click(list, "btnQuery");
+                Assert.Equal("61046", Grid(list).Rows.Cast<DataGridViewRow>().Single().Cells["CardID"].Value);
+                CloseAll();
+            });
         }
     }
 }
