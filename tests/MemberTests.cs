@@ -11,6 +11,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using WinApp.FormUI;
 using WinApp.FormUI.Common;
+using WinApp.FormUI.FormsMember;
 using WinApp.FormUI.Helpers;
 using WinApp.FormUI.Membership;
 using Xunit;
@@ -348,6 +349,36 @@ namespace iMS.Tests
                 Assert.Equal("61046", Grid(list).Rows.Cast<DataGridViewRow>().Single().Cells["CardID"].Value);
                 CloseAll();
             });
+        }
+
+        [Fact]
+        public void PasswordChangedFromTheListIsTheOneConfirmed()
+        {
+            ModelMember member = Register("60005");
+            bool confirmed = false;
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("60005");
+                Grid(list).Rows[0].Selected = true;
+                When<FormChangePassword>(f =>
+                {
+                    f.Controls["txtPassword"].Text = f.Controls["txtConfirm"].Text = "456";
+                    Ui.Click(f, "btnSave");
+                });
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["toolStripMenuItem_ChangePwd"].PerformClick();
+                foreach (string password in new[] { "123", "456" })
+                {
+                    FormPasswordConfirm confirm = new FormPasswordConfirm { CurrentMember = member };
+                    confirm.Confirmed += ok => confirmed = ok;
+                    confirm.Show();
+                    confirm.Controls["txtPassword"].Text = password;
+                    Ui.Click(confirm, "btnOK");
+                }
+                CloseAll();
+            });
+            Assert.Equal(new[] { "会员密码修改成功!", "会员密码错误!" }, messages);
+            Assert.True(confirmed);
+            Assert.Equal("-" + Fx.Common.Security.DESEncrypt.MD5("456"), new MemberService().GetModel("60005").Password);
         }
     }
 }
