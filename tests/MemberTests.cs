@@ -380,5 +380,31 @@ namespace iMS.Tests
             Assert.True(confirmed);
             Assert.Equal("-" + Fx.Common.Security.DESEncrypt.MD5("456"), new MemberService().GetModel("60005").Password);
         }
+
+        [Fact]
+        public void ColumnSettingsAreSavedAndTheListShowsTheChosenColumns()
+        {
+            string saved = AppConfig.MemberFields;
+            Register("60006", "12");
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("60006");
+                When<FormMemberFieldPreference>(f =>
+                {
+                    CheckedListBox fields = (CheckedListBox)f.Controls.Find("ListBox_Fields", true)[0];
+                    for (int i = 0; i < fields.Items.Count; i++)
+                    {
+                        fields.SetItemChecked(i, "Money".Equals(((System.Collections.DictionaryEntry)fields.Items[i]).Key));
+                    }
+                    Ui.Click(f, "btnSave");
+                });
+                Toolbar(list, "MemFieldSetting");
+                Assert.Equal(12m, Grid(list).Rows[0].Cells["Money"].Value);
+                Assert.False(Grid(list).Columns.Contains("Point"));
+                CloseAll();
+            });
+            Assert.Contains("|Point^0|Money^1|", new Fx.Common.IniFile().ReadValue("config", "MemberVisibleField"));
+            AppConfig.UpdateMemberFields(saved);
+        }
     }
 }
