@@ -57,13 +57,13 @@ namespace iMS.Tests
         /// <summary>
         /// Acts on the form of type T once it is shown (for dialogs the code opens modally) and ready is true.
         /// </summary>
-        private static void When<T>(Action<T> action, Func<bool> ready = null) where T : Form
+        private static void When<T>(Action<T> action, Func<T, bool> ready = null) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null && (ready == null || ready()))
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
+                if (form != null)
                 {
                     timer.Stop();
                     action(form);
@@ -277,7 +277,7 @@ namespace iMS.Tests
                 Assert.Equal("洗车60001", Grid(single).Rows[0].Cells[1].Value);
                 // Mono posts the worker's completion to the process's first UI thread, gone under the test host:
                 // the progress window is closed here once the top-up is written
-                When<FormStateDiagram>(f => f.Close(), () => new MemberService().GetModel("60001").TotalCount == 5);
+                When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("60001").TotalCount == 5);
                 Ui.Click(single, "button_saveTemp");
                 single.Close();
                 list.Controls.Find("tbMemberKey", true)[0].Text = "6000";
@@ -286,7 +286,7 @@ namespace iMS.Tests
                 {
                     PickCount("G60001", "3", "60");
                     ClickLink(batch, "linkLabel_Count_Add");
-                    When<FormStateDiagram>(f => f.Close(), () => new MemberService().GetModel("60002").TotalCount == 3);
+                    When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("60002").TotalCount == 3);
                     Ui.Click(batch, "button_saveTemp");
                     batch.Close();
                 });
@@ -405,6 +405,40 @@ namespace iMS.Tests
             });
             Assert.Contains("|Point^0|Money^1|", new Fx.Common.IniFile().ReadValue("config", "MemberVisibleField"));
             AppConfig.UpdateMemberFields(saved);
+        }
+
+        [Fact]
+        public void ExcelExportWritesTheListedMembers()
+        {
+            Register("60071");
+            Register("60072");
+            string file = Path.Combine(Path.GetTempPath(), "members-6007.xls");
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6007");
+                When<Form>(f =>
+                {
+                    System.Collections.Generic.List<Control> all = new System.Collections.Generic.List<Control>();
+                    Action<Control> walk = null;
+                    walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+                    walk(f);
+                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                }, f => f.Text == "导出到Microsoft Excel Document");
+                // Mono posts the worker's completion to the process's first UI thread, gone under the test host
+                When<FormStateDiagram>(f => f.Close(), f => File.Exists(file) && Application.OpenForms.Count == 2);
+                Ui.Click(list, "btnExportExcel");
+                CloseAll();
+            }, DialogResult.Cancel);
+            Assert.Contains(messages, m => m.StartsWith("导出Excel到"));
+            using (FileStream stream = File.OpenRead(file))
+            {
+                ISheet sheet = new HSSFWorkbook(stream).GetSheet("会员列表");
+                Assert.Equal("会员卡号", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(new[] { "60072", "60071" }, new[] { sheet.GetRow(1).GetCell(0).StringCellValue, sheet.GetRow(2).GetCell(0).StringCellValue });
+                Assert.Null(sheet.GetRow(3));
+            }
+            File.Delete(file);
         }
     }
 }
