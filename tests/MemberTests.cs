@@ -83,6 +83,19 @@ namespace iMS.Tests
             typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
 
+        /// <summary>
+        /// Types the file name into Mono's file dialog and clicks its button (Open or Save).
+        /// </summary>
+        private static void Pick(Form dialog, string file, string button)
+        {
+            System.Collections.Generic.List<Control> all = new System.Collections.Generic.List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+            walk(dialog);
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+        }
+
         private static DataGridView Grid(Form list)
         {
             return (DataGridView)list.Controls.Find("dataGridView", true)[0];
@@ -416,15 +429,7 @@ namespace iMS.Tests
             System.Collections.Generic.List<string> messages = Ui.Run(() =>
             {
                 FormMemberList list = OpenList("6007");
-                When<Form>(f =>
-                {
-                    System.Collections.Generic.List<Control> all = new System.Collections.Generic.List<Control>();
-                    Action<Control> walk = null;
-                    walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
-                    walk(f);
-                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                }, f => f.Text == "导出到Microsoft Excel Document");
+                When<Form>(f => Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 // Mono posts the worker's completion to the process's first UI thread, gone under the test host
                 When<FormStateDiagram>(f => f.Close(), f => File.Exists(file) && Application.OpenForms.Count == 2);
                 Ui.Click(list, "btnExportExcel");
@@ -439,6 +444,52 @@ namespace iMS.Tests
                 Assert.Null(sheet.GetRow(3));
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void PhotoFromAnAddressAFileAndTheClipboardAndTheCameraOpensAndCloses()
+        {
+            string png = Path.Combine(Path.GetTempPath(), "photo-60009.png");
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(200, 200))
+            {
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            System.Collections.Generic.List<string> photos = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormRegister form = new FormRegister(0);
+                form.Show();
+                When<FormNetPicSelection>(f =>
+                {
+                    f.Controls.Find("txtPicURL", true)[0].Text = new Uri(png).AbsoluteUri;
+                    Ui.Click(f, "btnSelect");
+                    Ui.Click(f, "btnOK");
+                });
+                When<FormPhotoSelection>(f =>
+                {
+                    When<Form>(dialog => Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
+                    Ui.Click(f, "btnSelect");
+                    Ui.Click(f, "btnOK");
+                });
+                When<FormMemorySelection>(f => Ui.Click(f, "btnOK"));
+                When<Camera>(f => Ui.Click(f, "button_Close"));
+                foreach (string button in new[] { "btnPhotoNet", "btnPhotoFile", "btnPhotoMemory", "btnCamera" })
+                {
+                    if (button == "btnPhotoMemory")
+                    {
+                        DataObject data = new DataObject();
+                        data.SetData(typeof(System.Drawing.Bitmap), new System.Drawing.Bitmap(png));
+                        Clipboard.SetDataObject(data);
+                    }
+                    Ui.Click(form, button);
+                    photos.Add(Field<string>(form, "photo"));
+                    System.Threading.Thread.Sleep(20);
+                }
+                CloseAll();
+            });
+            Assert.Empty(messages);
+            Assert.Equal(3, photos.Take(3).Distinct().Count(p => p.StartsWith("\\Photo\\")));
+            Assert.Equal(photos[2], photos[3]);
         }
     }
 }
