@@ -491,5 +491,21 @@ namespace iMS.Tests
             Assert.Equal(3, photos.Take(3).Distinct().Count(p => p.StartsWith("\\Photo\\")));
             Assert.Equal(photos[2], photos[3]);
         }
+
+        [Fact]
+        public void BulkSmsFromTheListIsRefusedByTheTrialLock()
+        {
+            Register("60010");
+            OleDbHelper.ExecuteSql("update MemCard set Mobile='13800060010' where CardID='60010'");
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                Toolbar(OpenList("60010"), "TEXTMESSAGE");
+                Form bulk = Application.OpenForms.OfType<WinApp.FormUI.VAS.FormMessageBulk>().Single();
+                bulk.Controls["txtContent"].Text = "周末会员日";
+                Ui.Click(bulk, "btnSend");
+                CloseAll();
+            });
+            Assert.Equal(new[] { "试用版不支持短信功能！" }, messages);
+        }
     }
 }
