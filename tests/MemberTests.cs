@@ -276,51 +276,51 @@ namespace iMS.Tests
         [Fact]
         public void CountTopUpOfOneCardAndOfManyFromTheList()
         {
-            Register("60001");
-            Register("60002");
-            new CommodityService().Add(new ModelCommodity { GoodsCode = "G60001", Name = "洗车60001", Price = 30m, Number = 100, GoodsType = 1, CreateTime = DateTime.Now }, new System.Collections.Hashtable());
+            Register("61101");
+            Register("61102");
+            new CommodityService().Add(new ModelCommodity { GoodsCode = "G61101", Name = "洗车61101", Price = 30m, Number = 100, GoodsType = 1, CreateTime = DateTime.Now }, new System.Collections.Hashtable());
             Ui.Run(() =>
             {
-                FormMemberList list = OpenList("60001");
+                FormMemberList list = OpenList("61101");
                 Grid(list).Rows[0].Selected = true;
                 Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["ToolStripMenuItem_RechargeCount"].PerformClick();
                 FormRechargeCounting single = Application.OpenForms.OfType<FormRechargeCounting>().Single();
-                PickCount("G60001", "5", "100");
+                PickCount("G61101", "5", "100");
                 ClickLink(single, "linkLabel_Count_Add");
-                Assert.Equal("洗车60001", Grid(single).Rows[0].Cells[1].Value);
+                Assert.Equal("洗车61101", Grid(single).Rows[0].Cells[1].Value);
                 // Mono posts the worker's completion to the process's first UI thread, gone under the test host:
                 // the progress window is closed here once the top-up is written
-                When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("60001").TotalCount == 5);
+                When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61101").TotalCount == 5);
                 Ui.Click(single, "button_saveTemp");
                 single.Close();
-                list.Controls.Find("tbMemberKey", true)[0].Text = "6000";
+                list.Controls.Find("tbMemberKey", true)[0].Text = "6110";
                 Ui.Click(list, "btnQuery");
                 When<FormBatchRechargeCounting>(batch =>
                 {
-                    PickCount("G60001", "3", "60");
+                    PickCount("G61101", "3", "60");
                     ClickLink(batch, "linkLabel_Count_Add");
-                    When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("60002").TotalCount == 3);
+                    When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61102").TotalCount == 3);
                     Ui.Click(batch, "button_saveTemp");
                     batch.Close();
                 });
                 Toolbar(list, "FormBatchRechargeCounting");
                 CloseAll();
             });
-            Assert.Equal(8, new MemberService().GetModel("60001").TotalCount);
-            Assert.Equal(3, new MemberService().GetModel("60002").OverCount);
-            DataTable cards = OleDbHelper.Query("select CardID, TotalCount, OverCount, [Money] from CardByCount where CardID like '6000%' order by CardID").Tables[0];
-            Assert.Equal(new object[] { "60001", 8, 8, 160m, "60002", 3, 3, 60m }, cards.Rows.Cast<DataRow>().SelectMany(r => new[] { r[0], Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDecimal(r[3]) }).ToArray());
+            Assert.Equal(8, new MemberService().GetModel("61101").TotalCount);
+            Assert.Equal(3, new MemberService().GetModel("61102").OverCount);
+            DataTable cards = OleDbHelper.Query("select CardID, TotalCount, OverCount, [Money] from CardByCount where CardID like '611%' order by CardID").Tables[0];
+            Assert.Equal(new object[] { "61101", 8, 8, 160m, "61102", 3, 3, 60m }, cards.Rows.Cast<DataRow>().SelectMany(r => new[] { r[0], Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDecimal(r[3]) }).ToArray());
         }
 
         [Fact]
         public void BatchRechargeFromTheListSkipsLockedCards()
         {
-            Register("60003");
-            Register("60004");
-            OleDbHelper.ExecuteSql("update MemCard set State=1 where CardID='60004'");
+            Register("61201");
+            Register("61202");
+            OleDbHelper.ExecuteSql("update MemCard set State=1 where CardID='61202'");
             System.Collections.Generic.List<string> messages = Ui.Run(() =>
             {
-                FormMemberList list = OpenList("6000");
+                FormMemberList list = OpenList("6120");
                 When<FormBatchRechargeMoney>(batch =>
                 {
                     batch.Controls["txtMoney"].Text = "40";
@@ -331,8 +331,8 @@ namespace iMS.Tests
                 CloseAll();
             });
             Assert.Contains(messages, m => m.Contains("成功1个会员") && m.Contains("跳过1个"));
-            Assert.Equal(45m, new MemberService().GetModel("60003").Money);
-            Assert.Equal(0m, new MemberService().GetModel("60004").Money);
+            Assert.Equal(45m, new MemberService().GetModel("61201").Money);
+            Assert.Equal(0m, new MemberService().GetModel("61202").Money);
         }
 
         [Fact]
