@@ -11,6 +11,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using WinApp.FormUI;
 using WinApp.FormUI.Common;
+using WinApp.FormUI.FormsMember;
 using WinApp.FormUI.Helpers;
 using WinApp.FormUI.Membership;
 using Xunit;
@@ -51,6 +52,85 @@ namespace iMS.Tests
             {
                 form.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Acts on the form of type T once it is shown (for dialogs the code opens modally) and ready is true.
+        /// </summary>
+        private static void When<T>(Action<T> action, Func<T, bool> ready = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
+                if (form != null)
+                {
+                    timer.Stop();
+                    action(form);
+                }
+            };
+            timer.Start();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void ClickLink(Control form, string name)
+        {
+            LinkLabel link = (LinkLabel)form.Controls.Find(name, true)[0];
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
+        /// <summary>
+        /// Types the file name into Mono's file dialog and clicks its button (Open or Save).
+        /// </summary>
+        private static void Pick(Form dialog, string file, string button)
+        {
+            System.Collections.Generic.List<Control> all = new System.Collections.Generic.List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+            walk(dialog);
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+        }
+
+        private static DataGridView Grid(Form list)
+        {
+            return (DataGridView)list.Controls.Find("dataGridView", true)[0];
+        }
+
+        /// <summary>
+        /// Checks every row of the list and clicks the toolbar button with the given tag.
+        /// </summary>
+        private static void Toolbar(FormMemberList list, string tag)
+        {
+            foreach (DataGridViewRow row in Grid(list).Rows)
+            {
+                row.Cells[0].Value = true;
+            }
+            ToolStrip strip = (ToolStrip)list.Controls.Find("toolStrip1", true)[0];
+            strip.Items.Cast<ToolStripItem>().Single(i => tag.Equals(i.Tag)).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the count picker: the goods by its code, the count and the money.
+        /// </summary>
+        private static void PickCount(string goodsCode, string count, string money)
+        {
+            When<FormCountingPicker>(picker =>
+            {
+                When<FormCommodityPicker>(goods =>
+                {
+                    goods.Controls["txtKey"].Text = goodsCode;
+                    Ui.Click(goods, "btnOK");
+                });
+                ClickLink(picker, "linkLabel_Choose");
+                picker.Controls["tbCount"].Text = count;
+                picker.Controls["tbMoney"].Text = money;
+                Ui.Click(picker, "button_Save");
+            });
         }
 
         private static FormMemberList OpenList(string key)
@@ -191,6 +271,241 @@ namespace iMS.Tests
             });
             Assert.Contains(messages, m => m.Contains("会员等级不存在"));
             Assert.Equal(20m, new MemberService().GetModel("10008").Money);
+        }
+
+        [Fact]
+        public void CountTopUpOfOneCardAndOfManyFromTheList()
+        {
+            Register("61101");
+            Register("61102");
+            new CommodityService().Add(new ModelCommodity { GoodsCode = "G61101", Name = "洗车61101", Price = 30m, Number = 100, GoodsType = 1, CreateTime = DateTime.Now }, new System.Collections.Hashtable());
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("61101");
+                Grid(list).Rows[0].Selected = true;
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["ToolStripMenuItem_RechargeCount"].PerformClick();
+                FormRechargeCounting single = Application.OpenForms.OfType<FormRechargeCounting>().Single();
+                PickCount("G61101", "5", "100");
+                ClickLink(single, "linkLabel_Count_Add");
+                Assert.Equal("洗车61101", Grid(single).Rows[0].Cells[1].Value);
+                // Mono posts the worker's completion to the process's first UI thread, gone under the test host:
+                // the progress window is closed here once the top-up is written
+                When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61101").TotalCount == 5);
+                Ui.Click(single, "button_saveTemp");
+                single.Close();
+                list.Controls.Find("tbMemberKey", true)[0].Text = "6110";
+                Ui.Click(list, "btnQuery");
+                When<FormBatchRechargeCounting>(batch =>
+                {
+                    PickCount("G61101", "3", "60");
+                    ClickLink(batch, "linkLabel_Count_Add");
+                    When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61102").TotalCount == 3);
+                    Ui.Click(batch, "button_saveTemp");
+                    batch.Close();
+                });
+                Toolbar(list, "FormBatchRechargeCounting");
+                CloseAll();
+            });
+            Assert.Equal(8, new MemberService().GetModel("61101").TotalCount);
+            Assert.Equal(3, new MemberService().GetModel("61102").OverCount);
+            DataTable cards = OleDbHelper.Query("select CardID, TotalCount, OverCount, [Money] from CardByCount where CardID like '611%' order by CardID").Tables[0];
+            Assert.Equal(new object[] { "61101", 8, 8, 160m, "61102", 3, 3, 60m }, cards.Rows.Cast<DataRow>().SelectMany(r => new[] { r[0], Convert.ToInt32(r[1]), Convert.ToInt32(r[2]), Convert.ToDecimal(r[3]) }).ToArray());
+        }
+
+        [Fact]
+        public void BatchRechargeFromTheListSkipsLockedCards()
+        {
+            Register("61201");
+            Register("61202");
+            OleDbHelper.ExecuteSql("update MemCard set State=1 where CardID='61202'");
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6120");
+                When<FormBatchRechargeMoney>(batch =>
+                {
+                    batch.Controls["txtMoney"].Text = "40";
+                    batch.Controls["txtGiveMoney"].Text = "5";
+                    Ui.Click(batch, "btnSave");
+                });
+                Toolbar(list, "FormBatchRechargeMoney");
+                CloseAll();
+            });
+            Assert.Contains(messages, m => m.Contains("成功1个会员") && m.Contains("跳过1个"));
+            Assert.Equal(45m, new MemberService().GetModel("61201").Money);
+            Assert.Equal(0m, new MemberService().GetModel("61202").Money);
+        }
+
+        [Fact]
+        public void SearchWithEveryFilterAndPageThroughTheList()
+        {
+            for (int i = 0; i <= 50; i++)
+            {
+                OleDbHelper.ExecuteSql(string.Format("insert into MemCard(CardID, Name, LevelID, Point, [Money], TotalMoney, State) values ('{0}', '会员{0}', 1, {1}, {1}, {1}, {2})", 61000 + i, i, i == 46 || i == 40 ? 2 : 0));
+            }
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("610");
+                Control pager = list.Controls.Find("pager", true)[0];
+                Assert.Equal(50, Grid(list).Rows.Count);
+                Assert.Equal("共51条记录 第1/2页", pager.Controls["lblInfo"].Text);
+                ClickLink(pager, "lnkNext");
+                Assert.Equal("61000", Grid(list).Rows.Cast<DataGridViewRow>().Single().Cells["CardID"].Value);
+                Assert.Equal("共51条记录 第2/2页", pager.Controls["lblInfo"].Text);
+                ComboBox level = (ComboBox)list.Controls.Find("cbMemberLevel", true)[0];
+                level.SelectedItem = level.Items.Cast<System.Collections.DictionaryEntry>().First(e => 1.Equals(e.Value));
+                ((ComboBox)list.Controls.Find("cbMemberState", true)[0]).SelectedIndex = 2;
+                ((ComboBox)list.Controls.Find("query_sign_Point", true)[0]).SelectedItem = "<=";
+                list.Controls.Find("query_Point", true)[0].Text = "47";
+                list.Controls.Find("query_Money", true)[0].Text = "45";
+                list.Controls.Find("query_TotalMoney", true)[0].Text = "46";
+                Ui.Click(list, "btnQuery");
+                Assert.Equal("61046", Grid(list).Rows.Cast<DataGridViewRow>().Single().Cells["CardID"].Value);
+                CloseAll();
+            });
+        }
+
+        [Fact]
+        public void PasswordChangedFromTheListIsTheOneConfirmed()
+        {
+            ModelMember member = Register("60005");
+            bool confirmed = false;
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("60005");
+                Grid(list).Rows[0].Selected = true;
+                When<FormChangePassword>(f =>
+                {
+                    f.Controls["txtPassword"].Text = f.Controls["txtConfirm"].Text = "456";
+                    Ui.Click(f, "btnSave");
+                });
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["toolStripMenuItem_ChangePwd"].PerformClick();
+                foreach (string password in new[] { "123", "456" })
+                {
+                    FormPasswordConfirm confirm = new FormPasswordConfirm { CurrentMember = member };
+                    confirm.Confirmed += ok => confirmed = ok;
+                    confirm.Show();
+                    confirm.Controls["txtPassword"].Text = password;
+                    Ui.Click(confirm, "btnOK");
+                }
+                CloseAll();
+            });
+            Assert.Equal(new[] { "会员密码修改成功!", "会员密码错误!" }, messages);
+            Assert.True(confirmed);
+            Assert.Equal("-" + Fx.Common.Security.DESEncrypt.MD5("456"), new MemberService().GetModel("60005").Password);
+        }
+
+        [Fact]
+        public void ColumnSettingsAreSavedAndTheListShowsTheChosenColumns()
+        {
+            string saved = AppConfig.MemberFields;
+            Register("60006", "12");
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("60006");
+                When<FormMemberFieldPreference>(f =>
+                {
+                    CheckedListBox fields = (CheckedListBox)f.Controls.Find("ListBox_Fields", true)[0];
+                    for (int i = 0; i < fields.Items.Count; i++)
+                    {
+                        fields.SetItemChecked(i, "Money".Equals(((System.Collections.DictionaryEntry)fields.Items[i]).Key));
+                    }
+                    Ui.Click(f, "btnSave");
+                });
+                Toolbar(list, "MemFieldSetting");
+                Assert.Equal(12m, Grid(list).Rows[0].Cells["Money"].Value);
+                Assert.False(Grid(list).Columns.Contains("Point"));
+                CloseAll();
+            });
+            Assert.Contains("|Point^0|Money^1|", new Fx.Common.IniFile().ReadValue("config", "MemberVisibleField"));
+            AppConfig.UpdateMemberFields(saved);
+        }
+
+        [Fact]
+        public void ExcelExportWritesTheListedMembers()
+        {
+            Register("60071");
+            Register("60072");
+            string file = Path.Combine(Path.GetTempPath(), "members-6007.xls");
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6007");
+                When<Form>(f => Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
+                // Mono posts the worker's completion to the process's first UI thread, gone under the test host
+                When<FormStateDiagram>(f => f.Close(), f => File.Exists(file) && Application.OpenForms.Count == 2);
+                Ui.Click(list, "btnExportExcel");
+                CloseAll();
+            }, DialogResult.Cancel);
+            Assert.Contains(messages, m => m.StartsWith("导出Excel到"));
+            using (FileStream stream = File.OpenRead(file))
+            {
+                ISheet sheet = new HSSFWorkbook(stream).GetSheet("会员列表");
+                Assert.Equal("会员卡号", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(new[] { "60072", "60071" }, new[] { sheet.GetRow(1).GetCell(0).StringCellValue, sheet.GetRow(2).GetCell(0).StringCellValue });
+                Assert.Null(sheet.GetRow(3));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PhotoFromAnAddressAFileAndTheClipboardAndTheCameraOpensAndCloses()
+        {
+            string png = Path.Combine(Path.GetTempPath(), "photo-60009.png");
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(200, 200))
+            {
+                bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            System.Collections.Generic.List<string> photos = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormRegister form = new FormRegister(0);
+                form.Show();
+                When<FormNetPicSelection>(f =>
+                {
+                    f.Controls.Find("txtPicURL", true)[0].Text = new Uri(png).AbsoluteUri;
+                    Ui.Click(f, "btnSelect");
+                    Ui.Click(f, "btnOK");
+                });
+                When<FormPhotoSelection>(f =>
+                {
+                    When<Form>(dialog => Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
+                    Ui.Click(f, "btnSelect");
+                    Ui.Click(f, "btnOK");
+                });
+                When<FormMemorySelection>(f => Ui.Click(f, "btnOK"));
+                When<Camera>(f => Ui.Click(f, "button_Close"));
+                foreach (string button in new[] { "btnPhotoNet", "btnPhotoFile", "btnPhotoMemory", "btnCamera" })
+                {
+                    if (button == "btnPhotoMemory")
+                    {
+                        DataObject data = new DataObject();
+                        data.SetData(typeof(System.Drawing.Bitmap), new System.Drawing.Bitmap(png));
+                        Clipboard.SetDataObject(data);
+                    }
+                    Ui.Click(form, button);
+                    photos.Add(Field<string>(form, "photo"));
+                    System.Threading.Thread.Sleep(20);
+                }
+                CloseAll();
+            });
+            Assert.Empty(messages);
+            Assert.Equal(3, photos.Take(3).Distinct().Count(p => p.StartsWith("\\Photo\\")));
+            Assert.Equal(photos[2], photos[3]);
+        }
+
+        [Fact]
+        public void BulkSmsFromTheListIsRefusedByTheTrialLock()
+        {
+            Register("60010");
+            OleDbHelper.ExecuteSql("update MemCard set Mobile='13800060010' where CardID='60010'");
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                Toolbar(OpenList("60010"), "TEXTMESSAGE");
+                Form bulk = Application.OpenForms.OfType<WinApp.FormUI.VAS.FormMessageBulk>().Single();
+                bulk.Controls["txtContent"].Text = "周末会员日";
+                Ui.Click(bulk, "btnSend");
+                CloseAll();
+            });
+            Assert.Equal(new[] { "试用版不支持短信功能！" }, messages);
         }
     }
 }
