@@ -135,8 +135,9 @@ namespace iMS.Tests
 
         private static FormMemberList OpenList(string key)
         {
+            ((Form)new FormMain()).Show();
             FormMemberList list = new FormMemberList();
-            list.Show();
+            FormMain.Jump(list);
             list.Controls.Find("tbMemberKey", true)[0].Text = key;
             Ui.Click(list, "btnQuery");
             return list;
@@ -431,7 +432,7 @@ namespace iMS.Tests
                 FormMemberList list = OpenList("6007");
                 When<Form>(f => Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 // Mono posts the worker's completion to the process's first UI thread, gone under the test host
-                When<FormStateDiagram>(f => f.Close(), f => File.Exists(file) && Application.OpenForms.Count == 2);
+                When<FormStateDiagram>(f => f.Close(), f => File.Exists(file) && !Application.OpenForms.Cast<Form>().Any(o => o.Text == "导出到Microsoft Excel Document"));
                 Ui.Click(list, "btnExportExcel");
                 CloseAll();
             }, DialogResult.Cancel);

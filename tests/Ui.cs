@@ -14,7 +14,8 @@ namespace iMS.Tests
     public static class Ui
     {
         /// <summary>
-        /// Runs the action on its own UI thread; message boxes it opens are answered (Yes by default) and their texts returned.
+        /// Runs the action on its own UI thread; message boxes it opens are answered (Yes by default) and their texts
+        /// returned; the forms it leaves open are disposed.
         /// </summary>
         public static List<string> Run(Action action, DialogResult answer = DialogResult.Yes)
         {
@@ -42,6 +43,10 @@ namespace iMS.Tests
                     error = e;
                 }
                 timer.Stop();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
+                {
+                    form.Dispose();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();

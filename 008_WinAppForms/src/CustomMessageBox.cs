@@ -60,17 +60,22 @@ namespace WinApp.Forms
         }
 
         /// <summary>
-        /// 第一个句柄已建立、未释放的打开窗体；没有时为 null
+        /// 句柄已建立、未释放的打开窗体，本线程的优先；没有时为 null
         /// </summary>
         private static Form UiForm()
         {
+            Form found = null;
             try
             {
                 foreach (Form form in Application.OpenForms)
                 {
                     if (form.IsHandleCreated && !form.IsDisposed)
                     {
-                        return form;
+                        if (!form.InvokeRequired)
+                        {
+                            return form;
+                        }
+                        found = found ?? form;
                     }
                 }
             }
@@ -78,7 +83,7 @@ namespace WinApp.Forms
             {
                 // 其他线程正在开关窗体，集合已变
             }
-            return null;
+            return found;
         }
     }
 }
