@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Resources;
-using WinApp.FormUI.DataImport;
-using PaintFramework;
 
 namespace WinApp.FormUI
 {

@@ -63,6 +63,16 @@ namespace WinApp.FormUI
         /// </summary>
         private void InitSystemMenu()
         {
+            AddForm<Sys.FormStoreParams>(menuSystem, "基本信息", "StoreParams");
+            AddForm<Sys.FormAdvancedParams>(menuSystem, "系统设置", "AdvancedParams");
+            AddForm<Sys.FormCustomField>(menuSystem, "自定义字段", "CustomField");
+            AddForm<Sys.FormPromotionSetting>(menuSystem, "优惠活动设置", "PromotionSetting");
+            AddForm<Sys.FormRemindSetting>(menuSystem, "新增提醒", "RemindSetting");
+            AddMenuItem(menuSystem, "今日提醒", (s, e) => Jump(new Sys.FormRemindBoard { Data = Sys.Remind.GetTodayReminds(), ShowRemindType = (int)Sys.FormRemindType.OnlyView }));
+            AddForm<Sys.FormStaffMain>(menuSystem, "员工管理", "StaffMain");
+            AddForm<Sys.FormChangePassword>(menuSystem, "修改密码", "ChangePassword");
+            // 登录时显示今日提醒
+            this.Shown += (s, e) => { if (SysConfig.Reminding.AutoDisplay) Jump(new Sys.FormRemindBoard { Data = Sys.Remind.GetTodayReminds(), ShowRemindType = (int)Sys.FormRemindType.AfterLogin }); };
             AddMenuItem(menuSystem, "锁定屏幕(Ctrl+F12)", (s, e) => ProcessHotkey("1"));
             AddMenuItem(menuSystem, "退出系统", (s, e) => this.Close());
         }

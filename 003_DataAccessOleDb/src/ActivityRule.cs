@@ -41,7 +41,7 @@ namespace DataAccess.OleDb
             strSql.Append(@"   (DeadlineType=0 and Cdate(Left(Deadline,10))<=#" +
                           date.ToString("yyyy'/'MM'/'dd") +
                           @"# and Cdate(Right(Deadline,10))>=#" + date.ToString("yyyy'/'MM'/'dd") + @"# ) or ");
-            strSql.Append("   (DeadlineType=1 and Deadline like '%," + (int)date.DayOfWeek + ",%') or ");
+            strSql.Append("   (DeadlineType=1 and Deadline like '%," + (date.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)date.DayOfWeek) + ",%') or ");
             strSql.Append("   (DeadlineType=2 and Deadline like '%," + date.Day +
                           ",%') ");
             strSql.Append(")");
@@ -65,7 +65,7 @@ namespace DataAccess.OleDb
             strSql.Append(" ( ");
             strSql.Append(@" (DeadlineType=0 and Cdate(Left(Deadline,10))<=#" + date.ToString("yyyy'/'MM'/'dd") +
                               @"# and Cdate(Right(Deadline,10))>=#" + date.ToString("yyyy'/'MM'/'dd") + @"# ) or ");
-            strSql.Append(@" (DeadlineType=1 and Deadline like '%," + (int)date.DayOfWeek + @",%') or ");
+            strSql.Append(@" (DeadlineType=1 and Deadline like '%," + (date.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)date.DayOfWeek) + @",%') or ");
             strSql.Append(@" (DeadlineType=2 and Deadline like '%," + date.Day + @",%') or ");
             strSql.Append(@" (DeadlineType=3 ) ");
             strSql.Append(@" )");

@@ -110,7 +110,7 @@ namespace DataAccess.OleDb
         public void ProcessRemind(DateTime dateTime)
         {
             var sql = "select * from RemindRule where (Type=0 and Date='{0}')  or type = 1 or (type = 2 and Date like '%,{1},%') or (type = 3 and Date like '%,{2},%')";
-            sql = string.Format(sql, dateTime.ToShortDateString(), ((int)dateTime.DayOfWeek).ToString(), (dateTime.Day).ToString());
+            sql = string.Format(sql, dateTime.ToShortDateString(), (dateTime.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)dateTime.DayOfWeek).ToString(), (dateTime.Day).ToString());
             var dt = OleDbHelper.Query(sql).Tables[0];
             var arrayList = new ArrayList();
             var xmlDoc = new XmlDocument();

@@ -1,7 +1,5 @@
-using FastReport;
 using Fx.Common;
 using Fx.DbHelper;
-using IMS.OEM;
 using System;
 using System.ComponentModel;
 using System.DirectoryServices;
@@ -120,10 +118,10 @@ namespace WinApp.FormUI.Sys
             CB_Member_AutoLessenLevel.Checked = SysConfig.Membership.AutoLessenLevel;
             CB_Member_EnablePassword.Checked = SysConfig.Membership.RequirePassword;
             CB_Member_AllowEditMoneyInfo.Checked = SysConfig.Membership.AllowEditMoney;
-            // This checkbox shows the inverse of NotAllowInitialMoney, and the save path negates
-            // it back. Change both sides together, or every save will flip the stored flag.
+            // These checkboxes show the inverse of NotAllowInitialMoney/Point, and the save path
+            // negates them back. Change both sides together, or every save will flip the stored flag.
             cbAllowInitialMoney.Checked = !SysConfig.Membership.NotAllowInitialMoney;
-            cbAllowInitialPoint.Checked = SysConfig.Membership.NotAllowInitialPoint;
+            cbAllowInitialPoint.Checked = !SysConfig.Membership.NotAllowInitialPoint;
             CB_Member_IsPlushCard.Checked = SysConfig.Membership.OnlyPlushCard;
             CB_Member_AllowCardNumber.Checked = SysConfig.Membership.AllowCardmianID;
             TB_Point_RefererNumber.Text = SysConfig.Membership.ReferPoint.ToString();
@@ -260,7 +258,7 @@ namespace WinApp.FormUI.Sys
             SysConfig.Membership.RequirePassword = CB_Member_EnablePassword.Checked;
             SysConfig.Membership.AllowEditMoney = CB_Member_AllowEditMoneyInfo.Checked;
             SysConfig.Membership.NotAllowInitialMoney = !cbAllowInitialMoney.Checked;
-            SysConfig.Membership.NotAllowInitialPoint = cbAllowInitialPoint.Checked;
+            SysConfig.Membership.NotAllowInitialPoint = !cbAllowInitialPoint.Checked;
             SysConfig.Membership.OnlyPlushCard = CB_Member_IsPlushCard.Checked;
             SysConfig.Membership.AllowCardmianID = CB_Member_AllowCardNumber.Checked;
             SysConfig.Membership.ReferPoint = int.Parse(TB_Point_RefererNumber.Text.Trim());

@@ -45,6 +45,7 @@ namespace WinApp.FormUI.Sys
                     SysLogService service = new SysLogService();
                     if (new UserService().ChangePwd(LoginUser.Current.ID, str2))
                     {
+                        LoginUser.Current.Password = str2;
                         CustomMessageBox.Show("密码已成功修改,请牢记您的新密码.");
                         service.Add(new ModelSysLog(LoginUser.Current, "修改密码", DbOperation.Update, "修改操作员密码成功", DateTime.Now));
                         base.Close();

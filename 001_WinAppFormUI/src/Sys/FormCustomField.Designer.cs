@@ -4,17 +4,9 @@ using iMS.AppCore;
 using Data.Entity.Enum;
 using System;
 using System.Drawing;
-using Fx.Common.Enum;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Fx.DataBase.Helper.AppCore;
-using Fx.DataBase.Helper.Common;
-using Fx.DataBase.Helper.Common.Enum;
-using Fx.DataBase.Helper.DataTool;
-using Fx.DataBase.Helper.Enum;
-using Fx.DataBase.Helper.SqlCombine;
-using Fx.DataBase.Helper.SqlQuery.Demo;
 using Fx.Common.Fx.Common;
 
 namespace WinApp.FormUI.Sys

@@ -89,13 +89,13 @@ namespace WinApp.FormUI.Sys
         private void button_Add_Click(object sender, EventArgs e)
         {
             // "add" puts the form in new-field mode, and button_Manage_Click checks for it. The
-            // target follows the selected tab: index 0 is Member.
+            // target follows the selected tab page.
             label_Flag.Text = "add";
             txtFieldText.Text = "";
             txtFieldName.Text = "C_";
             txtFieldName.Enabled = true;
             cbFieldType.SelectedIndex = 0;
-            Target = (tabControl1.SelectedIndex == 0) ? CustomTarget.Member : CustomTarget.Commodity;
+            Target = (tabControl1.SelectedTab == tabPage_Member) ? CustomTarget.Member : CustomTarget.Commodity;
         }
 
         /// <summary>

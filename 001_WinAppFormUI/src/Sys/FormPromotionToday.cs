@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Data.Entity;
 using iMS.AppCore;
-using Fn=WinApp.PubClass.Function;
 using WinApp.Forms;
-using WinApp.PubClass;
 namespace WinApp.FormUI.Sys
 {
     public partial class FormPromotionToday : FormSkin

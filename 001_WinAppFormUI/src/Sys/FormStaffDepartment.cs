@@ -304,9 +304,9 @@ namespace WinApp.FormUI.Sys
             base.ProcessHotkey(hotKeyID);
             if (hotKeyID == "20")
             {
-                // With the default AddType of 1, editing a staff member still satisfies this first
-                // test, so F5 runs the department save instead of the staff save.
-                if (AddType == 1 || CurrentClassID != 0)
+                // AddType stays at its default 1 while a staff member is edited, so that case is
+                // excluded first.
+                if (CurrentStaffID == 0 && (AddType == 1 || CurrentClassID != 0))
                 {
                     //保存部门
                     this.myButton_Class_Save_Click(null,null);

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Data.Entity;
-using WinApp.Helper;
 using iMS.AppCore;
 using System.IO;
 
