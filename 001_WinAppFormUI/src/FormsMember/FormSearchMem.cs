@@ -8,84 +8,52 @@ using iMS.AppCore;
 namespace WinApp.FormUI.FormsMember
 {
     /// <summary>
-    /// 查找会员：按卡号、姓名或手机查找，双击或确定选中
+    /// 查找会员:按卡号、姓名或手机查询,双击或按确定选中
     /// </summary>
     public class FormSearchMem : Form
     {
-        /// <summary>
-        /// 选中会员时发生
-        /// </summary>
         public event Action<ModelMember> Selected;
+        private readonly TextBox txtKey = new TextBox { Name = "txtKey", Location = new Point(100, 12), Width = 180 };
+        private readonly Button btnQuery = new Button { Name = "btnQuery", Text = "查询", Location = new Point(290, 10) };
+        private readonly Button btnOK = new Button { Name = "btnOK", Text = "确定", Location = new Point(380, 10) };
+        private readonly DataGridView grid = new DataGridView { Name = "grid", Location = new Point(12, 45), Size = new Size(520, 300), ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoGenerateColumns = false, RowHeadersVisible = false };
 
         public FormSearchMem()
         {
-            InitializeComponent();
+            Text = "查找会员";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(545, 360);
+            Controls.Add(new Label { Text = "卡号/姓名/手机:", Location = new Point(5, 15), AutoSize = true });
+            foreach (string[] c in new[] { new[] { "CardID", "会员卡号" }, new[] { "Name", "姓名" }, new[] { "Mobile", "手机" }, new[] { "Money", "余额" } })
+            {
+                grid.Columns.Add(new DataGridViewTextBoxColumn { Name = c[0], DataPropertyName = c[0], HeaderText = c[1], Width = 125 });
+            }
+            Controls.AddRange(new Control[] { txtKey, btnQuery, btnOK, grid });
+            AcceptButton = btnQuery;
+            btnQuery.Click += (s, e) => Query();
+            btnOK.Click += (s, e) => Pick();
+            grid.CellDoubleClick += (s, e) => Pick();
+            Load += (s, e) => Query();
         }
 
-        private void btnSearch_Click(object sender, EventArgs e)
+        private void Query()
         {
-            string key = txtKey.Text.Trim();
-            DataTable dt = new MemberService().GetList(key, key, key).Tables[0];
-            dgvMember.DataSource = dt;
+            string key = txtKey.Text.Trim().Replace("'", "''");
+            grid.DataSource = new MemberService().GetList(string.Format("CardID <> '0' and (CardID like '%{0}%' or [Name] like '%{0}%' or Mobile like '%{0}%')", key)).Tables[0];
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        private void Pick()
         {
-            if (dgvMember.CurrentRow == null)
+            if (grid.SelectedRows.Count == 0)
             {
                 return;
             }
-            ModelMember m = new MemberService().GetModel(dgvMember.CurrentRow.Cells["CardID"].Value.ToString());
-            if (m != null && Selected != null)
+            ModelMember member = new MemberService().GetModel(grid.SelectedRows[0].Cells["CardID"].Value.ToString());
+            Close();
+            if (Selected != null && member != null)
             {
-                Selected(m);
+                Selected(member);
             }
-            this.Close();
-        }
-
-        private Label label1;
-        private TextBox txtKey;
-        private Button btnSearch;
-        private DataGridView dgvMember;
-        private Button btnOK;
-
-        private void InitializeComponent()
-        {
-            this.label1 = new Label();
-            this.txtKey = new TextBox();
-            this.btnSearch = new Button();
-            this.dgvMember = new DataGridView();
-            this.btnOK = new Button();
-            this.SuspendLayout();
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(12, 15);
-            this.label1.Text = "卡号/姓名/手机:";
-            this.txtKey.Location = new Point(110, 12);
-            this.txtKey.Name = "txtKey";
-            this.txtKey.Size = new Size(160, 21);
-            this.btnSearch.Location = new Point(280, 10);
-            this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Text = "查找";
-            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
-            this.dgvMember.AllowUserToAddRows = false;
-            this.dgvMember.Location = new Point(12, 42);
-            this.dgvMember.Name = "dgvMember";
-            this.dgvMember.ReadOnly = true;
-            this.dgvMember.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvMember.Size = new Size(460, 250);
-            this.dgvMember.CellDoubleClick += (s, e) => btnOK_Click(s, e);
-            this.btnOK.Location = new Point(397, 300);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Text = "确定";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.AcceptButton = this.btnSearch;
-            this.ClientSize = new Size(484, 335);
-            this.Controls.AddRange(new Control[] { this.label1, this.txtKey, this.btnSearch, this.dgvMember, this.btnOK });
-            this.Name = "FormSearchMem";
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "查找会员";
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }
