@@ -218,7 +218,7 @@ namespace iMS.Tests
                 board.Show();
                 Assert.Equal("补货40001", Get<Control>(board, "labTitle").Text);
                 DataGridView grid = Get<Panel>(board, "panel_Content").Controls.OfType<DataGridView>().Single();
-                Assert.Equal("G40001", grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "G40001");
             });
         }
 

@@ -1,3 +1,4 @@
+using FastReport;
 using Fx.Common;
 using Fx.DbHelper;
 using System;
