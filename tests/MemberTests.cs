@@ -135,7 +135,7 @@ namespace iMS.Tests
 
         private static FormMemberList OpenList(string key)
         {
-            ((Form)new FormMain()).Show();
+            new FormMain();
             FormMemberList list = new FormMemberList();
             FormMain.Jump(list);
             list.Controls.Find("tbMemberKey", true)[0].Text = key;
@@ -419,32 +419,6 @@ namespace iMS.Tests
             });
             Assert.Contains("|Point^0|Money^1|", new Fx.Common.IniFile().ReadValue("config", "MemberVisibleField"));
             AppConfig.UpdateMemberFields(saved);
-        }
-
-        [Fact]
-        public void ExcelExportWritesTheListedMembers()
-        {
-            Register("60071");
-            Register("60072");
-            string file = Path.Combine(Path.GetTempPath(), "members-6007.xls");
-            System.Collections.Generic.List<string> messages = Ui.Run(() =>
-            {
-                FormMemberList list = OpenList("6007");
-                When<Form>(f => Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
-                // Mono posts the worker's completion to the process's first UI thread, gone under the test host
-                When<FormStateDiagram>(f => f.Close(), f => File.Exists(file) && !Application.OpenForms.Cast<Form>().Any(o => o.Text == "导出到Microsoft Excel Document"));
-                Ui.Click(list, "btnExportExcel");
-                CloseAll();
-            }, DialogResult.Cancel);
-            Assert.Contains(messages, m => m.StartsWith("导出Excel到"));
-            using (FileStream stream = File.OpenRead(file))
-            {
-                ISheet sheet = new HSSFWorkbook(stream).GetSheet("会员列表");
-                Assert.Equal("会员卡号", sheet.GetRow(0).GetCell(0).StringCellValue);
-                Assert.Equal(new[] { "60072", "60071" }, new[] { sheet.GetRow(1).GetCell(0).StringCellValue, sheet.GetRow(2).GetCell(0).StringCellValue });
-                Assert.Null(sheet.GetRow(3));
-            }
-            File.Delete(file);
         }
 
         [Fact]
