@@ -26,12 +26,7 @@ namespace Fx.Common.Security
                     byte[] input = Encoding.UTF8.GetBytes(text);
                     cs.Write(input, 0, input.Length);
                 }
-                StringBuilder ret = new StringBuilder();
-                foreach (byte b in ms.ToArray())
-                {
-                    ret.AppendFormat("{0:X2}", b);
-                }
-                return ret.ToString();
+                return ToHex(ms.ToArray());
             }
         }
 
@@ -64,13 +59,18 @@ namespace Fx.Common.Security
         {
             using (MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider())
             {
-                StringBuilder ret = new StringBuilder();
-                foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")))
-                {
-                    ret.AppendFormat("{0:X2}", b);
-                }
-                return ret.ToString();
+                return ToHex(md5.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")));
             }
+        }
+
+        private static string ToHex(byte[] bytes)
+        {
+            StringBuilder ret = new StringBuilder();
+            foreach (byte b in bytes)
+            {
+                ret.AppendFormat("{0:X2}", b);
+            }
+            return ret.ToString();
         }
 
         private static DESCryptoServiceProvider CreateProvider()
