@@ -48,25 +48,6 @@ namespace iMS.Tests
             payment.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == menuText).PerformClick();
             return Application.OpenForms.OfType<T>().Last();
         }
-
-        /// <summary>
-        /// Acts on the next dialog of type T once it is shown (for modal dialogs).
-        /// </summary>
-        private static void WhenShown<T>(Action<T> action, Func<T, bool> match = null) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
-                if (dialog != null)
-                {
-                    timer.Stop();
-                    action(dialog);
-                }
-            };
-            timer.Start();
-        }
-
         /// <summary>
         /// The form's control field of that name (some forms leave Name unset).
         /// </summary>
@@ -129,13 +110,13 @@ namespace iMS.Tests
                 TextBox code = (TextBox)form.Controls.Find("txtGoodsCode", true)[0];
                 code.Text = "21001";
                 PressEnter(code);
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 Ui.Click(form, "btnCheckout");
 
                 MemberCard.Enter("0");
                 code.Text = "21001";
                 PressEnter(code);
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => { SetText(c, "txtReceived", "50"); Ui.Click(c, "btnOK"); });
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => { SetText(c, "txtReceived", "50"); Ui.Click(c, "btnOK"); });
                 Ui.Click(form, "btnCheckout");
             });
             ModelMember member = new MemberService().GetModel("21001");
@@ -171,7 +152,7 @@ namespace iMS.Tests
                 SetText(history, "txtCardNumber", "21002");
                 Ui.Click(history, "btnQuery");
                 rightClickFirstRow();
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 ContextMenuStrip menu = (ContextMenuStrip)history.GetType().GetField("contextMenuStripMaster", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(history);
                 menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "结算此订单").PerformClick();
             }, DialogResult.No);
@@ -241,7 +222,7 @@ namespace iMS.Tests
                 clickLink();
                 Form quick = Application.OpenForms.OfType<WinApp.FormUI.Payment.FormQuickConsumption>().Single();
                 SetText(quick, "txtMoney", "30");
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 Ui.Click(quick, "btnCheckout");
             });
             Assert.NotEqual(-1, new OrderTimingService().Exists("21004"));
@@ -397,10 +378,10 @@ namespace iMS.Tests
                 TextBox code = Field<TextBox>(edit, "txtGoodsCode");
                 code.Text = "70001";
                 PressEnter(code);
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 Ui.Click(edit, "btnCheckout");
 
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 ClickMenu(HistoryMenu("70001", "7000100002"), "contextMenuStripMaster", "结算此会员所有订单");
             });
             DataTable orders = new OrderLogService().GetList("OrderLog.CardID='70001'").Tables[0];
@@ -420,7 +401,7 @@ namespace iMS.Tests
             Run(() =>
             {
                 Form history = HistoryMenu("70002", "7000200001");
-                WhenShown<Form>(f =>
+                Ui.When<Form>(f =>
                 {
                     List<Control> all = new List<Control>();
                     Action<Control> walk = null;
@@ -429,15 +410,6 @@ namespace iMS.Tests
                     all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                     all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                 }, f => f.Text == "导出到Microsoft Excel Document");
-                // Mono posts the worker's completion to the process's first UI thread, and after other form tests the
-                // worker's message box never shows: the progress window is closed here 2 s after the file is written
-                DateTime written = DateTime.MaxValue;
-                WhenShown<Form>(f => f.Close(), f =>
-                {
-                    if (written == DateTime.MaxValue && System.IO.File.Exists(file))
-                        written = DateTime.Now;
-                    return f is WinApp.FormUI.Common.FormStateDiagram && DateTime.Now.AddSeconds(-2) > written && !Application.OpenForms.Cast<Form>().Any(m => m.GetType().Name == "MessageBoxForm");
-                });
                 Field<ContextMenuStrip>(history, "contextMenuStripExport").Items.Cast<ToolStripItem>().Single(i => "3".Equals(i.Tag)).PerformClick();
             }, DialogResult.Cancel);
             using (System.IO.FileStream stream = System.IO.File.OpenRead(file))
@@ -466,7 +438,7 @@ namespace iMS.Tests
                 TextBox code = Field<TextBox>(form, "txtGoodsCode");
                 code.Text = "70003";
                 PressEnter(code);
-                WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 Ui.Click(form, "btnCheckout");
             });
             Assert.Equal(40m, new MemberService().GetModel("70003").Money);
@@ -492,7 +464,7 @@ namespace iMS.Tests
                     TextBox code = Field<TextBox>(form, "txtGoodsCode");
                     code.Text = "70004";
                     PressEnter(code);
-                    WhenShown<WinApp.FormUI.Payment.FormCheckout>(c => { SetText(c, "txtReceived", "30"); Ui.Click(c, "btnOK"); });
+                    Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => { SetText(c, "txtReceived", "30"); Ui.Click(c, "btnOK"); });
                     Ui.Click(form, "btnCheckout");
                 });
             }

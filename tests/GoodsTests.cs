@@ -34,25 +34,6 @@ namespace iMS.Tests
         {
             Find<ToolStrip>(form, "toolStrip1").Items[name].PerformClick();
         }
-
-        /// <summary>
-        /// While a modal dialog of the given form type is open, acts on it once.
-        /// </summary>
-        private static void WhenShown(Func<Form, bool> match, Action<Form> act)
-        {
-            Timer timer = new Timer { Interval = 300 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form != null)
-                {
-                    timer.Stop();
-                    act(form);
-                }
-            };
-            timer.Start();
-        }
-
         /// <summary>
         /// Types the file name into Mono's save dialog and presses its save button.
         /// </summary>
@@ -202,7 +183,7 @@ namespace iMS.Tests
                 FormCommodityList list = OpenList();
                 DataGridView grid = Find<DataGridView>(list, "dgvList");
                 grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["GoodsCode"].Value.ToString() == "53001").Selected = true;
-                WhenShown(f => f is FormDiscount, f =>
+                Ui.When<FormDiscount>(f =>
                 {
                     DataTable levels = (DataTable)Find<DataGridView>(f, "dgvLevel").DataSource;
                     levels.Select("ID=1")[0]["Discount"] = 0.8;
@@ -222,7 +203,7 @@ namespace iMS.Tests
             Ui.Run(() =>
             {
                 FormCommodityList list = OpenList();
-                WhenShown(f => f is FormCommodityFieldPreference, f =>
+                Ui.When<FormCommodityFieldPreference>(f =>
                 {
                     CheckedListBox fields = Find<CheckedListBox>(f, "ListBox_Fields");
                     for (int i = 0; i < fields.Items.Count; i++)
@@ -255,10 +236,7 @@ namespace iMS.Tests
                 FormCommodityList list = OpenList();
                 TreeView tree = Find<TreeView>(list, "treeView_Class");
                 tree.SelectedNode = tree.Nodes.Find("class_" + classID, true)[0];
-                WhenShown(f => f.Text == "导出到Microsoft Excel Document", f => SaveAs(f, file));
-                // Mono posts the worker's completion to the first UI thread of the process, which is gone when
-                // other form tests ran before: the progress window is closed here once the file is written
-                WhenShown(f => f is WinApp.FormUI.Common.FormStateDiagram && File.Exists(file) && Application.OpenForms.Count == 2, f => f.Close());
+                Ui.When<Form>(f => SaveAs(f, file), f => f.Text == "导出到Microsoft Excel Document");
                 Find<Button>(list, "btnExportExcel").PerformClick();
                 list.Close();
             }, DialogResult.Cancel);

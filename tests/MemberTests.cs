@@ -53,25 +53,6 @@ namespace iMS.Tests
                 form.Dispose();
             }
         }
-
-        /// <summary>
-        /// Acts on the form of type T once it is shown (for dialogs the code opens modally) and ready is true.
-        /// </summary>
-        private static void When<T>(Action<T> action, Func<T, bool> ready = null) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (ready == null || ready(f)));
-                if (form != null)
-                {
-                    timer.Stop();
-                    action(form);
-                }
-            };
-            timer.Start();
-        }
-
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
@@ -119,9 +100,9 @@ namespace iMS.Tests
         /// </summary>
         private static void PickCount(string goodsCode, string count, string money)
         {
-            When<FormCountingPicker>(picker =>
+            Ui.When<FormCountingPicker>(picker =>
             {
-                When<FormCommodityPicker>(goods =>
+                Ui.When<FormCommodityPicker>(goods =>
                 {
                     goods.Controls["txtKey"].Text = goodsCode;
                     Ui.Click(goods, "btnOK");
@@ -291,16 +272,16 @@ namespace iMS.Tests
                 Assert.Equal("洗车61101", Grid(single).Rows[0].Cells[1].Value);
                 // Mono posts the worker's completion to the process's first UI thread, gone under the test host:
                 // the progress window is closed here once the top-up is written
-                When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61101").TotalCount == 5);
+                Ui.When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61101").TotalCount == 5);
                 Ui.Click(single, "button_saveTemp");
                 single.Close();
                 list.Controls.Find("tbMemberKey", true)[0].Text = "6110";
                 Ui.Click(list, "btnQuery");
-                When<FormBatchRechargeCounting>(batch =>
+                Ui.When<FormBatchRechargeCounting>(batch =>
                 {
                     PickCount("G61101", "3", "60");
                     ClickLink(batch, "linkLabel_Count_Add");
-                    When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61102").TotalCount == 3);
+                    Ui.When<FormStateDiagram>(f => f.Close(), f => new MemberService().GetModel("61102").TotalCount == 3);
                     Ui.Click(batch, "button_saveTemp");
                     batch.Close();
                 });
@@ -322,7 +303,7 @@ namespace iMS.Tests
             System.Collections.Generic.List<string> messages = Ui.Run(() =>
             {
                 FormMemberList list = OpenList("6120");
-                When<FormBatchRechargeMoney>(batch =>
+                Ui.When<FormBatchRechargeMoney>(batch =>
                 {
                     batch.Controls["txtMoney"].Text = "40";
                     batch.Controls["txtGiveMoney"].Text = "5";
@@ -374,7 +355,7 @@ namespace iMS.Tests
             {
                 FormMemberList list = OpenList("60005");
                 Grid(list).Rows[0].Selected = true;
-                When<FormChangePassword>(f =>
+                Ui.When<FormChangePassword>(f =>
                 {
                     f.Controls["txtPassword"].Text = f.Controls["txtConfirm"].Text = "456";
                     Ui.Click(f, "btnSave");
@@ -403,7 +384,7 @@ namespace iMS.Tests
             Ui.Run(() =>
             {
                 FormMemberList list = OpenList("60006");
-                When<FormMemberFieldPreference>(f =>
+                Ui.When<FormMemberFieldPreference>(f =>
                 {
                     CheckedListBox fields = (CheckedListBox)f.Controls.Find("ListBox_Fields", true)[0];
                     for (int i = 0; i < fields.Items.Count; i++)
@@ -422,6 +403,31 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void ExcelExportWritesTheListedMembers()
+        {
+            Register("60071");
+            Register("60072");
+            string file = Path.Combine(Path.GetTempPath(), "members-6007.xls");
+            File.Delete(file);
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6007");
+                Ui.When<Form>(f => Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
+                Ui.Click(list, "btnExportExcel");
+                CloseAll();
+            }, DialogResult.Cancel);
+            Assert.Contains(messages, m => m.StartsWith("导出Excel到"));
+            using (FileStream stream = File.OpenRead(file))
+            {
+                ISheet sheet = new HSSFWorkbook(stream).GetSheet("会员列表");
+                Assert.Equal("会员卡号", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(new[] { "60072", "60071" }, new[] { sheet.GetRow(1).GetCell(0).StringCellValue, sheet.GetRow(2).GetCell(0).StringCellValue });
+                Assert.Null(sheet.GetRow(3));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void PhotoFromAnAddressAFileAndTheClipboardAndTheCameraOpensAndCloses()
         {
             string png = Path.Combine(Path.GetTempPath(), "photo-60009.png");
@@ -434,20 +440,20 @@ namespace iMS.Tests
             {
                 FormRegister form = new FormRegister(0);
                 form.Show();
-                When<FormNetPicSelection>(f =>
+                Ui.When<FormNetPicSelection>(f =>
                 {
                     f.Controls.Find("txtPicURL", true)[0].Text = new Uri(png).AbsoluteUri;
                     Ui.Click(f, "btnSelect");
                     Ui.Click(f, "btnOK");
                 });
-                When<FormPhotoSelection>(f =>
+                Ui.When<FormPhotoSelection>(f =>
                 {
-                    When<Form>(dialog => Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
+                    Ui.When<Form>(dialog => Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
                     Ui.Click(f, "btnSelect");
                     Ui.Click(f, "btnOK");
                 });
-                When<FormMemorySelection>(f => Ui.Click(f, "btnOK"));
-                When<Camera>(f => Ui.Click(f, "button_Close"));
+                Ui.When<FormMemorySelection>(f => Ui.Click(f, "btnOK"));
+                Ui.When<Camera>(f => Ui.Click(f, "button_Close"));
                 foreach (string button in new[] { "btnPhotoNet", "btnPhotoFile", "btnPhotoMemory", "btnCamera" })
                 {
                     if (button == "btnPhotoMemory")

@@ -17,6 +17,7 @@ namespace iMS.Tests
 
         protected DatabaseTest()
         {
+            Ui.Start();
             lock (locker)
             {
                 if (created)

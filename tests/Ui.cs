@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -13,15 +14,52 @@ namespace iMS.Tests
     /// </summary>
     public static class Ui
     {
+        private static readonly List<System.Windows.Forms.Timer> waits = new List<System.Windows.Forms.Timer>();
+
+        private static readonly BlockingCollection<Action> actions = new BlockingCollection<Action>();
+
         /// <summary>
-        /// Runs the action on its own UI thread; message boxes it opens are answered (Yes by default) and their texts
+        /// One STA thread runs every form action in turn. It is the first to make a WindowsFormsSynchronizationContext,
+        /// so the BackgroundWorker progress and completion that Mono posts to that thread reach the forms.
+        /// </summary>
+        private static readonly Thread thread = StartThread(actions);
+
+        private static Thread StartThread(BlockingCollection<Action> queue)
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                new WindowsFormsSynchronizationContext();
+                ready.Set();
+                foreach (Action action in queue.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return thread;
+        }
+
+        /// <summary>
+        /// Starts the UI thread before any form is made.
+        /// </summary>
+        public static void Start()
+        {
+        }
+
+        /// <summary>
+        /// Runs the action on the UI thread; message boxes it opens are answered (Yes by default) and their texts
         /// returned; the forms it leaves open are disposed.
         /// </summary>
         public static List<string> Run(Action action, DialogResult answer = DialogResult.Yes)
         {
             List<string> messages = new List<string>();
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            actions.Add(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += delegate
@@ -47,12 +85,33 @@ namespace iMS.Tests
                 {
                     form.Dispose();
                 }
+                waits.ForEach(wait => wait.Dispose());
+                waits.Clear();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(60000));
+            Assert.True(done.WaitOne(60000));
             Assert.Null(error);
             return messages;
+        }
+
+        /// <summary>
+        /// Acts on the first shown form of type T that matches (for dialogs the code opens modally); the run stops the
+        /// waits it leaves.
+        /// </summary>
+        public static void When<T>(Action<T> action, Func<T, bool> match = null) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            waits.Add(timer);
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
+                if (form != null)
+                {
+                    timer.Stop();
+                    action(form);
+                }
+            };
+            timer.Start();
         }
 
         public static void Click(Form form, string button)
