@@ -401,15 +401,7 @@ namespace iMS.Tests
             Run(() =>
             {
                 Form history = HistoryMenu("70002", "7000200001");
-                Ui.When<Form>(f =>
-                {
-                    List<Control> all = new List<Control>();
-                    Action<Control> walk = null;
-                    walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
-                    walk(f);
-                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                }, f => f.Text == "导出到Microsoft Excel Document");
+                Ui.When<Form>(f => Ui.Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 Field<ContextMenuStrip>(history, "contextMenuStripExport").Items.Cast<ToolStripItem>().Single(i => "3".Equals(i.Tag)).PerformClick();
             }, DialogResult.Cancel);
             using (System.IO.FileStream stream = System.IO.File.OpenRead(file))

@@ -34,19 +34,6 @@ namespace iMS.Tests
         {
             Find<ToolStrip>(form, "toolStrip1").Items[name].PerformClick();
         }
-        /// <summary>
-        /// Types the file name into Mono's save dialog and presses its save button.
-        /// </summary>
-        private static void SaveAs(Form dialog, string file)
-        {
-            List<Control> all = new List<Control>();
-            Action<Control> walk = null;
-            walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
-            walk(dialog);
-            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-        }
-
         private static int AddClass(string name, int parentID)
         {
             new CommodityClassService().Add(new ModelCommodityClass { ClassName = name, ParentID = parentID });
@@ -236,7 +223,7 @@ namespace iMS.Tests
                 FormCommodityList list = OpenList();
                 TreeView tree = Find<TreeView>(list, "treeView_Class");
                 tree.SelectedNode = tree.Nodes.Find("class_" + classID, true)[0];
-                Ui.When<Form>(f => SaveAs(f, file), f => f.Text == "导出到Microsoft Excel Document");
+                Ui.When<Form>(f => Ui.Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 Find<Button>(list, "btnExportExcel").PerformClick();
                 list.Close();
             }, DialogResult.Cancel);

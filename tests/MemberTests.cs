@@ -64,19 +64,6 @@ namespace iMS.Tests
             typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
 
-        /// <summary>
-        /// Types the file name into Mono's file dialog and clicks its button (Open or Save).
-        /// </summary>
-        private static void Pick(Form dialog, string file, string button)
-        {
-            System.Collections.Generic.List<Control> all = new System.Collections.Generic.List<Control>();
-            Action<Control> walk = null;
-            walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
-            walk(dialog);
-            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-            all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-        }
-
         private static DataGridView Grid(Form list)
         {
             return (DataGridView)list.Controls.Find("dataGridView", true)[0];
@@ -412,7 +399,7 @@ namespace iMS.Tests
             System.Collections.Generic.List<string> messages = Ui.Run(() =>
             {
                 FormMemberList list = OpenList("6007");
-                Ui.When<Form>(f => Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
+                Ui.When<Form>(f => Ui.Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 Ui.Click(list, "btnExportExcel");
                 CloseAll();
             }, DialogResult.Cancel);
@@ -425,6 +412,54 @@ namespace iMS.Tests
                 Assert.Null(sheet.GetRow(3));
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void PrintPreviewsTheListedMembersWithTheColumnsItWritesIntoTheTemplate()
+        {
+            Register("60081", "30");
+            Register("60082", "12.5");
+            DataTable printed = null;
+            System.Collections.Generic.List<string> parameters = null;
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6008");
+                Ui.When<Form>(preview =>
+                {
+                    printed = (DataTable)((DataGridView)preview.Controls.OfType<TabControl>().Single().TabPages[0].Controls[0]).DataSource;
+                    parameters = preview.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToList();
+                    preview.Close();
+                }, f => f.GetType() == typeof(Form));
+                Toolbar(list, "PrintMem");
+                CloseAll();
+            });
+            Assert.Equal(new[] { "60081", "60082" }, printed.Rows.Cast<DataRow>().Select(r => r["CardID"].ToString()).OrderBy(c => c));
+            Assert.Contains("balanceMoneys = 42.5", parameters);
+            System.Xml.XmlDocument template = new System.Xml.XmlDocument();
+            template.Load(Path.Combine(Application.StartupPath, "ReportFiles", "MemberList.frx"));
+            Assert.Equal("CardID", template.DocumentElement.ChildNodes[0].ChildNodes[0].ChildNodes[0].Attributes["Name"].Value);
+        }
+
+        [Fact]
+        public void RechargeAndConsumptionLogsOpenFromTheListForTheChosenCard()
+        {
+            Register("60091", "50");
+            Register("60092", "20");
+            string[] recharges = null;
+            string consumptionKey = null;
+            Ui.Run(() =>
+            {
+                FormMemberList list = OpenList("6009");
+                Grid(list).Rows.Cast<DataGridViewRow>().Single(r => r.Cells["CardID"].Value.ToString() == "60091").Selected = true;
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["toolStripMenuItem_RechargeLog"].PerformClick();
+                Form log = Application.OpenForms.OfType<WinApp.FormUI.Report.FormRechargeReport>().Single();
+                recharges = ((DataGridView)log.Controls["grid"]).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CardID"].Value + ":" + r.Cells["Money"].Value).ToArray();
+                Field<ContextMenuStrip>(list, "contextMenuStrip_Header").Items["ToolStripMenuItem_OrderLog"].PerformClick();
+                consumptionKey = Application.OpenForms.OfType<WinApp.FormUI.Report.FormMemberConsumptionReport>().Single().Controls.Find("tbMemberKey", true)[0].Text;
+                CloseAll();
+            });
+            Assert.Equal(new[] { "60091:50" }, recharges.Select(r => r.Replace(".00", "")));
+            Assert.Equal("60091", consumptionKey);
         }
 
         [Fact]
@@ -448,7 +483,7 @@ namespace iMS.Tests
                 });
                 Ui.When<FormPhotoSelection>(f =>
                 {
-                    Ui.When<Form>(dialog => Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
+                    Ui.When<Form>(dialog => Ui.Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
                     Ui.Click(f, "btnSelect");
                     Ui.Click(f, "btnOK");
                 });

@@ -2,12 +2,15 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Data.Entity;
 using Data.Entity.Enum;
 using iMS.AppCore;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using WinApp.FormUI;
 using WinApp.FormUI.Report;
 using Xunit;
@@ -171,6 +174,8 @@ namespace iMS.Tests
                 Assert.Equal("3次", Find<Label>(form, "lbl_order_count").Text);
                 Assert.Equal("-￥40", Find<Label>(form, "lblorder_cancel_cash").Text);
                 Assert.Equal("￥90.00", Find<Label>(form, "lblTotalMoneys").Text);
+                Preview preview = Print(() => Ui.Click(form, "btnPrint"));
+                Assert.Equal(new[] { "Overall", "￥90.00", "1名" }, new[] { preview.Title, preview.Parameters["TotalMoneys"], preview.Parameters["M_AddNumber"] });
                 form.Close();
             });
         }
@@ -185,6 +190,9 @@ namespace iMS.Tests
                 Assert.Equal("5", Find<Label>(form, "lbl_num").Text);
                 Assert.Equal("￥80.00", Find<Label>(form, "lmoney").Text);
                 Assert.Equal(2, Rows(form, "dataGridViewDetail").Count);
+                Preview members = Print(() => ClickItem(form, "toolStripMenuItem_M_Print"));
+                Assert.Equal(new object[] { "30001", "￥80.00" }, new object[] { members.Tables.Single().Rows.Cast<DataRow>().Single()["CardID"], members.Parameters["TotalMoney"] });
+                Assert.Equal(2, Print(() => ClickItem(form, "toolStripMenuItem_M_Detail")).Tables.Single().Rows.Count);
                 form.Close();
             });
         }
@@ -227,6 +235,9 @@ namespace iMS.Tests
                 Find<TextBox>(form, "TextBox_G_Key").Text = "洗车";
                 Ui.Click(form, "btnQuery");
                 Assert.Equal("5", Find<Label>(form, "lbl_xnum").Text);
+                Preview sales = Print(() => ClickItem(form, "ToolStripMenuItem_Print"));
+                Assert.Equal(new object[] { "CommoditySales", "G30001", "5" }, new object[] { sales.Title, sales.Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"], sales.Parameters["sumNumber"] });
+                Assert.Equal(2, Print(() => ClickItem(form, "ToolStripMenuItem_Detail")).Tables.Single().Rows.Count);
                 form.Close();
             });
         }
@@ -242,6 +253,8 @@ namespace iMS.Tests
                 Ui.Click(form, "btnQuery");
                 Assert.Equal(new[] { "JC30001", "30001", "报表会员", "3" }, Rows(form, "dgvMaster").Single().Take(4));
                 Assert.Equal(new[] { "G30001", "报表洗车", "40", "3" }, Rows(form, "dgvCountCollect").Single());
+                Assert.Equal("JC30001", Print(() => ClickItem(form, "toolStripMenuItem_Print")).Tables.Single().Rows.Cast<DataRow>().Single()["OrderCode"]);
+                Assert.Equal("G30001", Print(() => ClickItem(form, "toolStripMenuItem_Detail")).Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"]);
                 form.Close();
             });
         }
@@ -259,6 +272,7 @@ namespace iMS.Tests
                 Assert.Equal("JF30001", Rows(form, "dgvCashList").Single()[0]);
                 Assert.Equal("10", Find<Label>(form, "lblCashMoneys").Text);
                 Assert.Equal("100", Find<Label>(form, "lblCastPoint").Text);
+                Assert.Equal("JF30001", Print(() => Ui.Click(form, "btnPrint")).Tables.Single().Rows.Cast<DataRow>().Single()["OrderCode"]);
                 Find<WinApp.Forms.IMoneyTextBox>(form, "textBox_C_Money1").Text = "11";
                 Ui.Click(form, "btnQuery");
                 Assert.Empty(Rows(form, "dgvCashList"));
@@ -277,6 +291,8 @@ namespace iMS.Tests
                 Ui.Click(register, "button_Query");
                 Assert.Equal(new[] { "报表员工", "2001-03-05 09:00:00", "￥5.00" }, Rows(register, "dgvCommission").Single());
                 Assert.Equal("￥5.00", Find<Label>(register, "lblTotalMoney").Text);
+                Preview staffMoney = Print(() => Ui.Click(register, "btnExport"));
+                Assert.Equal(new object[] { 1, "￥5.00" }, new object[] { staffMoney.Tables.Single().Rows.Count, staffMoney.Parameters["TotalSumMoney"] });
                 register.Close();
                 FormSalesCommissionReport sales = new FormStaffCommissionReport();
                 sales.Show();
@@ -284,8 +300,39 @@ namespace iMS.Tests
                 Ui.Click(sales, "btnQuery");
                 Assert.Equal("XF30001", Rows(sales, "dataGridView").Single()[4]);
                 Assert.Equal("￥8.00", Find<Label>(sales, "lbl_staffM").Text);
+                Assert.Equal("1", Print(() => Ui.Click(sales, "btnPrint")).Parameters["rows"]);
                 sales.Close();
             });
+        }
+    
+        [Fact]
+        public void PreviewExportsTheReportTablesAndParametersToExcel()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sales-" + Guid.NewGuid().ToString("N") + ".xls");
+            Ui.Run(() =>
+            {
+                FormCommoditySalesReport form = new FormCommoditySalesReport();
+                form.Show();
+                Dates(form, "dateTimePickerBegin", "dateTimePickerEnd", Day);
+                Ui.Click(form, "btnQuery");
+                Ui.When<Form>(preview =>
+                {
+                    Ui.When<Form>(dialog => Ui.Pick(dialog, file, "Save"), dialog => dialog.Text == "导出Excel");
+                    ((ToolStrip)preview.Controls["toolStrip"]).Items[0].PerformClick();
+                    preview.Close();
+                }, f => f.GetType() == typeof(Form));
+                ClickItem(form, "ToolStripMenuItem_Print");
+                form.Close();
+            });
+            using (FileStream stream = File.OpenRead(file))
+            {
+                HSSFWorkbook book = new HSSFWorkbook(stream);
+                ISheet table = book.GetSheet("Table");
+                Assert.Equal(new[] { "GoodsCode", "G30001" }, new[] { table.GetRow(0).GetCell(0).StringCellValue, table.GetRow(1).GetCell(0).StringCellValue });
+                Assert.Null(table.GetRow(2));
+                Assert.Equal(new[] { "sumNumber", "5" }, book.GetSheet("参数").GetRow(0).Cells.Select(c => c.StringCellValue));
+            }
+            File.Delete(file);
         }
     }
 }

@@ -42,9 +42,9 @@ namespace iMS.Tests
             Ui.Run(() =>
             {
                 FormExit exit = new FormExit();
-                ((Form)exit).Show();
-                Ui.Click(exit, "btnYes");
-            });
+                exit.Shown += delegate { Ui.Click(exit, "btnYes"); };
+                Application.Run(exit);
+            }, exits: true);
             string backup = Directory.GetFiles(folder, "iMS_*.bak").Single();
             Assert.Equal(File.ReadAllBytes(DBConstConfig.DBPath + DBConstConfig.DBFile).Length, new FileInfo(backup).Length);
             Directory.Delete(folder, true);

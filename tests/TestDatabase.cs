@@ -36,6 +36,13 @@ namespace iMS.Tests
                         command.ExecuteNonQuery();
                     }
                 }
+                // the forms load their report templates from ReportFiles beside the program: here the test host
+                string templates = Path.Combine(System.Windows.Forms.Application.StartupPath, "ReportFiles");
+                Directory.CreateDirectory(templates);
+                foreach (string template in Directory.GetFiles(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "ReportFiles")))
+                {
+                    File.Copy(template, Path.Combine(templates, Path.GetFileName(template)), true);
+                }
                 created = true;
             }
         }

@@ -52,14 +52,15 @@ namespace iMS.Tests
 
         /// <summary>
         /// Runs the action on the UI thread; message boxes it opens are answered (Yes by default) and their texts
-        /// returned; the forms it leaves open are disposed.
+        /// returned; the forms it leaves open are disposed. An action that exits as the program does runs on a thread of its
+        /// own, under Application.Run so that the quit messages Application.Exit posts reach that thread.
         /// </summary>
-        public static List<string> Run(Action action, DialogResult answer = DialogResult.Yes)
+        public static List<string> Run(Action action, DialogResult answer = DialogResult.Yes, bool exits = false)
         {
             List<string> messages = new List<string>();
             Exception error = null;
             ManualResetEvent done = new ManualResetEvent(false);
-            actions.Add(() =>
+            Action run = () =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += delegate
@@ -88,7 +89,17 @@ namespace iMS.Tests
                 waits.ForEach(wait => wait.Dispose());
                 waits.Clear();
                 done.Set();
-            });
+            };
+            if (exits)
+            {
+                Thread own = new Thread(() => run());
+                own.SetApartmentState(ApartmentState.STA);
+                own.Start();
+            }
+            else
+            {
+                actions.Add(run);
+            }
             Assert.True(done.WaitOne(60000));
             Assert.Null(error);
             return messages;
@@ -112,6 +123,19 @@ namespace iMS.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Types the file name into Mono's file dialog and clicks its button (Open or Save).
+        /// </summary>
+        public static void Pick(Form dialog, string file, string button)
+        {
+            List<Control> all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+            walk(dialog);
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         }
 
         public static void Click(Form form, string button)

@@ -38,8 +38,17 @@ namespace WinApp.FormUI.FormsMember
 
         private void Query()
         {
-            string key = txtKey.Text.Trim().Replace("'", "''");
-            grid.DataSource = new MemberService().GetList(string.Format("CardID <> '0' and (CardID like '%{0}%' or [Name] like '%{0}%' or Mobile like '%{0}%')", key)).Tables[0];
+            string key = txtKey.Text.Trim();
+            DataTable members = new MemberService().GetList("CardID <> '0'").Tables[0];
+            DataTable found = members.Clone();
+            foreach (DataRow row in members.Rows)
+            {
+                if (row["CardID"].ToString().Contains(key) || row["Name"].ToString().Contains(key) || row["Mobile"].ToString().Contains(key))
+                {
+                    found.ImportRow(row);
+                }
+            }
+            grid.DataSource = found;
         }
 
         private void Pick()

@@ -1,6 +1,7 @@
 // Stand-in for FastReport's Report class (FastReport.Report); not the real library.
 // It holds only what the iMS forms call: Load a .frx template, RegisterData a DataSet,
-// SetParameterValue, Show a preview window of the parameters and tables, and Dispose.
+// SetParameterValue, Show a preview window of the parameters and tables (with an Excel export, written
+// through NPOI), and Dispose.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,6 +9,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace FastReport
 {
@@ -43,7 +46,7 @@ namespace FastReport
             this.parameters[complexName] = value;
         }
 
-        // 模态预览窗口:标题为报表名,上方列出参数,下方每张注册的表一页表格
+        // 模态预览窗口:标题为报表名,工具栏可导出Excel,上方列出参数,下方每张注册的表一页表格
         public void Show()
         {
             using (Form form = new Form())
@@ -80,7 +83,58 @@ namespace FastReport
                     list.Height = Math.Min(this.parameters.Count, 8) * list.ItemHeight + 6;
                     form.Controls.Add(list);
                 }
+
+                ToolStrip toolStrip = new ToolStrip { Name = "toolStrip" };
+                toolStrip.Items.Add("导出Excel", null, delegate
+                {
+                    using (SaveFileDialog dialog = new SaveFileDialog { Title = "导出Excel", Filter = "Microsoft Excel|*.xls", FileName = this.name })
+                    {
+                        if (dialog.ShowDialog(form) == DialogResult.OK)
+                        {
+                            this.Export(dialog.FileName);
+                        }
+                    }
+                });
+                form.Controls.Add(toolStrip);
                 form.ShowDialog();
+            }
+        }
+
+        // 每张注册的表导出为一个工作表(首行为列名),有参数时另加一个"参数"工作表
+        private void Export(string fileName)
+        {
+            HSSFWorkbook book = new HSSFWorkbook();
+            foreach (DataTable table in this.tables)
+            {
+                ISheet sheet = book.CreateSheet(table.TableName);
+                IRow header = sheet.CreateRow(0);
+                for (int j = 0; j < table.Columns.Count; j++)
+                {
+                    header.CreateCell(j).SetCellValue(table.Columns[j].ColumnName);
+                }
+                for (int i = 0; i < table.Rows.Count; i++)
+                {
+                    IRow row = sheet.CreateRow(i + 1);
+                    for (int j = 0; j < table.Columns.Count; j++)
+                    {
+                        row.CreateCell(j).SetCellValue(Convert.ToString(table.Rows[i][j]));
+                    }
+                }
+            }
+            if (this.parameters.Count > 0)
+            {
+                ISheet sheet = book.CreateSheet("参数");
+                int i = 0;
+                foreach (KeyValuePair<string, object> pair in this.parameters)
+                {
+                    IRow row = sheet.CreateRow(i++);
+                    row.CreateCell(0).SetCellValue(pair.Key);
+                    row.CreateCell(1).SetCellValue(Convert.ToString(pair.Value));
+                }
+            }
+            using (FileStream stream = File.Create(fileName))
+            {
+                book.Write(stream);
             }
         }
 
