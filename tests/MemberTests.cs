@@ -133,21 +133,30 @@ namespace iMS.Tests
         }
 
         [Fact]
-        public void RechargeAddsToTheBalanceAndCancelTakesItBack()
+        public void RechargeWithAPromotionRenewsTheCardAndCancelTakesItBack()
         {
             Register("10002");
+            string deadline = DateTime.Today.AddDays(-1).ToString("yyyy'/'MM'/'dd") + "|" + DateTime.Today.AddDays(1).ToString("yyyy'/'MM'/'dd");
+            new ActivityService().Add(new ModelActivityRule("每充100送30", 0, 0, deadline, 0, "<rule RuleType=\"0\" Reach=\"100\" Gave=\"30\" IsDouble=\"1\"/>", "", DateTime.Now));
+            SysConfig.Membership.AutoRenew = true;
+            ModelMember recharged = null;
             Ui.Run(() =>
             {
                 FormRechargeMoney form = new FormRechargeMoney("10002");
                 form.Show();
-                form.Controls.Find("tbMoney", true)[0].Text = "100";
+                ComboBox activity = (ComboBox)form.Controls.Find("cbActivity", true)[0];
+                activity.SelectedIndex = activity.Items.Cast<System.Collections.DictionaryEntry>().ToList().FindIndex(i => (string)i.Key == "每充100送30");
+                form.Controls.Find("tbMoney", true)[0].Text = "250";
                 Ui.Click(form, "btnSave");
-                Assert.Equal(100m, new MemberService().GetModel("10002").Money);
+                recharged = new MemberService().GetModel("10002");
                 DataGridView history = (DataGridView)form.Controls.Find("dgvHistory", true)[0];
                 history.Rows[0].Selected = true;
                 ((ContextMenuStrip)typeof(FormRechargeMoney).GetField("contextMenuStrip", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Items["ToolStripMenuItem_CancelOrder"].PerformClick();
                 CloseAll();
             });
+            SysConfig.Membership.AutoRenew = false;
+            Assert.Equal(310m, recharged.Money);
+            Assert.Equal(DateTime.Today.AddYears(1), recharged.PastTime.Date);
             Assert.Equal(0m, new MemberService().GetModel("10002").Money);
         }
 
