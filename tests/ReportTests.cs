@@ -294,8 +294,12 @@ namespace iMS.Tests
                 Preview staffMoney = Print(() => Ui.Click(register, "btnExport"));
                 Assert.Equal(new object[] { 1, "￥5.00" }, new object[] { staffMoney.Tables.Single().Rows.Count, staffMoney.Parameters["TotalSumMoney"] });
                 register.Close();
-                FormSalesCommissionReport sales = new FormStaffCommissionReport();
-                sales.Show();
+                new FormMain();
+                WinApp.FormUI.Sys.FormStaffMain staff = new WinApp.FormUI.Sys.FormStaffMain();
+                staff.Show();
+                Find<DataGridView>(staff, "dataGridView").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Column_Name"].Value == "报表员工").Selected = true;
+                ((ToolStripMenuItem)staff.GetType().GetField("ToolStripMenuItem_StaffMoney", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(staff)).PerformClick();
+                FormSalesCommissionReport sales = Application.OpenForms.OfType<FormStaffCommissionReport>().Single();
                 Dates(sales, "dateTimePickerBegin", "dateTimePickerEnd", Day);
                 Ui.Click(sales, "btnQuery");
                 Assert.Equal("XF30001", Rows(sales, "dataGridView").Single()[4]);
