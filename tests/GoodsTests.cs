@@ -218,6 +218,9 @@ namespace iMS.Tests
             AddGoods("54001", classID, number: 4, price: 2.5m);
             AddGoods("54002", AddClass("类54b", 0));
             string file = Path.Combine(Path.GetTempPath(), "goods-" + Guid.NewGuid().ToString("N") + ".xls");
+            // an earlier, longer file of that name is replaced, not written over in part; Yes answers the save dialog's
+            // overwrite question, and is not the OK that opens the exported file
+            File.WriteAllBytes(file, new byte[100000]);
             List<string> messages = Ui.Run(() =>
             {
                 FormCommodityList list = OpenList();
@@ -226,8 +229,9 @@ namespace iMS.Tests
                 Ui.When<Form>(f => Ui.Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 Find<Button>(list, "btnExportExcel").PerformClick();
                 list.Close();
-            }, DialogResult.Cancel);
+            });
             Assert.Contains(messages, m => m.StartsWith("导出Excel到"));
+            Assert.True(new FileInfo(file).Length < 100000);
             using (FileStream stream = File.OpenRead(file))
             {
                 NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(stream).GetSheet("商品列表");
@@ -236,6 +240,23 @@ namespace iMS.Tests
                 Assert.Null(sheet.GetRow(2));
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void EachListsExcelExportFollowsItsOwnPrivilege()
+        {
+            LoginUser.Current = new ModelUser { ID = 2, Account = "clerk", Name = "店员", Authority = ",FormCommodityList,CommodityExportExcel,FormMemberList," };
+            bool goods = false, members = true;
+            Ui.Run(() =>
+            {
+                goods = Find<Button>(OpenList(), "btnExportExcel").Enabled;
+                Form memberList = new WinApp.FormUI.Membership.FormMemberList();
+                memberList.Show();
+                members = memberList.Controls.Find("btnExportExcel", true)[0].Enabled;
+            });
+            LoginUser.Current = new ModelUser { ID = 1, Account = "admin", Name = "管理员", Authority = "" };
+            Assert.True(goods);
+            Assert.False(members);
         }
 
         [Fact]

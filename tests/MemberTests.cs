@@ -404,15 +404,18 @@ namespace iMS.Tests
             Register("60071");
             Register("60072");
             string file = Path.Combine(Path.GetTempPath(), "members-6007.xls");
-            File.Delete(file);
+            // an earlier, longer file of that name is replaced, not written over in part; Yes answers the save dialog's
+            // overwrite question, and is not the OK that opens the exported file
+            File.WriteAllBytes(file, new byte[100000]);
             System.Collections.Generic.List<string> messages = Ui.Run(() =>
             {
                 FormMemberList list = OpenList("6007");
                 Ui.When<Form>(f => Ui.Pick(f, file, "Save"), f => f.Text == "导出到Microsoft Excel Document");
                 Ui.Click(list, "btnExportExcel");
                 CloseAll();
-            }, DialogResult.Cancel);
+            });
             Assert.Contains(messages, m => m.StartsWith("导出Excel到"));
+            Assert.True(new FileInfo(file).Length < 100000);
             using (FileStream stream = File.OpenRead(file))
             {
                 ISheet sheet = new HSSFWorkbook(stream).GetSheet("会员列表");

@@ -229,7 +229,7 @@ namespace WinApp.FormUI.Inventory
                     item.Visible = LoginUser.Current.HasPrivilege(item.Tag.ToString());
                 }
             }
-            this.btnExportExcel.Enabled = LoginUser.Current.HasPrivilege("MemExportExcel");
+            this.btnExportExcel.Enabled = LoginUser.Current.HasPrivilege("CommodityExportExcel");
         }
         private void dgvList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
@@ -577,7 +577,7 @@ namespace WinApp.FormUI.Inventory
             }
             try
             {
-                using (FileStream fileStream = File.OpenWrite(this.exportFileName))
+                using (FileStream fileStream = File.Create(this.exportFileName))
                 {
                     workbook.Write(fileStream);
                 }
