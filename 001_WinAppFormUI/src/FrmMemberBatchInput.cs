@@ -157,7 +157,7 @@ namespace WinApp.FormUI
             {
                 stringBuilder.Append(item["ID"] + "-" + item["LevelName"] + "  ");
             }
-            stringBuilder.Append("\n        启用会员生日:0 不启用会员生日:1");
+            stringBuilder.Append("\n        启用会员生日:1 不启用会员生日:0");
             stringBuilder.Append("\n        是否过期:0-否1-是   过期日期:这个必填(如果该会员没有过期日期,过期日期也必须填写一个日期)格式:2011-10-11");
             stringBuilder.Append("\n        账户金额、累积消费金额、积分数量如果为空请填写\"0\"");
             stringBuilder.Append("\n        会员状态编号:0-正常  是否自动累计积分:0-否1-是");
