@@ -475,6 +475,31 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void CardSwipedIntoTheMemberSearchBecomesTheCurrentMember()
+        {
+            Register("60101", "15");
+            string current = null;
+            Ui.Run(() =>
+            {
+                FormRechargeMoney form = new FormRechargeMoney();
+                form.Show();
+                Control swing = form.Controls.Find("swing", true)[0];
+                // the reader types the card number as a quick burst of keys that ends with Enter
+                IMessageFilter hook = Field<IMessageFilter>(swing, "BarCode");
+                foreach (char key in "60101\r")
+                {
+                    Message message = Message.Create(IntPtr.Zero, 0x102, (IntPtr)key, IntPtr.Zero);
+                    hook.PreFilterMessage(ref message);
+                }
+                Control box = swing.Controls["m_CardId"];
+                box.GetType().GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                current = MemberCard.Current.CardID + ":" + MemberCard.Current.Money;
+                CloseAll();
+            });
+            Assert.Equal("60101:15", current.Replace(".00", ""));
+        }
+
+        [Fact]
         public void PhotoFromAnAddressAFileAndTheClipboardAndTheCameraOpensAndCloses()
         {
             string png = Path.Combine(Path.GetTempPath(), "photo-60009.png");

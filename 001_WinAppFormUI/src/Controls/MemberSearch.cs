@@ -9,12 +9,13 @@ using WinApp.FormUI.Helpers;
 namespace WinApp.FormUI.Controls
 {
     /// <summary>
-    /// 会员查找:按卡号、手机、卡面号或姓名查出会员,设为当前会员(MemberCard),并显示其资料
+    /// 会员查找:按卡号、手机、卡面号或姓名查出会员,或刷卡(扫描、F2读IC卡)后按回车,设为当前会员(MemberCard),并显示其资料
     /// </summary>
     public class MemberSearch : UserControl
     {
         private readonly MemberQuery query = new MemberQuery { Name = "query", Location = new Point(70, 8), Size = new Size(160, 21) };
         private readonly Button btnFIT = new Button { Name = "btnFIT", Text = "散客", Location = new Point(240, 6), Size = new Size(50, 24), Visible = false };
+        private readonly SwingInput swing = new SwingInput { Name = "swing", Location = new Point(340, 8), Size = new Size(130, 24) };
         private readonly Label lblInfo = new Label { Name = "lblInfo", Location = new Point(8, 38), Size = new Size(760, 50) };
         private bool isScanning;
 
@@ -50,9 +51,19 @@ namespace WinApp.FormUI.Controls
             this.Controls.Add(new Label { Text = "会员卡号:", Location = new Point(8, 11), AutoSize = true });
             this.Controls.Add(query);
             this.Controls.Add(btnFIT);
+            this.Controls.Add(new Label { Text = "刷卡:", Location = new Point(300, 11), AutoSize = true });
+            this.Controls.Add(swing);
             this.Controls.Add(lblInfo);
             query.MemberFound = cardId => MemberCard.Enter(cardId);
             btnFIT.Click += (s, e) => MemberCard.Enter("0");
+            swing.Controls["m_CardId"].KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter && swing.Text.Trim() != "")
+                {
+                    MemberCard.Enter(swing.Text.Trim());
+                    swing.SelectAll();
+                }
+            };
             MemberCard.UpdateEvent += ShowMember;
             this.Disposed += (s, e) => MemberCard.UpdateEvent -= ShowMember;
         }
