@@ -264,24 +264,17 @@ namespace iMS.Tests
         {
             int classID = AddClass("类56", 0);
             AddGoods("56001", classID, number: 4);
-            DataTable printed = null;
-            List<string> parameters = null;
+            Ui.Preview preview = null;
             Ui.Run(() =>
             {
                 FormCommodityList list = OpenList();
                 TreeView tree = Find<TreeView>(list, "treeView_Class");
                 tree.SelectedNode = tree.Nodes.Find("class_" + classID, true)[0];
-                Ui.When<Form>(preview =>
-                {
-                    printed = (DataTable)((DataGridView)preview.Controls.OfType<TabControl>().Single().TabPages[0].Controls[0]).DataSource;
-                    parameters = preview.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToList();
-                    preview.Close();
-                }, f => f.GetType() == typeof(Form));
-                ClickTool(list, "toolStripButton_Export");
+                preview = Ui.Print(() => ClickTool(list, "toolStripButton_Export"));
                 list.Close();
             });
-            Assert.Equal("56001", printed.Rows.Cast<DataRow>().Single()["GoodsCode"]);
-            Assert.Contains("CountNumber = 4", parameters);
+            Assert.Equal("56001", preview.Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"]);
+            Assert.Equal("4", preview.Parameters["CountNumber"]);
         }
 
         [Fact]

@@ -431,22 +431,15 @@ namespace iMS.Tests
         {
             Register("60081", "30");
             Register("60082", "12.5");
-            DataTable printed = null;
-            System.Collections.Generic.List<string> parameters = null;
+            Ui.Preview preview = null;
             Ui.Run(() =>
             {
                 FormMemberList list = OpenList("6008");
-                Ui.When<Form>(preview =>
-                {
-                    printed = (DataTable)((DataGridView)preview.Controls.OfType<TabControl>().Single().TabPages[0].Controls[0]).DataSource;
-                    parameters = preview.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToList();
-                    preview.Close();
-                }, f => f.GetType() == typeof(Form));
-                Toolbar(list, "PrintMem");
+                preview = Ui.Print(() => Toolbar(list, "PrintMem"));
                 CloseAll();
             });
-            Assert.Equal(new[] { "60081", "60082" }, printed.Rows.Cast<DataRow>().Select(r => r["CardID"].ToString()).OrderBy(c => c));
-            Assert.Contains("balanceMoneys = 42.5", parameters);
+            Assert.Equal(new[] { "60081", "60082" }, preview.Tables.Single().Rows.Cast<DataRow>().Select(r => r["CardID"].ToString()).OrderBy(c => c));
+            Assert.Equal("42.5", preview.Parameters["balanceMoneys"]);
             System.Xml.XmlDocument template = new System.Xml.XmlDocument();
             template.Load(Path.Combine(Application.StartupPath, "ReportFiles", "MemberList.frx"));
             Assert.Equal("CardID", template.DocumentElement.ChildNodes[0].ChildNodes[0].ChildNodes[0].Attributes["Name"].Value);

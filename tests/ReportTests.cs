@@ -74,43 +74,6 @@ namespace iMS.Tests
             new CardStaffMoneyService().Add(new ModelCardStaffMoney { StaffID = staffID, StaffMoney = 6m, CreateTime = Day.AddDays(1).AddHours(8) });
         }
 
-        private class Preview
-        {
-            public string Title;
-            public Dictionary<string, string> Parameters = new Dictionary<string, string>();
-            public List<DataTable> Tables = new List<DataTable>();
-        }
-
-        /// <summary>
-        /// Clicks, then reads and closes the FastReport preview the click opens.
-        /// </summary>
-        private static Preview Print(Action click)
-        {
-            Preview preview = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form));
-                if (form == null)
-                {
-                    return;
-                }
-                timer.Stop();
-                preview = new Preview { Title = form.Text };
-                foreach (string item in form.Controls.OfType<ListBox>().SelectMany(l => l.Items.Cast<string>()))
-                {
-                    preview.Parameters[item.Substring(0, item.IndexOf(" = "))] = item.Substring(item.IndexOf(" = ") + 3);
-                }
-                preview.Tables.AddRange(form.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => (DataTable)((DataGridView)p.Controls[0]).DataSource));
-                form.Close();
-            };
-            timer.Start();
-            click();
-            timer.Stop();
-            Assert.NotNull(preview);
-            return preview;
-        }
-
         private static void ClickItem(Form form, string item)
         {
             ContextMenuStrip menu = (ContextMenuStrip)form.GetType().GetField("contextMenuStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -174,7 +137,7 @@ namespace iMS.Tests
                 Assert.Equal("3次", Find<Label>(form, "lbl_order_count").Text);
                 Assert.Equal("-￥40", Find<Label>(form, "lblorder_cancel_cash").Text);
                 Assert.Equal("￥90.00", Find<Label>(form, "lblTotalMoneys").Text);
-                Preview preview = Print(() => Ui.Click(form, "btnPrint"));
+                Ui.Preview preview = Ui.Print(() => Ui.Click(form, "btnPrint"));
                 Assert.Equal(new[] { "Overall", "￥90.00", "1名" }, new[] { preview.Title, preview.Parameters["TotalMoneys"], preview.Parameters["M_AddNumber"] });
                 form.Close();
             });
@@ -190,9 +153,9 @@ namespace iMS.Tests
                 Assert.Equal("5", Find<Label>(form, "lbl_num").Text);
                 Assert.Equal("￥80.00", Find<Label>(form, "lmoney").Text);
                 Assert.Equal(2, Rows(form, "dataGridViewDetail").Count);
-                Preview members = Print(() => ClickItem(form, "toolStripMenuItem_M_Print"));
+                Ui.Preview members = Ui.Print(() => ClickItem(form, "toolStripMenuItem_M_Print"));
                 Assert.Equal(new object[] { "30001", "￥80.00" }, new object[] { members.Tables.Single().Rows.Cast<DataRow>().Single()["CardID"], members.Parameters["TotalMoney"] });
-                Assert.Equal(2, Print(() => ClickItem(form, "toolStripMenuItem_M_Detail")).Tables.Single().Rows.Count);
+                Assert.Equal(2, Ui.Print(() => ClickItem(form, "toolStripMenuItem_M_Detail")).Tables.Single().Rows.Count);
                 form.Close();
             });
         }
@@ -235,9 +198,9 @@ namespace iMS.Tests
                 Find<TextBox>(form, "TextBox_G_Key").Text = "洗车";
                 Ui.Click(form, "btnQuery");
                 Assert.Equal("5", Find<Label>(form, "lbl_xnum").Text);
-                Preview sales = Print(() => ClickItem(form, "ToolStripMenuItem_Print"));
+                Ui.Preview sales = Ui.Print(() => ClickItem(form, "ToolStripMenuItem_Print"));
                 Assert.Equal(new object[] { "CommoditySales", "G30001", "5" }, new object[] { sales.Title, sales.Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"], sales.Parameters["sumNumber"] });
-                Assert.Equal(2, Print(() => ClickItem(form, "ToolStripMenuItem_Detail")).Tables.Single().Rows.Count);
+                Assert.Equal(2, Ui.Print(() => ClickItem(form, "ToolStripMenuItem_Detail")).Tables.Single().Rows.Count);
                 form.Close();
             });
         }
@@ -253,8 +216,8 @@ namespace iMS.Tests
                 Ui.Click(form, "btnQuery");
                 Assert.Equal(new[] { "JC30001", "30001", "报表会员", "3" }, Rows(form, "dgvMaster").Single().Take(4));
                 Assert.Equal(new[] { "G30001", "报表洗车", "40", "3" }, Rows(form, "dgvCountCollect").Single());
-                Assert.Equal("JC30001", Print(() => ClickItem(form, "toolStripMenuItem_Print")).Tables.Single().Rows.Cast<DataRow>().Single()["OrderCode"]);
-                Assert.Equal("G30001", Print(() => ClickItem(form, "toolStripMenuItem_Detail")).Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"]);
+                Assert.Equal("JC30001", Ui.Print(() => ClickItem(form, "toolStripMenuItem_Print")).Tables.Single().Rows.Cast<DataRow>().Single()["OrderCode"]);
+                Assert.Equal("G30001", Ui.Print(() => ClickItem(form, "toolStripMenuItem_Detail")).Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"]);
                 form.Close();
             });
         }
@@ -272,7 +235,7 @@ namespace iMS.Tests
                 Assert.Equal("JF30001", Rows(form, "dgvCashList").Single()[0]);
                 Assert.Equal("10", Find<Label>(form, "lblCashMoneys").Text);
                 Assert.Equal("100", Find<Label>(form, "lblCastPoint").Text);
-                Assert.Equal("JF30001", Print(() => Ui.Click(form, "btnPrint")).Tables.Single().Rows.Cast<DataRow>().Single()["OrderCode"]);
+                Assert.Equal("JF30001", Ui.Print(() => Ui.Click(form, "btnPrint")).Tables.Single().Rows.Cast<DataRow>().Single()["OrderCode"]);
                 Find<WinApp.Forms.IMoneyTextBox>(form, "textBox_C_Money1").Text = "11";
                 Ui.Click(form, "btnQuery");
                 Assert.Empty(Rows(form, "dgvCashList"));
@@ -291,7 +254,7 @@ namespace iMS.Tests
                 Ui.Click(register, "button_Query");
                 Assert.Equal(new[] { "报表员工", "2001-03-05 09:00:00", "￥5.00" }, Rows(register, "dgvCommission").Single());
                 Assert.Equal("￥5.00", Find<Label>(register, "lblTotalMoney").Text);
-                Preview staffMoney = Print(() => Ui.Click(register, "btnExport"));
+                Ui.Preview staffMoney = Ui.Print(() => Ui.Click(register, "btnExport"));
                 Assert.Equal(new object[] { 1, "￥5.00" }, new object[] { staffMoney.Tables.Single().Rows.Count, staffMoney.Parameters["TotalSumMoney"] });
                 register.Close();
                 new FormMain();
@@ -304,7 +267,7 @@ namespace iMS.Tests
                 Ui.Click(sales, "btnQuery");
                 Assert.Equal("XF30001", Rows(sales, "dataGridView").Single()[4]);
                 Assert.Equal("￥8.00", Find<Label>(sales, "lbl_staffM").Text);
-                Assert.Equal("1", Print(() => Ui.Click(sales, "btnPrint")).Parameters["rows"]);
+                Assert.Equal("1", Ui.Print(() => Ui.Click(sales, "btnPrint")).Parameters["rows"]);
                 sales.Close();
             });
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -136,6 +137,43 @@ namespace iMS.Tests
             walk(dialog);
             all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+        }
+
+        public class Preview
+        {
+            public string Title;
+            public Dictionary<string, string> Parameters = new Dictionary<string, string>();
+            public List<DataTable> Tables = new List<DataTable>();
+        }
+
+        /// <summary>
+        /// Clicks, then reads and closes the FastReport preview the click opens.
+        /// </summary>
+        public static Preview Print(Action click)
+        {
+            Preview preview = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form));
+                if (form == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                preview = new Preview { Title = form.Text };
+                foreach (string item in form.Controls.OfType<ListBox>().SelectMany(l => l.Items.Cast<string>()))
+                {
+                    preview.Parameters[item.Substring(0, item.IndexOf(" = "))] = item.Substring(item.IndexOf(" = ") + 3);
+                }
+                preview.Tables.AddRange(form.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => (DataTable)((DataGridView)p.Controls[0]).DataSource));
+                form.Close();
+            };
+            timer.Start();
+            click();
+            timer.Stop();
+            Assert.NotNull(preview);
+            return preview;
         }
 
         public static void Click(Form form, string button)
