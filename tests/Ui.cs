@@ -152,15 +152,8 @@ namespace iMS.Tests
         public static Preview Print(Action click)
         {
             Preview preview = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += delegate
+            When<Form>(form =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType() == typeof(Form));
-                if (form == null)
-                {
-                    return;
-                }
-                timer.Stop();
                 preview = new Preview { Title = form.Text };
                 foreach (string item in form.Controls.OfType<ListBox>().SelectMany(l => l.Items.Cast<string>()))
                 {
@@ -168,10 +161,8 @@ namespace iMS.Tests
                 }
                 preview.Tables.AddRange(form.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => (DataTable)((DataGridView)p.Controls[0]).DataSource));
                 form.Close();
-            };
-            timer.Start();
+            }, f => f.GetType() == typeof(Form));
             click();
-            timer.Stop();
             Assert.NotNull(preview);
             return preview;
         }
