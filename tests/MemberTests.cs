@@ -7,6 +7,7 @@ using Data.Entity;
 using Data.Entity.Enum;
 using Fx.DbHelper;
 using iMS.AppCore;
+using Mono.Data.Sqlite;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using WinApp.FormUI;
@@ -318,7 +319,9 @@ namespace iMS.Tests
         {
             for (int i = 0; i <= 50; i++)
             {
-                OleDbHelper.ExecuteSql(string.Format("insert into MemCard(CardID, Name, LevelID, Point, [Money], TotalMoney, State) values ('{0}', '会员{0}', 1, {1}, {1}, {1}, {2})", 61000 + i, i, i == 46 || i == 40 ? 2 : 0));
+                OleDbHelper.ExecuteSql("insert into MemCard(CardID, Name, LevelID, Point, [Money], TotalMoney, State) values (?, ?, 1, ?, ?, ?, ?)",
+                    new SqliteParameter { Value = (61000 + i).ToString() }, new SqliteParameter { Value = "会员" + (61000 + i) }, new SqliteParameter { Value = i },
+                    new SqliteParameter { Value = i }, new SqliteParameter { Value = i }, new SqliteParameter { Value = i == 46 || i == 40 ? 2 : 0 });
             }
             Ui.Run(() =>
             {

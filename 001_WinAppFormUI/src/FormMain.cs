@@ -107,7 +107,7 @@ namespace WinApp.FormUI
         }
 
         /// <summary>
-        /// 打开功能窗口，所属窗口为主窗口
+        /// 打开功能窗口，所属窗口为主窗口；FormSkin 的 Show 隐藏(new)而非重写 Form.Show，经 FormSkin 引用调用才检查权限
         /// </summary>
         public static void Jump(Form form)
         {
