@@ -88,6 +88,59 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void SaleReceiptPoleDisplayAndExitMailUseWhatTheSettingsSave()
+        {
+            // CI sets up the printer "PDF" (cups-pdf, a file in ~/PDF a receipt) and the pole display /tmp/ims-pole (its bytes in /tmp/ims-pole.log).
+            string pdf = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+            Func<int> receipts = () => System.IO.Directory.Exists(pdf) ? System.IO.Directory.GetFiles(pdf, "*.pdf").Length : 0;
+            int before = receipts();
+            long pole = new System.IO.FileInfo("/tmp/ims-pole.log").Length;
+            OleDbHelper.ExecuteSql("insert into Goods(GoodsCode,Name,Price,[Number],SaleNumber,GoodsType) values('G40002','水40002',7,10,0,0)");
+            Action<bool> save = on => Run(() =>
+            {
+                FormAdvancedParams form = new FormAdvancedParams();
+                form.Show();
+                Get<CheckBox>(form, "CB_Print_Enabled").Checked = Get<CheckBox>(form, "CB_Pole_Enabled").Checked = Get<CheckBox>(form, "CB_Email_Enabled").Checked = on;
+                Get<ComboBox>(form, "CB_Print_Printer").SelectedItem = "PDF";
+                Get<Control>(form, "TB_Pole_Port").Text = "/tmp/ims-pole";
+                Get<Control>(form, "TB_Email_SMTP").Text = "127.0.0.1";
+                Get<Control>(form, "TB_Email_From").Text = "shop@40002.test";
+                Get<Control>(form, "TB_Email_To").Text = "boss@40002.test";
+                Ui.Click(form, "btnSaveConfig");
+            });
+            save(true);
+            try
+            {
+                // FormExit mails with these (port 25 is left to the stand-in a user runs)
+                Assert.Equal(new object[] { true, "127.0.0.1", "shop@40002.test", "boss@40002.test" }, new object[] { EmailConfig.Enabled, EmailConfig.SMTP, EmailConfig.From, EmailConfig.To });
+                Run(() =>
+                {
+                    Form main = new FormMain();
+                    main.Show();
+                    ((ToolStripMenuItem)Get<MenuStrip>(main, "menuStrip").Items["menuPayment"]).DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "商品消费").PerformClick();
+                    Form sale = Application.OpenForms.OfType<WinApp.FormUI.Payment.FormCommodityConsumption>().Single();
+                    MemberCard.Enter("0");
+                    TextBox code = Get<TextBox>(sale, "txtGoodsCode");
+                    code.Text = "G40002";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(code, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                    Ui.Click(sale, "btnCheckout");
+                });
+                for (int i = 0; i < 30 && receipts() == before; i++)
+                {
+                    System.Threading.Thread.Sleep(500);
+                }
+            }
+            finally
+            {
+                save(false);
+            }
+            Assert.True(receipts() > before);
+            Assert.Contains("\u001bQA7.00\r", System.IO.File.ReadAllText("/tmp/ims-pole.log").Substring((int)pole));
+            Assert.Contains("SMTP=\"127.0.0.1\"", DESEncrypt.Decrypt(new IniFile().ReadLongValue("config", "Email")));
+        }
+
+        [Fact]
         public void StoreNameIsSavedAndShownAgain()
         {
             string name = SysConfig.Basic.Name;

@@ -5,14 +5,16 @@ using System;
 using System.ComponentModel;
 using System.DirectoryServices;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using WinApp.Forms;
 
 namespace WinApp.FormUI.Sys
 {
     /// <summary>
-    /// Settings form for membership, points, checkout, reminders, promotions and system options.
-    /// Values load from SysConfig on Load and are written back only on Save.
+    /// Settings form for membership, points, checkout, reminders, promotions, system options, the
+    /// backup mail, receipt printing and the pole display. Values load from SysConfig and
+    /// EmailConfig on Load and are written back only on Save.
     /// </summary>
     public class FormAdvancedParams : Form
     {
@@ -99,6 +101,38 @@ namespace WinApp.FormUI.Sys
         private RadioButton rdo_GoodsMoney;
         private RadioButton rdo_StaffMoney;
         private Panel panel5;
+        private IMGroupBox gbEmailSetting;
+        private CheckBox CB_Email_Enabled;
+        private Label label9;
+        private TextBox TB_Email_SMTP;
+        private Label label10;
+        private TextBox TB_Email_To;
+        private Label label11;
+        private TextBox TB_Email_From;
+        private Label label12;
+        private TextBox TB_Email_Pwd;
+        private IMGroupBox gbPrintSetting;
+        private CheckBox CB_Print_Enabled;
+        private Label label13;
+        private ComboBox CB_Print_Printer;
+        private Label label14;
+        private ComboBox CB_Print_Pages;
+        private Label label15;
+        private TextBox TB_Print_Title;
+        private Label label16;
+        private ComboBox CB_Print_GaugeWidth;
+        private Label label17;
+        private TextBox TB_Print_Footer;
+        private CheckBox CB_Print_PrintBalance;
+        private CheckBox CB_Print_PrintAdPoint;
+        private CheckBox CB_Print_PrintRemark;
+        private CheckBox CB_Print_PrintChange;
+        private IMGroupBox gbPoleDisplay;
+        private CheckBox CB_Pole_Enabled;
+        private Label label18;
+        private TextBox TB_Pole_Port;
+        private Label label19;
+        private ComboBox CB_Pole_Buad;
         public string type = "";
 
         public FormAdvancedParams()
@@ -231,6 +265,33 @@ namespace WinApp.FormUI.Sys
             TB_Sys_DBBakPath.Text = SysConfig.Misc.BackupPath;
             CB_Sys_ShowGarmeRixMessage.Checked = SysConfig.Misc.ShowGarmeRixMessage;
             CB_Sys_AutoUpdate.Checked = SysConfig.Misc.AutoUpdate;
+
+            CB_Email_Enabled.Checked = EmailConfig.Enabled;
+            TB_Email_SMTP.Text = EmailConfig.SMTP;
+            TB_Email_From.Text = EmailConfig.From;
+            TB_Email_Pwd.Text = EmailConfig.Pwd;
+            TB_Email_To.Text = EmailConfig.To;
+
+            // The printer list holds the installed printers only; a stored printer that is no
+            // longer installed leaves the box empty, and the next save stores no printer.
+            foreach (string printer in PrinterSettings.InstalledPrinters)
+            {
+                CB_Print_Printer.Items.Add(printer);
+            }
+            CB_Print_Printer.SelectedItem = SysConfig.Printing.Printer;
+            CB_Print_Enabled.Checked = SysConfig.Printing.Enabled;
+            TB_Print_Title.Text = SysConfig.Printing.Title;
+            TB_Print_Footer.Text = SysConfig.Printing.Footer;
+            CB_Print_Pages.Text = SysConfig.Printing.Pages.ToString();
+            CB_Print_GaugeWidth.Text = SysConfig.Printing.GaugeWidth.ToString();
+            CB_Print_PrintBalance.Checked = SysConfig.Printing.PrintBalance;
+            CB_Print_PrintAdPoint.Checked = SysConfig.Printing.PrintAdPoint;
+            CB_Print_PrintRemark.Checked = SysConfig.Printing.PrintRemark;
+            CB_Print_PrintChange.Checked = SysConfig.Printing.PrintChange;
+
+            CB_Pole_Enabled.Checked = SysConfig.PoleDisplay.Enabled;
+            TB_Pole_Port.Text = SysConfig.PoleDisplay.Port;
+            CB_Pole_Buad.Text = SysConfig.PoleDisplay.Buad.ToString();
         }
 
         private void FormAdvancedParams_Load(object sender, EventArgs e)
@@ -323,9 +384,31 @@ namespace WinApp.FormUI.Sys
             SysConfig.Promotion.Enabled = CB_Activity_DiscountMoney.Checked;
             SysConfig.Promotion.BirthdayAndCustom = RB_Activity_BirthdayAndCustom0.Checked ? 0 : RB_Activity_BirthdayAndCustom1.Checked ? 1 : 2;
 
+            SysConfig.Printing.Enabled = CB_Print_Enabled.Checked;
+            SysConfig.Printing.Printer = CB_Print_Printer.Text;
+            SysConfig.Printing.Title = TB_Print_Title.Text.Trim();
+            SysConfig.Printing.Footer = TB_Print_Footer.Text.Trim();
+            SysConfig.Printing.Pages = int.Parse(CB_Print_Pages.Text);
+            SysConfig.Printing.GaugeWidth = float.Parse(CB_Print_GaugeWidth.Text);
+            SysConfig.Printing.PrintBalance = CB_Print_PrintBalance.Checked;
+            SysConfig.Printing.PrintAdPoint = CB_Print_PrintAdPoint.Checked;
+            SysConfig.Printing.PrintRemark = CB_Print_PrintRemark.Checked;
+            SysConfig.Printing.PrintChange = CB_Print_PrintChange.Checked;
+
+            SysConfig.PoleDisplay.Enabled = CB_Pole_Enabled.Checked;
+            SysConfig.PoleDisplay.Port = TB_Pole_Port.Text.Trim();
+            SysConfig.PoleDisplay.Buad = int.Parse(CB_Pole_Buad.Text);
+
+            EmailConfig.Enabled = CB_Email_Enabled.Checked;
+            EmailConfig.SMTP = TB_Email_SMTP.Text.Trim();
+            EmailConfig.From = TB_Email_From.Text.Trim();
+            EmailConfig.Pwd = TB_Email_Pwd.Text;
+            EmailConfig.To = TB_Email_To.Text.Trim();
+
             // Persists everything assigned above. The success message and the log entry only
             // follow a completed Flush.
             SysConfig.Flush();
+            EmailConfig.Flush();
 
             CustomMessageBox.Show("保存设置成功！", "系统参数");
             new iMS.AppCore.SysLogService().Add(new Data.Entity.ModelSysLog(LoginUser.Current, "系统参数", Fx.Common.DbOperation.Modify, "修改系统参数成功", DateTime.Now));
@@ -345,9 +428,10 @@ namespace WinApp.FormUI.Sys
         }
 
         /// <summary>
-        /// Checks only the stock threshold and the log day count, in that order, and stops at the
-        /// first failure. A failed field gets focus and a message. It is then reset to a default
-        /// ("0" or "5"), selected, and the save is refused.
+        /// Checks the stock threshold, the log day count, the receipt copies and paper width and
+        /// the pole display's baud rate, in that order, and stops at the first failure. A failed
+        /// field gets focus and a message. It is then reset to its default, selected, and the save
+        /// is refused.
         /// </summary>
         private bool ValidateControls()
         {
@@ -365,6 +449,30 @@ namespace WinApp.FormUI.Sys
                 CustomMessageBox.Show("请输入正确的日志自动清除天数");
                 this.CB_Sys_ClearLogBeforeDays.Text = "5";
                 this.CB_Sys_ClearLogBeforeDays.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsNumber(this.CB_Print_Pages.Text))
+            {
+                this.CB_Print_Pages.Focus();
+                CustomMessageBox.Show("请输入正确的小票打印份数");
+                this.CB_Print_Pages.Text = "1";
+                this.CB_Print_Pages.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsNumber(this.CB_Print_GaugeWidth.Text))
+            {
+                this.CB_Print_GaugeWidth.Focus();
+                CustomMessageBox.Show("请输入正确的小票纸张宽度");
+                this.CB_Print_GaugeWidth.Text = "58";
+                this.CB_Print_GaugeWidth.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsNumber(this.CB_Pole_Buad.Text))
+            {
+                this.CB_Pole_Buad.Focus();
+                CustomMessageBox.Show("请输入正确的客显波特率");
+                this.CB_Pole_Buad.Text = "2400";
+                this.CB_Pole_Buad.SelectAll();
                 return false;
             }
             return true;
@@ -479,6 +587,38 @@ namespace WinApp.FormUI.Sys
             this.cbAllowEmptyPassword = new global::System.Windows.Forms.CheckBox();
             this.btnSaveConfig = new global::WinApp.Forms.IMButton();
             this.alButton_Path = new global::WinApp.Forms.IMButton();
+            this.gbEmailSetting = new global::WinApp.Forms.IMGroupBox();
+            this.CB_Email_Enabled = new global::System.Windows.Forms.CheckBox();
+            this.label9 = new global::System.Windows.Forms.Label();
+            this.TB_Email_SMTP = new global::System.Windows.Forms.TextBox();
+            this.label10 = new global::System.Windows.Forms.Label();
+            this.TB_Email_To = new global::System.Windows.Forms.TextBox();
+            this.label11 = new global::System.Windows.Forms.Label();
+            this.TB_Email_From = new global::System.Windows.Forms.TextBox();
+            this.label12 = new global::System.Windows.Forms.Label();
+            this.TB_Email_Pwd = new global::System.Windows.Forms.TextBox();
+            this.gbPrintSetting = new global::WinApp.Forms.IMGroupBox();
+            this.CB_Print_Enabled = new global::System.Windows.Forms.CheckBox();
+            this.label13 = new global::System.Windows.Forms.Label();
+            this.CB_Print_Printer = new global::System.Windows.Forms.ComboBox();
+            this.label14 = new global::System.Windows.Forms.Label();
+            this.CB_Print_Pages = new global::System.Windows.Forms.ComboBox();
+            this.label15 = new global::System.Windows.Forms.Label();
+            this.TB_Print_Title = new global::System.Windows.Forms.TextBox();
+            this.label16 = new global::System.Windows.Forms.Label();
+            this.CB_Print_GaugeWidth = new global::System.Windows.Forms.ComboBox();
+            this.label17 = new global::System.Windows.Forms.Label();
+            this.TB_Print_Footer = new global::System.Windows.Forms.TextBox();
+            this.CB_Print_PrintBalance = new global::System.Windows.Forms.CheckBox();
+            this.CB_Print_PrintAdPoint = new global::System.Windows.Forms.CheckBox();
+            this.CB_Print_PrintRemark = new global::System.Windows.Forms.CheckBox();
+            this.CB_Print_PrintChange = new global::System.Windows.Forms.CheckBox();
+            this.gbPoleDisplay = new global::WinApp.Forms.IMGroupBox();
+            this.CB_Pole_Enabled = new global::System.Windows.Forms.CheckBox();
+            this.label18 = new global::System.Windows.Forms.Label();
+            this.TB_Pole_Port = new global::System.Windows.Forms.TextBox();
+            this.label19 = new global::System.Windows.Forms.Label();
+            this.CB_Pole_Buad = new global::System.Windows.Forms.ComboBox();
             this.gbOtherSetting.SuspendLayout();
             this.gbSpecialOffer.SuspendLayout();
             this.gbRemindSetting.SuspendLayout();
@@ -486,6 +626,9 @@ namespace WinApp.FormUI.Sys
             this.panel5.SuspendLayout();
             this.panel4.SuspendLayout();
             this.gbMemberSetting.SuspendLayout();
+            this.gbEmailSetting.SuspendLayout();
+            this.gbPrintSetting.SuspendLayout();
+            this.gbPoleDisplay.SuspendLayout();
             base.SuspendLayout();
             this.textBox_Sys_RecPath.Location = new global::System.Drawing.Point(182, 129);
             this.textBox_Sys_RecPath.Name = "textBox_Sys_RecPath";
@@ -1115,7 +1258,261 @@ namespace WinApp.FormUI.Sys
             this.cbAllowEmptyPassword.TabIndex = 0;
             this.cbAllowEmptyPassword.Text = "允许会员密码为空";
             this.cbAllowEmptyPassword.UseVisualStyleBackColor = true;
-            this.btnSaveConfig.Location = new global::System.Drawing.Point(222, 735);
+            this.gbEmailSetting.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
+            this.gbEmailSetting.BackColor = global::System.Drawing.Color.Transparent;
+            this.gbEmailSetting.BorderColor = global::System.Drawing.Color.FromArgb(127, 157, 185);
+            this.gbEmailSetting.Controls.Add(this.TB_Email_Pwd);
+            this.gbEmailSetting.Controls.Add(this.label12);
+            this.gbEmailSetting.Controls.Add(this.TB_Email_From);
+            this.gbEmailSetting.Controls.Add(this.label11);
+            this.gbEmailSetting.Controls.Add(this.TB_Email_To);
+            this.gbEmailSetting.Controls.Add(this.label10);
+            this.gbEmailSetting.Controls.Add(this.TB_Email_SMTP);
+            this.gbEmailSetting.Controls.Add(this.label9);
+            this.gbEmailSetting.Controls.Add(this.CB_Email_Enabled);
+            this.gbEmailSetting.Location = new global::System.Drawing.Point(0, 734);
+            this.gbEmailSetting.Name = "gbEmailSetting";
+            this.gbEmailSetting.Size = new global::System.Drawing.Size(594, 100);
+            this.gbEmailSetting.TabIndex = 33;
+            this.gbEmailSetting.TabStop = false;
+            this.gbEmailSetting.Text = "邮件备份";
+            this.CB_Email_Enabled.AutoSize = true;
+            this.CB_Email_Enabled.Location = new global::System.Drawing.Point(12, 22);
+            this.CB_Email_Enabled.Name = "CB_Email_Enabled";
+            this.CB_Email_Enabled.Size = new global::System.Drawing.Size(180, 16);
+            this.CB_Email_Enabled.TabIndex = 0;
+            this.CB_Email_Enabled.Text = "退出系统时允许发送备份邮件";
+            this.CB_Email_Enabled.UseVisualStyleBackColor = true;
+            this.label9.AutoSize = true;
+            this.label9.Location = new global::System.Drawing.Point(12, 48);
+            this.label9.Name = "label9";
+            this.label9.Size = new global::System.Drawing.Size(71, 12);
+            this.label9.TabIndex = 1;
+            this.label9.Text = "SMTP服务器:";
+            this.TB_Email_SMTP.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Email_SMTP.Location = new global::System.Drawing.Point(95, 44);
+            this.TB_Email_SMTP.Name = "TB_Email_SMTP";
+            this.TB_Email_SMTP.Size = new global::System.Drawing.Size(170, 21);
+            this.TB_Email_SMTP.TabIndex = 2;
+            this.label10.AutoSize = true;
+            this.label10.Location = new global::System.Drawing.Point(278, 48);
+            this.label10.Name = "label10";
+            this.label10.Size = new global::System.Drawing.Size(59, 12);
+            this.label10.TabIndex = 3;
+            this.label10.Text = "收件邮箱:";
+            this.TB_Email_To.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Email_To.Location = new global::System.Drawing.Point(350, 44);
+            this.TB_Email_To.Name = "TB_Email_To";
+            this.TB_Email_To.Size = new global::System.Drawing.Size(180, 21);
+            this.TB_Email_To.TabIndex = 4;
+            this.label11.AutoSize = true;
+            this.label11.Location = new global::System.Drawing.Point(12, 74);
+            this.label11.Name = "label11";
+            this.label11.Size = new global::System.Drawing.Size(59, 12);
+            this.label11.TabIndex = 5;
+            this.label11.Text = "发件邮箱:";
+            this.TB_Email_From.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Email_From.Location = new global::System.Drawing.Point(95, 70);
+            this.TB_Email_From.Name = "TB_Email_From";
+            this.TB_Email_From.Size = new global::System.Drawing.Size(170, 21);
+            this.TB_Email_From.TabIndex = 6;
+            this.toolTip_0.SetToolTip(this.TB_Email_From, "同时作为SMTP服务器的登录帐号");
+            this.label12.AutoSize = true;
+            this.label12.Location = new global::System.Drawing.Point(278, 74);
+            this.label12.Name = "label12";
+            this.label12.Size = new global::System.Drawing.Size(59, 12);
+            this.label12.TabIndex = 7;
+            this.label12.Text = "登录密码:";
+            this.TB_Email_Pwd.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Email_Pwd.Location = new global::System.Drawing.Point(350, 70);
+            this.TB_Email_Pwd.Name = "TB_Email_Pwd";
+            this.TB_Email_Pwd.PasswordChar = '*';
+            this.TB_Email_Pwd.Size = new global::System.Drawing.Size(180, 21);
+            this.TB_Email_Pwd.TabIndex = 8;
+            this.gbPrintSetting.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
+            this.gbPrintSetting.BackColor = global::System.Drawing.Color.Transparent;
+            this.gbPrintSetting.BorderColor = global::System.Drawing.Color.FromArgb(127, 157, 185);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_PrintChange);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_PrintRemark);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_PrintAdPoint);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_PrintBalance);
+            this.gbPrintSetting.Controls.Add(this.TB_Print_Footer);
+            this.gbPrintSetting.Controls.Add(this.label17);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_GaugeWidth);
+            this.gbPrintSetting.Controls.Add(this.label16);
+            this.gbPrintSetting.Controls.Add(this.TB_Print_Title);
+            this.gbPrintSetting.Controls.Add(this.label15);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_Pages);
+            this.gbPrintSetting.Controls.Add(this.label14);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_Printer);
+            this.gbPrintSetting.Controls.Add(this.label13);
+            this.gbPrintSetting.Controls.Add(this.CB_Print_Enabled);
+            this.gbPrintSetting.Location = new global::System.Drawing.Point(0, 843);
+            this.gbPrintSetting.Name = "gbPrintSetting";
+            this.gbPrintSetting.Size = new global::System.Drawing.Size(594, 152);
+            this.gbPrintSetting.TabIndex = 34;
+            this.gbPrintSetting.TabStop = false;
+            this.gbPrintSetting.Text = "小票打印";
+            this.CB_Print_Enabled.AutoSize = true;
+            this.CB_Print_Enabled.Location = new global::System.Drawing.Point(12, 22);
+            this.CB_Print_Enabled.Name = "CB_Print_Enabled";
+            this.CB_Print_Enabled.Size = new global::System.Drawing.Size(96, 16);
+            this.CB_Print_Enabled.TabIndex = 0;
+            this.CB_Print_Enabled.Text = "启用小票打印";
+            this.CB_Print_Enabled.UseVisualStyleBackColor = true;
+            this.label13.AutoSize = true;
+            this.label13.Location = new global::System.Drawing.Point(12, 48);
+            this.label13.Name = "label13";
+            this.label13.Size = new global::System.Drawing.Size(47, 12);
+            this.label13.TabIndex = 1;
+            this.label13.Text = "打印机:";
+            this.CB_Print_Printer.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CB_Print_Printer.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.CB_Print_Printer.FormattingEnabled = true;
+            this.CB_Print_Printer.Location = new global::System.Drawing.Point(95, 44);
+            this.CB_Print_Printer.Name = "CB_Print_Printer";
+            this.CB_Print_Printer.Size = new global::System.Drawing.Size(170, 20);
+            this.CB_Print_Printer.TabIndex = 2;
+            this.label14.AutoSize = true;
+            this.label14.Location = new global::System.Drawing.Point(278, 48);
+            this.label14.Name = "label14";
+            this.label14.Size = new global::System.Drawing.Size(59, 12);
+            this.label14.TabIndex = 3;
+            this.label14.Text = "打印份数:";
+            this.CB_Print_Pages.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.CB_Print_Pages.FormattingEnabled = true;
+            this.CB_Print_Pages.Items.AddRange(new object[]
+            {
+                "1",
+                "2",
+                "3"
+            });
+            this.CB_Print_Pages.Location = new global::System.Drawing.Point(350, 44);
+            this.CB_Print_Pages.Name = "CB_Print_Pages";
+            this.CB_Print_Pages.Size = new global::System.Drawing.Size(40, 20);
+            this.CB_Print_Pages.TabIndex = 4;
+            this.label15.AutoSize = true;
+            this.label15.Location = new global::System.Drawing.Point(12, 74);
+            this.label15.Name = "label15";
+            this.label15.Size = new global::System.Drawing.Size(59, 12);
+            this.label15.TabIndex = 5;
+            this.label15.Text = "小票标题:";
+            this.TB_Print_Title.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Print_Title.Location = new global::System.Drawing.Point(95, 70);
+            this.TB_Print_Title.Name = "TB_Print_Title";
+            this.TB_Print_Title.Size = new global::System.Drawing.Size(170, 21);
+            this.TB_Print_Title.TabIndex = 6;
+            this.toolTip_0.SetToolTip(this.TB_Print_Title, "多行标题以 | 分隔");
+            this.label16.AutoSize = true;
+            this.label16.Location = new global::System.Drawing.Point(278, 74);
+            this.label16.Name = "label16";
+            this.label16.Size = new global::System.Drawing.Size(95, 12);
+            this.label16.TabIndex = 7;
+            this.label16.Text = "纸张宽度(毫米):";
+            this.CB_Print_GaugeWidth.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.CB_Print_GaugeWidth.FormattingEnabled = true;
+            this.CB_Print_GaugeWidth.Items.AddRange(new object[]
+            {
+                "58",
+                "76",
+                "80"
+            });
+            this.CB_Print_GaugeWidth.Location = new global::System.Drawing.Point(380, 70);
+            this.CB_Print_GaugeWidth.Name = "CB_Print_GaugeWidth";
+            this.CB_Print_GaugeWidth.Size = new global::System.Drawing.Size(40, 20);
+            this.CB_Print_GaugeWidth.TabIndex = 8;
+            this.label17.AutoSize = true;
+            this.label17.Location = new global::System.Drawing.Point(12, 100);
+            this.label17.Name = "label17";
+            this.label17.Size = new global::System.Drawing.Size(59, 12);
+            this.label17.TabIndex = 9;
+            this.label17.Text = "小票页脚:";
+            this.TB_Print_Footer.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Print_Footer.Location = new global::System.Drawing.Point(95, 96);
+            this.TB_Print_Footer.Name = "TB_Print_Footer";
+            this.TB_Print_Footer.Size = new global::System.Drawing.Size(435, 21);
+            this.TB_Print_Footer.TabIndex = 10;
+            this.toolTip_0.SetToolTip(this.TB_Print_Footer, "多行页脚以 | 分隔");
+            this.CB_Print_PrintBalance.AutoSize = true;
+            this.CB_Print_PrintBalance.Location = new global::System.Drawing.Point(12, 126);
+            this.CB_Print_PrintBalance.Name = "CB_Print_PrintBalance";
+            this.CB_Print_PrintBalance.Size = new global::System.Drawing.Size(96, 16);
+            this.CB_Print_PrintBalance.TabIndex = 11;
+            this.CB_Print_PrintBalance.Text = "打印账户余额";
+            this.CB_Print_PrintBalance.UseVisualStyleBackColor = true;
+            this.CB_Print_PrintAdPoint.AutoSize = true;
+            this.CB_Print_PrintAdPoint.Location = new global::System.Drawing.Point(140, 126);
+            this.CB_Print_PrintAdPoint.Name = "CB_Print_PrintAdPoint";
+            this.CB_Print_PrintAdPoint.Size = new global::System.Drawing.Size(96, 16);
+            this.CB_Print_PrintAdPoint.TabIndex = 12;
+            this.CB_Print_PrintAdPoint.Text = "打印当前积分";
+            this.CB_Print_PrintAdPoint.UseVisualStyleBackColor = true;
+            this.CB_Print_PrintRemark.AutoSize = true;
+            this.CB_Print_PrintRemark.Location = new global::System.Drawing.Point(268, 126);
+            this.CB_Print_PrintRemark.Name = "CB_Print_PrintRemark";
+            this.CB_Print_PrintRemark.Size = new global::System.Drawing.Size(72, 16);
+            this.CB_Print_PrintRemark.TabIndex = 13;
+            this.CB_Print_PrintRemark.Text = "打印备注";
+            this.CB_Print_PrintRemark.UseVisualStyleBackColor = true;
+            this.CB_Print_PrintChange.AutoSize = true;
+            this.CB_Print_PrintChange.Location = new global::System.Drawing.Point(396, 126);
+            this.CB_Print_PrintChange.Name = "CB_Print_PrintChange";
+            this.CB_Print_PrintChange.Size = new global::System.Drawing.Size(96, 16);
+            this.CB_Print_PrintChange.TabIndex = 14;
+            this.CB_Print_PrintChange.Text = "打印现金找零";
+            this.CB_Print_PrintChange.UseVisualStyleBackColor = true;
+            this.gbPoleDisplay.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
+            this.gbPoleDisplay.BackColor = global::System.Drawing.Color.Transparent;
+            this.gbPoleDisplay.BorderColor = global::System.Drawing.Color.FromArgb(127, 157, 185);
+            this.gbPoleDisplay.Controls.Add(this.CB_Pole_Buad);
+            this.gbPoleDisplay.Controls.Add(this.label19);
+            this.gbPoleDisplay.Controls.Add(this.TB_Pole_Port);
+            this.gbPoleDisplay.Controls.Add(this.label18);
+            this.gbPoleDisplay.Controls.Add(this.CB_Pole_Enabled);
+            this.gbPoleDisplay.Location = new global::System.Drawing.Point(0, 1004);
+            this.gbPoleDisplay.Name = "gbPoleDisplay";
+            this.gbPoleDisplay.Size = new global::System.Drawing.Size(594, 75);
+            this.gbPoleDisplay.TabIndex = 35;
+            this.gbPoleDisplay.TabStop = false;
+            this.gbPoleDisplay.Text = "客显";
+            this.CB_Pole_Enabled.AutoSize = true;
+            this.CB_Pole_Enabled.Location = new global::System.Drawing.Point(12, 22);
+            this.CB_Pole_Enabled.Name = "CB_Pole_Enabled";
+            this.CB_Pole_Enabled.Size = new global::System.Drawing.Size(96, 16);
+            this.CB_Pole_Enabled.TabIndex = 0;
+            this.CB_Pole_Enabled.Text = "启用客户显示屏";
+            this.CB_Pole_Enabled.UseVisualStyleBackColor = true;
+            this.label18.AutoSize = true;
+            this.label18.Location = new global::System.Drawing.Point(12, 48);
+            this.label18.Name = "label18";
+            this.label18.Size = new global::System.Drawing.Size(59, 12);
+            this.label18.TabIndex = 1;
+            this.label18.Text = "串口名称:";
+            this.TB_Pole_Port.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.TB_Pole_Port.Location = new global::System.Drawing.Point(95, 44);
+            this.TB_Pole_Port.Name = "TB_Pole_Port";
+            this.TB_Pole_Port.Size = new global::System.Drawing.Size(170, 21);
+            this.TB_Pole_Port.TabIndex = 2;
+            this.label19.AutoSize = true;
+            this.label19.Location = new global::System.Drawing.Point(278, 48);
+            this.label19.Name = "label19";
+            this.label19.Size = new global::System.Drawing.Size(47, 12);
+            this.label19.TabIndex = 3;
+            this.label19.Text = "波特率:";
+            this.CB_Pole_Buad.ForeColor = global::System.Drawing.Color.FromArgb(192, 0, 0);
+            this.CB_Pole_Buad.FormattingEnabled = true;
+            this.CB_Pole_Buad.Items.AddRange(new object[]
+            {
+                "2400",
+                "4800",
+                "9600",
+                "19200"
+            });
+            this.CB_Pole_Buad.Location = new global::System.Drawing.Point(350, 44);
+            this.CB_Pole_Buad.Name = "CB_Pole_Buad";
+            this.CB_Pole_Buad.Size = new global::System.Drawing.Size(60, 20);
+            this.CB_Pole_Buad.TabIndex = 4;
+            this.btnSaveConfig.Location = new global::System.Drawing.Point(222, 1089);
             this.btnSaveConfig.Name = "btnSaveConfig";
             this.btnSaveConfig.Radius = 4;
             this.btnSaveConfig.Size = new global::System.Drawing.Size(78, 23);
@@ -1133,7 +1530,10 @@ namespace WinApp.FormUI.Sys
             this.alButton_Path.Text = "浏览";
             this.alButton_Path.UseVisualStyleBackColor = false;
             this.AutoScroll = true;
-            base.ClientSize = new global::System.Drawing.Size(594, 768);
+            base.ClientSize = new global::System.Drawing.Size(594, 680);
+            base.Controls.Add(this.gbPoleDisplay);
+            base.Controls.Add(this.gbPrintSetting);
+            base.Controls.Add(this.gbEmailSetting);
             base.Controls.Add(this.gbOtherSetting);
             base.Controls.Add(this.gbSpecialOffer);
             base.Controls.Add(this.gbRemindSetting);
@@ -1145,6 +1545,7 @@ namespace WinApp.FormUI.Sys
             base.Name = "FormAdvancedParams";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
+            base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "系统设置";
             base.Load += new global::System.EventHandler(this.FormAdvancedParams_Load);
             this.gbOtherSetting.ResumeLayout(false);
@@ -1161,6 +1562,12 @@ namespace WinApp.FormUI.Sys
             this.panel4.PerformLayout();
             this.gbMemberSetting.ResumeLayout(false);
             this.gbMemberSetting.PerformLayout();
+            this.gbEmailSetting.ResumeLayout(false);
+            this.gbEmailSetting.PerformLayout();
+            this.gbPrintSetting.ResumeLayout(false);
+            this.gbPrintSetting.PerformLayout();
+            this.gbPoleDisplay.ResumeLayout(false);
+            this.gbPoleDisplay.PerformLayout();
             base.ResumeLayout(false);
         }
 
