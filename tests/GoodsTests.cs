@@ -9,6 +9,7 @@ using Data.Entity;
 using iMS.AppCore;
 using NPOI.HSSF.UserModel;
 using WinApp.FormUI;
+using WinApp.FormUI.Common;
 using WinApp.FormUI.Inventory;
 using WinApp.FormUI.VAS;
 using Xunit;
@@ -209,6 +210,70 @@ namespace iMS.Tests
             });
             Assert.Contains("BuyPrice^1", new Fx.Common.IniFile().ReadValue("config", "CommodityVisibleField"));
             AppConfig.UpdateCommodityFields(saved);
+        }
+
+        [Fact]
+        public void ColumnSettingsMoveUpSwapsTheFieldWithTheOneAbove()
+        {
+            string saved = AppConfig.CommodityFields;
+            List<string> keys = null;
+            Ui.Run(() =>
+            {
+                Ui.When<FormCommodityFieldPreference>(f =>
+                {
+                    CheckedListBox fields = Find<CheckedListBox>(f, "ListBox_Fields");
+                    keys = fields.Items.Cast<DictionaryEntry>().Select(e => e.Key.ToString()).ToList();
+                    fields.SelectedIndex = 2;
+                    Ui.Click(f, "btnUp");
+                    Ui.Click(f, "btnSave");
+                });
+                ClickTool(OpenList(), "toolStripButton_ListShow");
+            });
+            keys.Reverse(1, 2);
+            Assert.Equal(keys, new Fx.Common.IniFile().ReadValue("config", "CommodityVisibleField").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(e => e.Split('^')[0]));
+            AppConfig.UpdateCommodityFields(saved);
+        }
+
+        [Fact]
+        public void BatchImportTakesTheTemplatesGoodsIntoTheirClassAndRefusesKnownCodes()
+        {
+            int classID = AddClass("类57", 0);
+            string file = Path.Combine(Path.GetTempPath(), "goods-57.xls");
+            File.Delete(file);
+            List<string> codes = null;
+            List<string> messages = Ui.Run(() =>
+            {
+                FormCommodityList list = OpenList();
+                for (int run = 0; run < 2; run++)
+                {
+                    Ui.When<FormBatchImport>(import =>
+                    {
+                        if (!File.Exists(file))
+                        {
+                            Ui.When<Form>(d => Ui.Pick(d, file, "Save"), d => d.Text == "Save As");
+                            Ui.Click(import, "btnTemplate");
+                            HSSFWorkbook book;
+                            using (FileStream stream = File.OpenRead(file)) book = new HSSFWorkbook(stream);
+                            for (int r = 5; r < 7; r++)
+                            {
+                                string[] values = { "5700" + r, "薯片" + r, "SP", classID.ToString(), "0", "包", "10", "5.5", "3", "0", "2", "0", "2024-01-01" };
+                                for (int i = 0; i < values.Length; i++) (book.GetSheetAt(0).GetRow(r) ?? book.GetSheetAt(0).CreateRow(r)).CreateCell(i).SetCellValue(values[i]);
+                            }
+                            using (FileStream stream = File.Create(file)) book.Write(stream);
+                        }
+                        import.Controls["txtFile"].Text = file;
+                        Ui.Click(import, "btnImport");
+                        import.Close();
+                    });
+                    ClickTool(list, "toolStripButton_DataInput");
+                }
+                codes = GridCodes(list);
+            });
+            Assert.Contains("成功导入2条数据!", messages);
+            Assert.Contains(messages, m => m.Contains("第6行:商品编号已存在\n第7行:商品编号已存在"));
+            Assert.Contains("57006", codes);
+            Assert.Equal(classID, new CommodityService().GetModel("57005").ClassID);
+            Assert.Equal(5.5m, new CommodityService().GetModel("57006").Price);
         }
 
         [Fact]

@@ -210,4 +210,101 @@ namespace WinApp.FormUI
             get { return "MemCard"; }
         }
     }
+
+    /// <summary>
+    /// 商品资料批量导入
+    /// </summary>
+    class GoodsBatch : BatchBase
+    {
+
+        CommodityService service = new CommodityService();
+        public GoodsBatch()
+        {
+            fields.Add(new BatchField("商品编号", "GoodsCode", "string", "1001"));
+            fields.Add(new BatchField("商品名称", "Name", "string", "可乐"));
+            fields.Add(new BatchField("简码", "NameCode", "string", "KL"));
+            fields.Add(new BatchField("商品分类编号", "ClassID", "int", 1));
+            fields.Add(new BatchField("商品类型", "GoodsType", "int", 0));
+            fields.Add(new BatchField("单位", "Unit", "string", "瓶"));
+
+            fields.Add(new BatchField("库存数量", "Number", "int", 0));
+            fields.Add(new BatchField("销售价格", "Price", "decimal", 0));
+            fields.Add(new BatchField("进货价", "BuyPrice", "decimal", 0));
+            fields.Add(new BatchField("商品特价", "BarginPrice", "decimal", 0));
+            fields.Add(new BatchField("所得积分", "Point", "int", 0));
+            fields.Add(new BatchField("最低折扣", "MinPercent", "decimal", 0));
+            fields.Add(new BatchField("入库时间", "CreateTime", "DateTime", DateTime.Today.ToString("yyyy-MM-dd")));
+
+            var customfields = new CustomFieldService().GetList("Type=2") ?? new DataRow[0];
+
+            foreach (var customRow in customfields)
+            {
+                fields.Add(new BatchField(customRow["FieldName"].ToString(), customRow["Field"].ToString(), customRow["FieldType"].ToString()));
+            }
+        }
+
+        protected override void FormatHeader(StringBuilder stringBuilder)
+        {
+            stringBuilder.Append("\n        简码、单位可以为空(不填)  商品类型:0-普通商品1-服务项目");
+            var table = new CommodityClassService().GetListByCache().Tables[0];
+            stringBuilder.Append("\n        商品分类编号:");
+            foreach (DataRow item in table.Rows)
+            {
+                stringBuilder.Append(item["ID"] + "-" + item["ClassName"] + "  ");
+            }
+            stringBuilder.Append("\n        库存数量、价格、所得积分、最低折扣如果为空请填写\"0\"   入库时间格式:2011-10-11");
+        }
+
+        public override bool ValidateData(object[] items, out string error)
+        {
+            bucket.Add(items);
+            //商品编号是否存在
+            if (items[0] == null || items[0].ToString().IsNullOrEmptry() || items[1] == null)
+            {
+                error = "商品编号或商品名称为空";
+                return false;
+            }
+            if (service.Exists(items[0].ToString()))
+            {
+                error = "商品编号已存在";
+                return false;
+            }
+            for (int i = 0; i < bucket.Count - 1; i++)
+            {
+                if (bucket[i][0] != null && bucket[i][0].ToString() == items[0].ToString())
+                {
+                    error = "商品编号重复出现";
+                    return false;
+                }
+            }
+            //商品分类是否存在
+            int classID;
+            if (items[3] == null || !int.TryParse(items[3].ToString(), out classID) || new CommodityClassService().GetModel(classID) == null)
+            {
+                error = "商品分类不存在";
+                return false;
+            }
+            decimal number;
+            for (int i = 6; i < 12; i++)
+            {
+                if (items[i] == null || !decimal.TryParse(items[i].ToString(), out number))
+                {
+                    error = fields[i].FiledText + "不是数字";
+                    return false;
+                }
+            }
+            error = null;
+            return true;
+        }
+
+        public override string Name
+        {
+            get { return "商品信息批量录入"; }
+        }
+
+        protected override string TableName
+        {
+            get { return "Goods"; }
+        }
+    }
 }

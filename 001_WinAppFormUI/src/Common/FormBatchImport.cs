@@ -18,10 +18,6 @@ namespace WinApp.FormUI.Common
         public event Action MemListRefresh;
         public event Action GoodsListRefresh;
         public bool IsInputMember { get; set; }
-        /// <summary>
-        /// 导入商品时所用的批量类(商品导入由商品管理提供)
-        /// </summary>
-        internal static Func<BatchBase> GoodsBatch;
 
         private readonly TextBox txtFile = new TextBox { Name = "txtFile", Location = new Point(20, 50), Width = 300 };
         private readonly Button btnTemplate = new Button { Name = "btnTemplate", Text = "下载模板", Location = new Point(20, 15), Width = 90 };
@@ -48,7 +44,7 @@ namespace WinApp.FormUI.Common
 
         private BatchBase CreateBatch()
         {
-            return IsInputMember ? new MemberBatch() : GoodsBatch();
+            return IsInputMember ? new MemberBatch() : (BatchBase)new GoodsBatch();
         }
 
         private void btnTemplate_Click(object sender, EventArgs e)

@@ -56,7 +56,7 @@ namespace WinApp.FormUI.Common
             key = item.Key.ToString();
             value = ((DictionaryEntry)ListBox_Fields.SelectedItem).Value.ToString();
             ListBox_Fields.Items.Insert(ListBox_Fields.SelectedIndex - 1, new DictionaryEntry(key, value));
-            ListBox_Fields.Items.RemoveAt(ListBox_Fields.SelectedIndex);
+            ListBox_Fields.Items.RemoveAt(index + 1);
             // A moved item is always checked afterwards, whatever its state was before the move.
             ListBox_Fields.SetItemCheckState(index - 1, CheckState.Checked);
             ListBox_Fields.SelectedIndex = index - 1;
