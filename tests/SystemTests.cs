@@ -174,6 +174,23 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void FixedDatePromotionOpensForEditWithItsDates()
+        {
+            new ActivityService().Add(new ModelActivityRule("丙40001", 0, 0, "2031/01/01|2031/01/02", 1, "<rule RuleType=\"0\" Reach=\"50\" Gave=\"5\" IsDouble=\"0\"/>", "", DateTime.Now));
+            Run(() =>
+            {
+                FormPromotionSetting form = new FormPromotionSetting();
+                form.Show();
+                DataGridView grid = Get<DataGridView>(form, "dgvPromotion");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value.ToString() == "丙40001").Selected = true;
+                Menu(form, "ToolStripMenuItem_Edit");
+                Assert.Equal(new DateTime(2031, 1, 1), Get<DateTimePicker>(form, "dtpStart").Value.Date);
+                Assert.Equal(new DateTime(2031, 1, 2), Get<DateTimePicker>(form, "dtpEnd").Value.Date);
+            });
+        }
+
+        [Fact]
         public void CashierPicksOneOfTodaysPromotions()
         {
             foreach (string title in new[] { "甲40001", "乙40001" })
@@ -185,7 +202,7 @@ namespace iMS.Tests
             {
                 form = new FormPromotionToday(new[] { 1, 2 }, new DateTime(2031, 1, 1));
                 form.Show();
-                form.Controls.Find("tabControl1", true)[0].Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "乙40001").Checked = true;
+                form.Controls.Find("tabControl1", true)[0].Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "乙40001" && r.Visible).Checked = true;
                 Ui.Click(form, "alButton2");
             });
             Assert.Equal("乙40001", form.selectAct.Title);

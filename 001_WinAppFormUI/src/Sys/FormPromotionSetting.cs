@@ -760,8 +760,8 @@ namespace WinApp.FormUI.Sys
                     // its picker unchanged.
                     var date1 = model.Deadline.Split("|".ToCharArray())[0];
                     var date2 = model.Deadline.Split("|".ToCharArray())[1];
-                    if (FormValidate.IsDateTime(date1)) dtpStart.Text = date1;
-                    if (FormValidate.IsDateTime(date2)) dtpEnd.Text = date2;
+                    if (FormValidate.IsDateTime(date1)) dtpStart.Value = DateTime.Parse(date1);
+                    if (FormValidate.IsDateTime(date2)) dtpEnd.Value = DateTime.Parse(date2);
                     break;
                 case 1:
                     radioButton_Time_Week.Checked = true;

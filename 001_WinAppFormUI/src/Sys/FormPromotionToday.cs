@@ -73,6 +73,7 @@ namespace WinApp.FormUI.Sys
             else
             {
                 tabControl1.TabPages.RemoveAt(0);
+                tabControl1.TabPages[0].Show();//Mono移除首页后不显示留下的页
             }
             // Must run after the page removal, since buttons go onto TabPages[0], the page that is
             // kept.
