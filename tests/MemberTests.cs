@@ -539,6 +539,20 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void PhotoFromAnEmptyClipboardIsAnsweredWithAMessage()
+        {
+            System.Collections.Generic.List<string> messages = Ui.Run(() =>
+            {
+                Clipboard.Clear();
+                FormRegister form = new FormRegister(0);
+                form.Show();
+                Ui.Click(form, "btnPhotoMemory");
+                CloseAll();
+            });
+            Assert.Single(messages, m => m.StartsWith("当前剪贴板无图像"));
+        }
+
+        [Fact]
         public void BulkSmsFromTheListIsRefusedByTheTrialLock()
         {
             Register("60010");

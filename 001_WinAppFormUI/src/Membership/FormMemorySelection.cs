@@ -69,7 +69,7 @@ namespace WinApp.FormUI.Membership
             System.Drawing.Image img = null;
 
             IDataObject iData = Clipboard.GetDataObject();
-            if (iData.GetDataPresent(typeof(System.Drawing.Bitmap)))
+            if (iData != null && iData.GetDataPresent(typeof(System.Drawing.Bitmap)))
             {
                 // The clipboard bitmap is scaled to the selector's own size, so the whole picture
                 // fits the crop area.
