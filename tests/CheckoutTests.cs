@@ -272,6 +272,20 @@ namespace iMS.Tests
     
 
         [Fact]
+        public void PointsToCashWithAnEmptyPointsBoxIsRefused()
+        {
+            Member("21008", 10m, 300);
+            List<string> messages = Run(() =>
+            {
+                Form form = Open<WinApp.FormUI.AdPoint.FormAdPoint2Cash>("积分返现");
+                MemberCard.Enter("21008");
+                Field<Button>(form, "btnSave").PerformClick();
+            });
+            Assert.Equal(new[] { "本次兑换积分只能输入数字!" }, messages);
+            Assert.Equal(300, new MemberService().GetModel("21008").Point);
+        }
+
+        [Fact]
         public void ReceiptIsReprintedWithChangeOnTheSettingsPrinter()
         {
             // The start command and CI set up the virtual printer "PDF" (cups-pdf), which writes ~/PDF/*.pdf.

@@ -492,8 +492,8 @@ namespace WinApp.FormUI.AdPoint
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			// Accepts digits with at most one dot and at most one digit after it: "12" and "12.5"
-			// match, "12.55" does not. An empty string also matches.
-			string str3 = @"^\d*\.{0,1}\d{0,1}$";//有效金额正则
+			// match, "12.55" and an empty string do not.
+			string str3 = @"^\d+\.{0,1}\d{0,1}$";//有效金额正则
 			if (this.member == null)
 			{
 				WinApp.Forms.CustomMessageBox.Show("请先刷卡选择会员，再兑换现金!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
