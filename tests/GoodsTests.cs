@@ -107,7 +107,7 @@ namespace iMS.Tests
                 Find<TextBox>(add, "txtName").Text = "可乐";
                 Find<ComboBox>(add, "cbClass").SelectedValue = classID.ToString();
                 Find<NumericUpDown>(add, "numPrice").Value = 3.5m;
-                Find<NumericUpDown>(add, "numNumber").Value = 20;
+                Find<TextBox>(add, "numNumber").Text = "20";
                 Ui.Click(add, "btnSave");
 
                 FormCommodity again = new FormCommodity();
@@ -136,6 +136,25 @@ namespace iMS.Tests
             Assert.True(refreshed);
             Assert.Equal(4m, new CommodityService().GetModel("51001").Price);
             Assert.Equal(20m, new CommodityService().GetModel("51001").Number);
+        }
+
+        [Fact]
+        public void OneDigitTypedIntoStockAndPointsIsSaved()
+        {
+            int classID = AddClass("类58", 0);
+            Ui.Run(() =>
+            {
+                FormCommodity add = new FormCommodity();
+                add.Show();
+                Find<TextBox>(add, "txtGoodsCode").Text = "58001";
+                Find<TextBox>(add, "txtName").Text = "雪碧";
+                Find<ComboBox>(add, "cbClass").SelectedValue = classID.ToString();
+                Find<Control>(add, "numNumber").Text = "7";
+                Find<Control>(add, "numPoint").Text = "3";
+                Ui.Click(add, "btnSave");
+            });
+            ModelCommodity goods = new CommodityService().GetModel("58001");
+            Assert.Equal(new[] { 7m, 3m }, new[] { goods.Number, goods.Point });
         }
 
         [Fact]

@@ -133,6 +133,29 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void ChoiceCustomFieldOffersItsChoicesAndKeepsThePickedOne()
+        {
+            Assert.Equal(1, new CustomFieldService().Add(new ModelCustomField(CustomFieldType.MemberCard, "证件10011", "C_Id10011", "select", "身份证|军官证", 20)));
+            Ui.Run(() =>
+            {
+                FormRegister form = new FormRegister(0);
+                form.Show();
+                ComboBox choices = (ComboBox)form.Controls["custom_C_Id10011"];
+                Assert.Equal(new object[] { "身份证", "军官证" }, choices.Items.Cast<object>());
+                form.Controls["txtCardID"].Text = "10011";
+                form.Controls["txtName"].Text = "会员10011";
+                form.Controls["txtPassword"].Text = "123";
+                choices.SelectedIndex = 1;
+                Ui.Click(form, "btnSave");
+                form = new FormRegister(new MemberService().GetModel("10011").ID);
+                form.Show();
+                Assert.Equal("军官证", form.Controls["custom_C_Id10011"].Text);
+                CloseAll();
+            });
+            Assert.True(new CustomFieldService().Delete(new CustomFieldService().GetModelList(1).Single(f => f.Field == "C_Id10011")));
+        }
+
+        [Fact]
         public void RechargeWithAPromotionRenewsTheCardAndCancelTakesItBack()
         {
             Register("10002");

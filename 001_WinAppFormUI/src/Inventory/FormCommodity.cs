@@ -28,7 +28,7 @@ namespace WinApp.FormUI.Inventory
         private readonly CommodityService service = new CommodityService();
         private ModelCommodity model;
         //自定义字段：字段名 -> 输入框
-        private readonly Dictionary<string, TextBox> customBoxes = new Dictionary<string, TextBox>();
+        private readonly Dictionary<string, Control> customBoxes = new Dictionary<string, Control>();
 
         public FormCommodity()
         {
@@ -41,7 +41,10 @@ namespace WinApp.FormUI.Inventory
             cbGoodsType.SelectedIndex = 0;
             foreach (DataRow row in new CustomFieldService().GetList("Type=2"))
             {
-                customBoxes.Add(row["Field"].ToString(), AddRow(row["FieldName"].ToString(), new TextBox()));
+                //选择项:下拉选择自定义字段定义的各项("|"分隔)
+                Control box = row["FieldType"].ToString() == "select" ? new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList } : (Control)new TextBox();
+                if (box is ComboBox) ((ComboBox)box).Items.AddRange(row["Info"].ToString().Split('|'));
+                customBoxes.Add(row["Field"].ToString(), AddRow(row["FieldName"].ToString(), box));
             }
             btnSave.Top = btnClose.Top = nextTop + 10;
             this.ClientSize = new Size(this.ClientSize.Width, btnSave.Bottom + 12);
@@ -54,16 +57,16 @@ namespace WinApp.FormUI.Inventory
             txtUnit.Text = model.Unit;
             cbClass.SelectedValue = model.ClassID.ToString();
             cbGoodsType.SelectedIndex = model.GoodsType == 0 ? 0 : 1;
-            numNumber.Value = model.Number;
+            numNumber.Text = model.Number.ToString("0");
             numPrice.Value = model.Price;
             numBuyPrice.Value = model.BuyPrice;
             numBarginPrice.Value = model.BarginPrice;
-            numPoint.Value = model.Point;
+            numPoint.Text = model.Point.ToString();
             numMinPercent.Value = model.MinPercent;
             if (CurrentGoodsID != 0)
             {
                 DataRow goods = service.GetItemAll(CurrentGoodsID).Tables[0].Rows[0];
-                foreach (KeyValuePair<string, TextBox> pair in customBoxes)
+                foreach (KeyValuePair<string, Control> pair in customBoxes)
                 {
                     pair.Value.Text = goods[pair.Key].ToString();
                 }
@@ -96,7 +99,7 @@ namespace WinApp.FormUI.Inventory
             model.Point = (int)numPoint.Value;
             model.MinPercent = numMinPercent.Value;
             Hashtable customHash = new Hashtable();
-            foreach (KeyValuePair<string, TextBox> pair in customBoxes)
+            foreach (KeyValuePair<string, Control> pair in customBoxes)
             {
                 customHash[pair.Key] = pair.Value.Text;
             }
@@ -144,11 +147,11 @@ namespace WinApp.FormUI.Inventory
         private TextBox txtUnit;
         private ComboBox cbClass;
         private ComboBox cbGoodsType;
-        private NumericUpDown numNumber;
+        private WinApp.Forms.IMNumberTextBox numNumber;
         private NumericUpDown numPrice;
         private NumericUpDown numBuyPrice;
         private NumericUpDown numBarginPrice;
-        private NumericUpDown numPoint;
+        private WinApp.Forms.IMNumberTextBox numPoint;
         private NumericUpDown numMinPercent;
         private Button btnSave;
         private Button btnClose;
@@ -180,16 +183,14 @@ namespace WinApp.FormUI.Inventory
             this.cbGoodsType = AddRow("商品类型", new ComboBox { Name = "cbGoodsType", DropDownStyle = ComboBoxStyle.DropDownList });
             this.cbGoodsType.Items.AddRange(new object[] { "普通商品", "服务项目" });
             this.txtUnit = AddRow("单位", new TextBox { Name = "txtUnit" });
-            this.numNumber = AddRow("库存数量", Number(0, 100000000));
-            this.numNumber.Name = "numNumber";
+            this.numNumber = AddRow("库存数量", new WinApp.Forms.IMNumberTextBox { Name = "numNumber" });
             this.numPrice = AddRow("销售价格", Number(2, 100000000));
             this.numPrice.Name = "numPrice";
             this.numBuyPrice = AddRow("进货价", Number(2, 100000000));
             this.numBuyPrice.Name = "numBuyPrice";
             this.numBarginPrice = AddRow("商品特价", Number(2, 100000000));
             this.numBarginPrice.Name = "numBarginPrice";
-            this.numPoint = AddRow("所得积分", Number(0, 100000000));
-            this.numPoint.Name = "numPoint";
+            this.numPoint = AddRow("所得积分", new WinApp.Forms.IMNumberTextBox { Name = "numPoint" });
             this.numMinPercent = AddRow("最低折扣", Number(2, 1));
             this.numMinPercent.Name = "numMinPercent";
             this.btnSave = new Button { Name = "btnSave", Text = "保存", Location = new Point(108, nextTop + 10), Size = new Size(80, 25) };

@@ -20,7 +20,7 @@ namespace WinApp.FormUI.Membership
         public event Action MemListRefresh;
         private readonly int memberId;
         private ModelMember model;
-        private readonly Dictionary<string, TextBox> customBoxes = new Dictionary<string, TextBox>();
+        private readonly Dictionary<string, Control> customBoxes = new Dictionary<string, Control>();
 
         public FormRegister() : this(0)
         {
@@ -39,7 +39,10 @@ namespace WinApp.FormUI.Membership
             int top = 340;
             foreach (System.Data.DataRow row in new CustomFieldService().GetList("Type=1"))
             {
-                TextBox box = AddField(row["FieldName"].ToString(), new TextBox { Name = "custom_" + row["Field"] }, 20, top);
+                //选择项:下拉选择自定义字段定义的各项("|"分隔)
+                Control box = AddField(row["FieldName"].ToString(), row["FieldType"].ToString() == "select" ? new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList } : (Control)new TextBox(), 20, top);
+                box.Name = "custom_" + row["Field"];
+                if (box is ComboBox) ((ComboBox)box).Items.AddRange(row["Info"].ToString().Split('|'));
                 customBoxes[row["Field"].ToString()] = box;
                 top += 30;
             }
@@ -80,7 +83,7 @@ namespace WinApp.FormUI.Membership
             photo = model.Photo;
             ShowPhoto();
             System.Data.DataTable table = new MemberService().GetItemAll(memberId).Tables[0];
-            foreach (KeyValuePair<string, TextBox> pair in customBoxes)
+            foreach (KeyValuePair<string, Control> pair in customBoxes)
             {
                 if (table.Rows.Count > 0 && table.Columns.Contains(pair.Key)) pair.Value.Text = table.Rows[0][pair.Key].ToString();
             }
@@ -125,7 +128,7 @@ namespace WinApp.FormUI.Membership
             m.Remark = txtRemark.Text;
             m.Photo = photo;
             Hashtable custom = new Hashtable();
-            foreach (KeyValuePair<string, TextBox> pair in customBoxes)
+            foreach (KeyValuePair<string, Control> pair in customBoxes)
             {
                 custom[pair.Key] = pair.Value.Text;
             }
