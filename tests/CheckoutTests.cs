@@ -197,6 +197,78 @@ namespace iMS.Tests
             Assert.Equal(1m, Convert.ToDecimal(order["TotalNumber"]));
         }
 
+        private static void Staff(string name)
+        {
+            new StaffClass().Add(new ModelStaffClass("部" + name, 2, 0.1m, ""));
+            new StaffService().Add(new ModelStaff(Convert.ToInt32(new StaffClass().GetList("ClassName='部" + name + "'").Rows[0]["ID"]), name, "女", "", "", ""));
+        }
+
+        private static void Choose(ComboBox box, string text)
+        {
+            box.SelectedIndex = box.Items.Cast<DictionaryEntry>().ToList().FindIndex(i => (string)i.Key == text);
+        }
+
+        [Fact]
+        public void GoodsSoldWithAStaffMemberGiveTheDepartmentsOrTheGoodsCommission()
+        {
+            Member("21020", 500m);
+            ModelCommodity goods = Goods("21020", 50m);
+            goods.MoneyType = 2;
+            goods.MoneyLimit = 4m;
+            new CommodityService().Update(goods, new Hashtable());
+            Staff("销售21020");
+            string total = null;
+            Run(() =>
+            {
+                var form = Open<WinApp.FormUI.Payment.FormCommodityConsumption>("商品消费");
+                // 按员工提成比例: 0.1 of 2 x 50; 按商品提成类型: 4 for each of 2
+                foreach (int type in new[] { 1, 2 })
+                {
+                    SysConfig.Payment.CommissionType = type;
+                    MemberCard.Enter("21020");
+                    SetText(form, "txtNumber", "2");
+                    TextBox code = Field<TextBox>(form, "txtGoodsCode");
+                    code.Text = "21020";
+                    PressEnter(code);
+                    Choose(Field<ComboBox>(form, "cbxStaff1"), "销售21020");
+                    Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
+                    Ui.Click(form, "btnCheckout");
+                }
+                SysConfig.Payment.CommissionType = 1;
+                Form report = new WinApp.FormUI.Report.FormSalesCommissionReport();
+                report.Show();
+                SetText(report, "tbStaffName", "销售21020");
+                Ui.Click(report, "btnQuery");
+                total = Field<Label>(report, "lbl_staffM").Text;
+            });
+            Assert.Equal("￥18.00", total);
+        }
+
+        [Fact]
+        public void CountVisitWithAStaffMemberGivesTheCommissionSetInTheGoodsForm()
+        {
+            new CommodityClassService().Add(new ModelCommodityClass { ClassName = "类21021", ParentID = 0 });
+            ModelCommodity service = Goods("21021", 30m, 1);
+            Member("21021", 0, 0, new List<ModelCardByCount> { new ModelCardByCount(service.ID, 0, "剪发", "21021", 150m, DateTime.Today, DateTime.Today.AddYears(1), 5, 5, 1) { CardID = "21021" } });
+            Staff("技师21021");
+            Run(() =>
+            {
+                Form edit = new WinApp.FormUI.Inventory.FormCommodity { CurrentGoodsID = service.ID };
+                edit.Show();
+                Field<ComboBox>(edit, "cbClass").SelectedValue = new CommodityClassService().GetList("ClassName='类21021'").Tables[0].Rows[0]["ID"].ToString();
+                Field<ComboBox>(edit, "cbMoneyType").SelectedIndex = 1;
+                SetText(edit, "txtMoneyLimit", "0.2");
+                Ui.Click(edit, "btnSave");
+                Form form = Open<WinApp.FormUI.Payment.FormCountingConsumption>("计次消费");
+                MemberCard.Enter("21021");
+                SetText(form, "tbCode", "21021");
+                Ui.Click(form, "btnPick");
+                Choose(Field<ComboBox>(form, "cbxStaff1"), "技师21021");
+                Ui.Click(form, "button_Expense");
+            });
+            Assert.Equal(6m, Convert.ToDecimal(new StaffMoneyService().GetList("StaffName='技师21021'").Tables[0].Rows.Cast<DataRow>().Single()["Money"]));
+        }
+
         [Fact]
         public void TimedServiceStartsEndsAndIsCheckedOutOnce()
         {

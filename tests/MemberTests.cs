@@ -132,6 +132,35 @@ namespace iMS.Tests
             });
         }
 
+        private static void Choose(ComboBox box, string text)
+        {
+            box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(i => box.GetItemText(i) == text);
+        }
+
+        [Fact]
+        public void RegisteringStaffMemberGetsTheDepartmentsRateOfTheCardMoneyInTheCommissionReport()
+        {
+            new StaffClass().Add(new ModelStaffClass("办卡部10010", 2, 0.1m, ""));
+            new StaffService().Add(new ModelStaff(Convert.ToInt32(new StaffClass().GetList("ClassName='办卡部10010'").Rows[0]["ID"]), "办卡员10010", "男", "", "", ""));
+            Ui.Run(() =>
+            {
+                FormRegister form = new FormRegister(0);
+                form.Show();
+                form.Controls["txtCardID"].Text = "10010";
+                form.Controls["txtName"].Text = "会员10010";
+                form.Controls["txtPassword"].Text = "123";
+                form.Controls["txtMoney"].Text = "200";
+                Choose((ComboBox)form.Controls["cbStaff"], "办卡员10010");
+                Ui.Click(form, "btnSave");
+                WinApp.FormUI.Report.FormRegisterCommissionReport report = new WinApp.FormUI.Report.FormRegisterCommissionReport();
+                report.Show();
+                Choose((ComboBox)report.Controls.Find("cbStaff", true)[0], "办卡员10010");
+                Ui.Click(report, "button_Query");
+                Assert.Equal("￥20.00", report.Controls.Find("lblTotalMoney", true)[0].Text);
+                CloseAll();
+            });
+        }
+
         [Fact]
         public void ChoiceCustomFieldOffersItsChoicesAndKeepsThePickedOne()
         {

@@ -63,6 +63,8 @@ namespace WinApp.FormUI.Inventory
             numBarginPrice.Value = model.BarginPrice;
             numPoint.Text = model.Point.ToString();
             numMinPercent.Value = model.MinPercent;
+            cbMoneyType.SelectedIndex = model.MoneyType == 1 || model.MoneyType == 2 ? model.MoneyType : 0;
+            txtMoneyLimit.Text = model.MoneyLimit.ToString();
             if (CurrentGoodsID != 0)
             {
                 DataRow goods = service.GetItemAll(CurrentGoodsID).Tables[0].Rows[0];
@@ -86,6 +88,12 @@ namespace WinApp.FormUI.Inventory
                 CustomMessageBox.Show("请选择商品分类!", "提示");
                 return;
             }
+            //按比例提成时与员工部门一样填小数
+            if (cbMoneyType.SelectedIndex == 1 && txtMoneyLimit.Value > 1)
+            {
+                CustomMessageBox.Show("请输入正确的提成比例(20%请填写0.2).", "提示");
+                return;
+            }
             model.GoodsCode = goodsCode;
             model.Name = txtName.Text.Trim();
             model.NameCode = txtNameCode.Text.Trim();
@@ -98,6 +106,8 @@ namespace WinApp.FormUI.Inventory
             model.BarginPrice = numBarginPrice.Value;
             model.Point = (int)numPoint.Value;
             model.MinPercent = numMinPercent.Value;
+            model.MoneyType = cbMoneyType.SelectedIndex;
+            model.MoneyLimit = txtMoneyLimit.Value;
             Hashtable customHash = new Hashtable();
             foreach (KeyValuePair<string, Control> pair in customBoxes)
             {
@@ -153,6 +163,8 @@ namespace WinApp.FormUI.Inventory
         private NumericUpDown numBarginPrice;
         private WinApp.Forms.IMNumberTextBox numPoint;
         private NumericUpDown numMinPercent;
+        private ComboBox cbMoneyType;
+        private WinApp.Forms.IMNumberTextBox txtMoneyLimit;
         private Button btnSave;
         private Button btnClose;
         private int nextTop = 12;
@@ -193,6 +205,9 @@ namespace WinApp.FormUI.Inventory
             this.numPoint = AddRow("所得积分", new WinApp.Forms.IMNumberTextBox { Name = "numPoint" });
             this.numMinPercent = AddRow("最低折扣", Number(2, 1));
             this.numMinPercent.Name = "numMinPercent";
+            this.cbMoneyType = AddRow("提成方式", new ComboBox { Name = "cbMoneyType", DropDownStyle = ComboBoxStyle.DropDownList });
+            this.cbMoneyType.Items.AddRange(new object[] { "不提成", "按固定比例提成", "按固定金额提成" });
+            this.txtMoneyLimit = AddRow("提成额度", new WinApp.Forms.IMNumberTextBox { Name = "txtMoneyLimit" });
             this.btnSave = new Button { Name = "btnSave", Text = "保存", Location = new Point(108, nextTop + 10), Size = new Size(80, 25) };
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose = new Button { Name = "btnClose", Text = "关闭", Location = new Point(208, nextTop + 10), Size = new Size(80, 25) };

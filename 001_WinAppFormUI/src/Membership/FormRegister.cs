@@ -37,6 +37,19 @@ namespace WinApp.FormUI.Membership
             cbLevel.DisplayMember = "Key";
             if (cbLevel.Items.Count > 0) cbLevel.SelectedIndex = 0;
             int top = 340;
+            //启用会员登记员工提成时选择办卡员工
+            if (memberId == 0 && SysConfig.Membership.EnableCommission)
+            {
+                cbStaff = AddField("办卡员工", new ComboBox { Name = "cbStaff", DropDownStyle = ComboBoxStyle.DropDownList }, 20, top);
+                cbStaff.Items.Add(new DictionaryEntry("---请选择---", 0));
+                foreach (System.Data.DataRow row in new StaffService().GetList().Rows)
+                {
+                    cbStaff.Items.Add(new DictionaryEntry(row["Name"].ToString(), Convert.ToInt32(row["ID"])));
+                }
+                cbStaff.DisplayMember = "Key";
+                cbStaff.SelectedIndex = 0;
+                top += 30;
+            }
             foreach (System.Data.DataRow row in new CustomFieldService().GetList("Type=1"))
             {
                 //选择项:下拉选择自定义字段定义的各项("|"分隔)
@@ -153,6 +166,13 @@ namespace WinApp.FormUI.Membership
                 CustomMessageBox.Show(result == -1 ? "会员卡号已存在!" : result == -2 ? "手机号码已被其他会员使用!" : result == -3 ? "卡面号已存在!" : "保存会员资料失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            int staffID = cbStaff == null ? 0 : (int)((DictionaryEntry)cbStaff.SelectedItem).Value;
+            if (model == null && staffID != 0)
+            {
+                //办卡提成:员工部门按比例(MoneyType 2)时为开卡所付金额乘比例,否则为固定金额
+                ModelStaffClass staffClass = new StaffClass().GetModel(new StaffService().GetModel(staffID).ClassID);
+                new CardStaffMoneyService().Add(new ModelCardStaffMoney { StaffID = staffID, CreateTime = DateTime.Now, StaffMoney = staffClass.MoneyType == 2 ? staffClass.MoneyLimit * money : staffClass.MoneyLimit });
+            }
             new SysLogService().Add(new ModelSysLog(LoginUser.Current, model == null ? "会员登记" : "修改会员资料", model == null ? DbOperation.Add : DbOperation.Update, "会员卡号:" + m.CardID + " 姓名:" + m.Name, DateTime.Now));
             CustomMessageBox.Show("会员资料保存成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             if (MemListRefresh != null)
@@ -203,7 +223,7 @@ namespace WinApp.FormUI.Membership
 
         #region 界面
         private TextBox txtCardID, txtCardmianID, txtPassword, txtName, txtMobile, txtEmail, txtMoney, txtPoint, txtRemark;
-        private ComboBox cbSex, cbLevel;
+        private ComboBox cbSex, cbLevel, cbStaff;
         private CheckBox chkBirthday, chkPast, chkPointAuto;
         private DateTimePicker dtBirthday, dtPast;
         private PictureBox picPhoto;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -25,6 +26,7 @@ namespace WinApp.FormUI.Payment
         private decimal totalMoney;
         private decimal discountMoney;
         private decimal payable;
+        private bool showingStaff;
 
         /// <summary>
         /// 要修改的挂单/挂账订单号
@@ -46,6 +48,7 @@ namespace WinApp.FormUI.Payment
             memberSearch1.EnableFIT = SysConfig.Payment.AllowFIT;
             memberSearch1.NextInputControl = txtGoodsCode;
             chkPrint.Visible = chkPrint.Checked = SysConfig.Printing.Enabled;
+            LoadCommissionStaff();
             base.OnLoad(e);
             if (!string.IsNullOrEmpty(OrderCode))
             {
@@ -82,6 +85,70 @@ namespace WinApp.FormUI.Payment
                 {
                     AddGoods(goods, decimal.Parse(row["Number"].ToString()));
                 }
+            }
+        }
+
+        /// <summary>
+        /// 启用会员消费员工提成时,提成员工下拉框列出全部员工,第一项"---请选择---"为不提成
+        /// </summary>
+        private void LoadCommissionStaff()
+        {
+            flowLayoutPanel1.Visible = SysConfig.Payment.EnableCommission;
+            DataTable staff = new StaffService().GetList();
+            foreach (ComboBox cb in new[] { cbxStaff1, cbxStaff2, cbxStaff3 })
+            {
+                cb.Items.Add(new DictionaryEntry("---请选择---", 0));
+                foreach (DataRow row in staff.Rows)
+                {
+                    cb.Items.Add(new DictionaryEntry(row["Name"].ToString(), Convert.ToInt32(row["ID"])));
+                }
+                cb.DisplayMember = "Key";
+                cb.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// 提成员工下拉框显示当前商品行已选的员工
+        /// </summary>
+        private void dgvOrders_CurrentCellChanged(object sender, EventArgs e)
+        {
+            Order line = dgvOrders.CurrentRow == null || dgvOrders.CurrentRow.Index >= orders.Count ? null : orders[dgvOrders.CurrentRow.Index];
+            showingStaff = true;
+            ComboBox[] boxes = { cbxStaff1, cbxStaff2, cbxStaff3 };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                CommissionInfo c = line == null ? null : line.Commissions.FirstOrDefault(t => t.StaffNo == i + 1);
+                boxes[i].SelectedIndex = c == null ? 0 : boxes[i].Items.Cast<DictionaryEntry>().ToList().FindIndex(t => (int)t.Value == c.StaffID);
+            }
+            showingStaff = false;
+        }
+
+        /// <summary>
+        /// 为当前商品行选择第 staffNo 位提成员工:按员工提成比例(CommissionType 1)取员工部门的提成,
+        /// 按商品提成类型(2)取商品的提成方式和额度;提成金额在结算时按数量和折后价计算
+        /// </summary>
+        private void cbxStaff_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (showingStaff || dgvOrders.CurrentRow == null)
+            {
+                return;
+            }
+            ComboBox cb = (ComboBox)sender;
+            int staffNo = cb == cbxStaff1 ? 1 : cb == cbxStaff2 ? 2 : 3;
+            Order line = orders[dgvOrders.CurrentRow.Index];
+            line.Commissions.RemoveAll(t => t.StaffNo == staffNo);
+            int staffID = (int)((DictionaryEntry)cb.SelectedItem).Value;
+            if (staffID == 0)
+            {
+                return;
+            }
+            ModelStaffClass staffClass = new StaffClass().GetModel(new StaffService().GetModel(staffID).ClassID);
+            // MoneyType 按商品的含义:1 为比例,2 为固定金额;员工部门 2 为比例,1 为固定金额
+            int moneyType = SysConfig.Payment.CommissionType == 2 ? line.GInfo.MoneyType : staffClass.MoneyType == 2 ? 1 : 2;
+            decimal moneyLimit = SysConfig.Payment.CommissionType == 2 ? line.GInfo.MoneyLimit : staffClass.MoneyLimit;
+            if (moneyType == 1 || moneyType == 2)
+            {
+                line.Commissions.Add(new CommissionInfo(line.Guid, staffNo, staffID, ((DictionaryEntry)cb.SelectedItem).Key.ToString(), staffClass.ID, staffClass.ClassName, moneyType, moneyLimit, 0));
             }
         }
 
@@ -228,7 +295,12 @@ namespace WinApp.FormUI.Payment
             string payInfo = payCard + "|" + payCash + "|" + payCredit + "|" + payVoucher + "|" + moneyZero;
             ModelOrderLog order = new ModelOrderLog(code, (byte)OrderType.普通消费, member.ID, member.CardID, member.Name, orders.Sum(o => o.Number), totalMoney, payMoney, payInfo, gavePoint,
                 DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name, payType, string.Join(",", activities.Select(a => a.ID.ToString()).ToArray()), txtRemark.Text);
-            List<ModelOrderDetail> details = orders.Select(o => new ModelOrderDetail(code, o.GInfo.ID, o.GInfo.GoodsCode, o.GInfo.Name, o.GInfo.Price, o.DiscountPrice, o.Number, o.GInfo.GoodsType != 0) { Percent = o.Discount }).ToList();
+            // 提成:比例乘该行折后金额,固定金额乘数量
+            List<ModelOrderDetail> details = orders.Select(o => new ModelOrderDetail(code, o.GInfo.ID, o.GInfo.GoodsCode, o.GInfo.Name, o.GInfo.Price, o.DiscountPrice, o.Number, o.GInfo.GoodsType != 0)
+            {
+                Percent = o.Discount,
+                StaffMoneyList = o.Commissions.Select(c => new ModelStaffMoney(c.StaffID, c.StaffName, c.ClassID, c.ClassName, c.MoneyLimit, c.MoneyType == 1 ? c.MoneyLimit * o.DiscountPrice : c.MoneyLimit * o.Number)).ToList()
+            }).ToList();
             OrderLogService service = new OrderLogService();
             // 挂单、挂账只记录订单，结算时再更新会员的积分和余额
             bool ok = payType == OrderPayType.Temp || payType == OrderPayType.Credit
@@ -276,6 +348,11 @@ namespace WinApp.FormUI.Payment
         private TextBox txtRemark;
         private CheckBox chkPrint;
         private Button btnCheckout;
+        private FlowLayoutPanel flowLayoutPanel1;
+        private Label label4;
+        private ComboBox cbxStaff1;
+        private ComboBox cbxStaff2;
+        private ComboBox cbxStaff3;
 
         private void InitializeComponent()
         {
@@ -293,6 +370,11 @@ namespace WinApp.FormUI.Payment
             this.txtRemark = new TextBox();
             this.chkPrint = new CheckBox();
             this.btnCheckout = new Button();
+            this.flowLayoutPanel1 = new FlowLayoutPanel();
+            this.label4 = new Label();
+            this.cbxStaff1 = new ComboBox();
+            this.cbxStaff2 = new ComboBox();
+            this.cbxStaff3 = new ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgvOrders)).BeginInit();
             this.SuspendLayout();
             this.memberSearch1.Location = new Point(0, 0);
@@ -323,7 +405,7 @@ namespace WinApp.FormUI.Payment
             this.dgvOrders.AllowUserToAddRows = false;
             this.dgvOrders.Location = new Point(10, 125);
             this.dgvOrders.Name = "dgvOrders";
-            this.dgvOrders.Size = new Size(780, 300);
+            this.dgvOrders.Size = new Size(780, 270);
             this.dgvOrders.Columns.Add("Guid", "Guid");
             this.dgvOrders.Columns.Add("GoodsCode", "商品编号");
             this.dgvOrders.Columns.Add("GoodsName", "商品名称");
@@ -335,6 +417,24 @@ namespace WinApp.FormUI.Payment
             foreach (DataGridViewColumn c in this.dgvOrders.Columns)
                 c.ReadOnly = c.Name != "Number";
             this.dgvOrders.CellEndEdit += new DataGridViewCellEventHandler(this.dgvOrders_CellEndEdit);
+            this.dgvOrders.CurrentCellChanged += new EventHandler(this.dgvOrders_CurrentCellChanged);
+            this.flowLayoutPanel1.Controls.AddRange(new Control[] { this.label4, this.cbxStaff1, this.cbxStaff2, this.cbxStaff3 });
+            this.flowLayoutPanel1.Location = new Point(10, 398);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new Size(780, 30);
+            this.label4.AutoSize = true;
+            this.label4.Margin = new Padding(3, 8, 3, 0);
+            this.label4.Text = "提成员工:";
+            foreach (ComboBox cb in new[] { this.cbxStaff1, this.cbxStaff2, this.cbxStaff3 })
+            {
+                cb.DropDownStyle = ComboBoxStyle.DropDownList;
+                cb.Margin = new Padding(3, 5, 10, 5);
+                cb.Size = new Size(100, 20);
+                cb.SelectedIndexChanged += new EventHandler(this.cbxStaff_SelectedIndexChanged);
+            }
+            this.cbxStaff1.Name = "cbxStaff1";
+            this.cbxStaff2.Name = "cbxStaff2";
+            this.cbxStaff3.Name = "cbxStaff3";
             this.lblPromotion.Location = new Point(10, 432);
             this.lblPromotion.Name = "lblPromotion";
             this.lblPromotion.Size = new Size(780, 18);
@@ -358,7 +458,7 @@ namespace WinApp.FormUI.Payment
             this.btnCheckout.Click += new EventHandler(this.btnCheckout_Click);
             this.ClientSize = new Size(800, 510);
             this.Controls.AddRange(new Control[] { this.memberSearch1, this.label1, this.txtGoodsCode, this.label2, this.txtNumber, this.btnPick, this.btnDelete,
-                this.dgvOrders, this.lblPromotion, this.lblTotal, this.label3, this.txtRemark, this.chkPrint, this.btnCheckout });
+                this.dgvOrders, this.flowLayoutPanel1, this.lblPromotion, this.lblTotal, this.label3, this.txtRemark, this.chkPrint, this.btnCheckout });
             this.Name = "FormCommodityConsumption";
             this.Text = "商品消费";
             ((System.ComponentModel.ISupportInitialize)(this.dgvOrders)).EndInit();
