@@ -232,6 +232,20 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void CancelGivesTheCardPaidMoneyBackToTheCardButNotTheCashPaid()
+        {
+            ModelMember member = Member("21009", 100m);
+            Func<OrderPayType, decimal> cancel = pay =>
+            {
+                Assert.True(new OrderLogService().AddCancel(new ModelOrderLog("TH21009" + (int)pay, 2, member.ID, "21009", member.Name, 1, 40m, 40m, "", 0,
+                    DateTime.Now, 1, "admin", pay, "", ""), new List<ModelOrderDetail>()));
+                return new MemberService().GetModel("21009").Money;
+            };
+            Assert.Equal(140m, cancel(OrderPayType.储值卡));
+            Assert.Equal(140m, cancel(OrderPayType.现金));
+        }
+
+        [Fact]
         public void PointsAddedByHandLiftTheLevelAndAreLogged()
         {
             new MemberLevelService().Add(new ModelMemberLevel { LevelName = "金卡", NeedPoint = "200", Point = 1, Percent = 0.9m });

@@ -565,7 +565,7 @@ namespace DataAccess.OleDb
 
 
 
-            if (cancelInfo.PayType == OrderPayType.现金)
+            if (cancelInfo.PayType == OrderPayType.储值卡)
             {
                 string cardSql = string.Format("update MemCard set [Money]=[Money]+{0} where ID={1}", cancelInfo.DiscountMoney, cancelInfo.MemID);
                 sqlList.Add(new DictionaryEntry(cardSql, null));
