@@ -8,6 +8,7 @@ using Data.Entity;
 using Data.Entity.Enum;
 using iMS.AppCore;
 using WinApp.FormUI;
+using WinApp.FormUI.FormsMember;
 using Xunit;
 
 namespace iMS.Tests
@@ -243,6 +244,24 @@ namespace iMS.Tests
             };
             Assert.Equal(140m, cancel(OrderPayType.储值卡));
             Assert.Equal(140m, cancel(OrderPayType.现金));
+        }
+
+        [Fact]
+        public void GoodsPickerHasChineseHeaders()
+        {
+            Goods("21010", 5m);
+            List<string> headers = null;
+            Run(() =>
+            {
+                Form form = Open<WinApp.FormUI.Payment.FormCommodityConsumption>("商品消费");
+                Ui.When<FormCommodityPicker>(p =>
+                {
+                    headers = Field<DataGridView>(p, "dgvGoods").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToList();
+                    p.Close();
+                });
+                Ui.Click(form, "btnPick");
+            });
+            Assert.Equal(new[] { "商品编号", "商品名称", "库存数量", "销售价格" }, headers);
         }
 
         [Fact]

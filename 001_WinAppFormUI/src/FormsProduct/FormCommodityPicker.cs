@@ -33,6 +33,10 @@ namespace WinApp.FormUI
             {
                 c.Visible = c.Name == "GoodsCode" || c.Name == "Name" || c.Name == "Price" || c.Name == "Number";
             }
+            dgvGoods.Columns["GoodsCode"].HeaderText = "商品编号";
+            dgvGoods.Columns["Name"].HeaderText = "商品名称";
+            dgvGoods.Columns["Price"].HeaderText = "销售价格";
+            dgvGoods.Columns["Number"].HeaderText = "库存数量";
         }
 
         private void txtKey_TextChanged(object sender, EventArgs e)
