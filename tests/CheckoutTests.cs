@@ -233,6 +233,60 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void QuickConsumptionAsksTheMemberPasswordAndCheckoutShowsEveryPayType()
+        {
+            ModelMember member = Member("21008", 100m);
+            new MemberService().UpdateMemPwd(member.ID, "-" + Fx.Common.Security.DESEncrypt.MD5("123"));
+            new TimingRuleService().Add(new ModelTimingRule { RuleName = "桌球计时" });
+            int rule = Convert.ToInt32(new TimingRuleService().GetList().Rows.Cast<DataRow>().Last()["ID"]);
+            new TimingServiceService().Add(new ModelTimingService { ServiceName = "桌球", RuleID = rule });
+            int service = Convert.ToInt32(new TimingServiceService().GetList().Rows.Cast<DataRow>().Last()["ID"]);
+            new OrderTimingService().Add(new ModelOrderTime { OrderCode = "T21008", CardID = "21008", CardName = member.Name, MarchTime = DateTime.Now, CreateTime = DateTime.Now, ServiceID = service });
+            bool overlap = true;
+            SysConfig.Membership.RequirePassword = true;
+            List<string> messages;
+            try
+            {
+                messages = Run(() =>
+                {
+                    Form form = Open<WinApp.FormUI.Payment.FormTimingConsumption>("计时消费");
+                    DataGridView grid = Field<DataGridView>(form, "dataGridView");
+                    for (int i = 0; i < 2; i++)
+                    {
+                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[4].Value) == "21008");
+                        row.Selected = true;
+                        Invoke(form, "dataGridView_List_CellClick", grid, new DataGridViewCellEventArgs(9, row.Index));
+                    }
+                    Form quick = Application.OpenForms.OfType<WinApp.FormUI.Payment.FormQuickConsumption>().Single();
+                    SetText(quick, "txtMoney", "30");
+                    Ui.When<FormPasswordConfirm>(p =>
+                    {
+                        foreach (string password in new[] { "000", "123" })
+                        {
+                            p.Controls["txtPassword"].Text = password;
+                            Ui.Click(p, "btnOK");
+                        }
+                    });
+                    Ui.When<WinApp.FormUI.Payment.FormCheckout>(c =>
+                    {
+                        RadioButton[] types = c.Controls.OfType<RadioButton>().ToArray();
+                        overlap = types.Any(a => types.Any(b => a != b && a.Bounds.IntersectsWith(b.Bounds)));
+                        Ui.Click(c, "btnOK");
+                    });
+                    Ui.Click(quick, "btnCheckout");
+                    Application.DoEvents(); // the confirmed password opens checkout through BeginInvoke
+                });
+            }
+            finally
+            {
+                SysConfig.Membership.RequirePassword = false;
+            }
+            Assert.Contains("会员密码错误!", messages);
+            Assert.False(overlap);
+            Assert.Equal(70m, new MemberService().GetModel("21008").Money);
+        }
+
+        [Fact]
         public void CancelGivesTheCardPaidMoneyBackToTheCardButNotTheCashPaid()
         {
             ModelMember member = Member("21009", 100m);
