@@ -297,6 +297,27 @@ namespace iMS.Tests
         }
 
         [Fact]
+        public void SmsAccountRefusedOnFirstUseKeepsNoneOfItsSettings()
+        {
+            new Fx.Common.IniFile().WriteValue("config", "Message", "");
+            List<string> messages = Ui.Run(() =>
+            {
+                FormMessageAccount account = new FormMessageAccount();
+                account.Show();
+                Find<CheckBox>(account, "cbEnableMessage").Checked = true;
+                Find<TextBox>(account, "tbSerialNo").Text = "SN55003";
+                Find<TextBox>(account, "tbSerialPwd").Text = "pw";
+                Find<CheckBox>(account, "cbRegister").Checked = true;
+                Ui.Click(account, "buttonSave");
+                account.Close();
+            });
+            Assert.Equal(new[] { "试用版不支持短信功能！" }, messages);
+            Assert.False(MessageConfig.Enabled);
+            Assert.False(MessageConfig.Auto.Register);
+            Assert.Equal("", MessageConfig.SerialNo);
+        }
+
+        [Fact]
         public void TemplateTextIsMadeForTheMemberAndTheDispatcherShowsTheChannelAnswer()
         {
             ModelMember member = new ModelMember

@@ -22,7 +22,7 @@ namespace WinApp
         }
 
         /// <summary>
-        /// 读取配置，没有或读取失败时保持默认值
+        /// 读取配置，没有时回到默认值，读取失败时保持原值
         /// </summary>
         protected void Load()
         {
@@ -31,6 +31,7 @@ namespace WinApp
                 string xml = DESEncrypt.Decrypt(new IniFile().ReadLongValue("config", sectionName));
                 if (xml == "")
                 {
+                    Reset((ConfigurationElement)Activator.CreateInstance(GetType(), true));
                     return;
                 }
                 using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
