@@ -165,14 +165,17 @@ namespace iMS.Tests
         {
             ModelMember from = Register("10003", "80");
             ModelMember to = Register("10004");
+            Func<Form, string, bool> shown = (f, button) => { Control b = f.Controls.Find(button, true)[0]; return b.Parent.Top + b.Bottom <= f.ClientSize.Height; };
             Ui.Run(() =>
             {
                 FormMemOther state = new FormMemOther { OtherType = 1, MemInfo = from };
                 state.Show();
+                Assert.True(shown(state, "button_State_Save"));
                 ((ComboBox)state.Controls.Find("comboBox_State", true)[0]).SelectedIndex = 1;
                 Ui.Click(state, "button_State_Save");
                 FormMemOther transfer = new FormMemOther { OtherType = 2, MemInfo = from };
                 transfer.Show();
+                Assert.True(shown(transfer, "button_Trans_Save"));
                 typeof(FormMemOther).GetMethod("SelectMember", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(transfer, new object[] { to });
                 transfer.Controls.Find("textBox_Money", true)[0].Text = "30";
                 Ui.Click(transfer, "button_Trans_Save");

@@ -33,7 +33,7 @@ namespace WinApp.FormUI.Membership
                 this.Text = "修改会员状态";
                 panel_State.Visible = true;
                 panel_Transfer.Visible = false;
-                this.Height = panel_State.Height + 45;
+                this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, panel_State.Height + 45);
                 label_currentState.Text = MemInfo.State == CardState.Normal ? "正常" : MemInfo.State == CardState.Locked ? "锁定" : "挂失";
             }
             else if (OtherType == 2)
@@ -44,7 +44,7 @@ namespace WinApp.FormUI.Membership
                 // The designer places the transfer panel below the state panel, so it is moved
                 // into the same spot before the form is resized to fit it.
                 panel_Transfer.Location = panel_State.Location;
-                this.Height = panel_Transfer.Height + 40;
+                this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, panel_Transfer.Height + 40);
                 label_t1_CardID.Text = MemInfo.CardID;
                 label_t1_Money.Text = MemInfo.Money.Format();
                 label_t1_Name.Text = MemInfo.Name;
