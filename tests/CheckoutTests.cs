@@ -95,7 +95,8 @@ namespace iMS.Tests
 
         private static DataRow Order(string cardID)
         {
-            return new OrderLogService().GetList("OrderLog.CardID='" + cardID + "'").Tables[0].Rows.Cast<DataRow>().Last();
+            // the newest: the list comes by ID descending
+            return new OrderLogService().GetList("OrderLog.CardID='" + cardID + "'").Tables[0].Rows.Cast<DataRow>().First();
         }
 
         [Fact]
@@ -433,15 +434,15 @@ namespace iMS.Tests
         [Fact]
         public void PointsToCashWithAnEmptyPointsBoxIsRefused()
         {
-            Member("21008", 10m, 300);
+            Member("21011", 10m, 300);
             List<string> messages = Run(() =>
             {
                 Form form = Open<WinApp.FormUI.AdPoint.FormAdPoint2Cash>("积分返现");
-                MemberCard.Enter("21008");
+                MemberCard.Enter("21011");
                 Field<Button>(form, "btnSave").PerformClick();
             });
             Assert.Equal(new[] { "本次兑换积分只能输入数字!" }, messages);
-            Assert.Equal(300, new MemberService().GetModel("21008").Point);
+            Assert.Equal(300, new MemberService().GetModel("21011").Point);
         }
 
         [Fact]
