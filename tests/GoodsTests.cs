@@ -107,7 +107,7 @@ namespace iMS.Tests
                 Find<TextBox>(add, "txtGoodsCode").Text = "51001";
                 Find<TextBox>(add, "txtName").Text = "可乐";
                 Find<ComboBox>(add, "cbClass").SelectedValue = classID.ToString();
-                Find<NumericUpDown>(add, "numPrice").Value = 3.5m;
+                Find<TextBox>(add, "numPrice").Text = "3.5";
                 Find<TextBox>(add, "numNumber").Text = "20";
                 Ui.Click(add, "btnSave");
 
@@ -131,7 +131,7 @@ namespace iMS.Tests
                 edit.GoodsListRefresh += () => refreshed = true;
                 edit.Show();
                 Assert.Equal("可乐", Find<TextBox>(edit, "txtName").Text);
-                Find<NumericUpDown>(edit, "numPrice").Value = 4m;
+                Find<TextBox>(edit, "numPrice").Text = "4";
                 Ui.Click(edit, "btnSave");
             });
             Assert.True(refreshed);
@@ -140,7 +140,7 @@ namespace iMS.Tests
         }
 
         [Fact]
-        public void OneDigitTypedIntoStockAndPointsIsSaved()
+        public void OneDigitTypedIntoTheNumberBoxesIsSaved()
         {
             int classID = AddClass("类58", 0);
             Ui.Run(() =>
@@ -151,11 +151,12 @@ namespace iMS.Tests
                 Find<TextBox>(add, "txtName").Text = "雪碧";
                 Find<ComboBox>(add, "cbClass").SelectedValue = classID.ToString();
                 Find<Control>(add, "numNumber").Text = "7";
+                Find<Control>(add, "numPrice").Text = "5";
                 Find<Control>(add, "numPoint").Text = "3";
                 Ui.Click(add, "btnSave");
             });
             ModelCommodity goods = new CommodityService().GetModel("58001");
-            Assert.Equal(new[] { 7m, 3m }, new[] { goods.Number, goods.Point });
+            Assert.Equal(new[] { 7m, 5m, 3m }, new[] { goods.Number, goods.Price, goods.Point });
         }
 
         [Fact]

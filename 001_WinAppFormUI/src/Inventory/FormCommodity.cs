@@ -58,11 +58,11 @@ namespace WinApp.FormUI.Inventory
             cbClass.SelectedValue = model.ClassID.ToString();
             cbGoodsType.SelectedIndex = model.GoodsType == 0 ? 0 : 1;
             numNumber.Text = model.Number.ToString("0");
-            numPrice.Value = model.Price;
-            numBuyPrice.Value = model.BuyPrice;
-            numBarginPrice.Value = model.BarginPrice;
+            numPrice.Text = model.Price.ToString("0.00");
+            numBuyPrice.Text = model.BuyPrice.ToString("0.00");
+            numBarginPrice.Text = model.BarginPrice.ToString("0.00");
             numPoint.Text = model.Point.ToString();
-            numMinPercent.Value = model.MinPercent;
+            numMinPercent.Text = model.MinPercent.ToString("0.00");
             cbMoneyType.SelectedIndex = model.MoneyType == 1 || model.MoneyType == 2 ? model.MoneyType : 0;
             txtMoneyLimit.Text = model.MoneyLimit.ToString();
             if (CurrentGoodsID != 0)
@@ -86,6 +86,11 @@ namespace WinApp.FormUI.Inventory
             if (cbClass.SelectedIndex <= 0)
             {
                 CustomMessageBox.Show("请选择商品分类!", "提示");
+                return;
+            }
+            if (numMinPercent.Value > 1)
+            {
+                CustomMessageBox.Show("请输入正确的最低折扣(8折请填写0.8).", "提示");
                 return;
             }
             //按比例提成时与员工部门一样填小数
@@ -158,11 +163,11 @@ namespace WinApp.FormUI.Inventory
         private ComboBox cbClass;
         private ComboBox cbGoodsType;
         private WinApp.Forms.IMNumberTextBox numNumber;
-        private NumericUpDown numPrice;
-        private NumericUpDown numBuyPrice;
-        private NumericUpDown numBarginPrice;
+        private WinApp.Forms.IMNumberTextBox numPrice;
+        private WinApp.Forms.IMNumberTextBox numBuyPrice;
+        private WinApp.Forms.IMNumberTextBox numBarginPrice;
         private WinApp.Forms.IMNumberTextBox numPoint;
-        private NumericUpDown numMinPercent;
+        private WinApp.Forms.IMNumberTextBox numMinPercent;
         private ComboBox cbMoneyType;
         private WinApp.Forms.IMNumberTextBox txtMoneyLimit;
         private Button btnSave;
@@ -180,11 +185,6 @@ namespace WinApp.FormUI.Inventory
             return control;
         }
 
-        private static NumericUpDown Number(int decimalPlaces, decimal maximum)
-        {
-            return new NumericUpDown { DecimalPlaces = decimalPlaces, Maximum = maximum };
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -196,15 +196,11 @@ namespace WinApp.FormUI.Inventory
             this.cbGoodsType.Items.AddRange(new object[] { "普通商品", "服务项目" });
             this.txtUnit = AddRow("单位", new TextBox { Name = "txtUnit" });
             this.numNumber = AddRow("库存数量", new WinApp.Forms.IMNumberTextBox { Name = "numNumber" });
-            this.numPrice = AddRow("销售价格", Number(2, 100000000));
-            this.numPrice.Name = "numPrice";
-            this.numBuyPrice = AddRow("进货价", Number(2, 100000000));
-            this.numBuyPrice.Name = "numBuyPrice";
-            this.numBarginPrice = AddRow("商品特价", Number(2, 100000000));
-            this.numBarginPrice.Name = "numBarginPrice";
+            this.numPrice = AddRow("销售价格", new WinApp.Forms.IMNumberTextBox { Name = "numPrice" });
+            this.numBuyPrice = AddRow("进货价", new WinApp.Forms.IMNumberTextBox { Name = "numBuyPrice" });
+            this.numBarginPrice = AddRow("商品特价", new WinApp.Forms.IMNumberTextBox { Name = "numBarginPrice" });
             this.numPoint = AddRow("所得积分", new WinApp.Forms.IMNumberTextBox { Name = "numPoint" });
-            this.numMinPercent = AddRow("最低折扣", Number(2, 1));
-            this.numMinPercent.Name = "numMinPercent";
+            this.numMinPercent = AddRow("最低折扣", new WinApp.Forms.IMNumberTextBox { Name = "numMinPercent" });
             this.cbMoneyType = AddRow("提成方式", new ComboBox { Name = "cbMoneyType", DropDownStyle = ComboBoxStyle.DropDownList });
             this.cbMoneyType.Items.AddRange(new object[] { "不提成", "按固定比例提成", "按固定金额提成" });
             this.txtMoneyLimit = AddRow("提成额度", new WinApp.Forms.IMNumberTextBox { Name = "txtMoneyLimit" });
