@@ -10,7 +10,6 @@ using Data.Entity.Enum;
 using Fx.Common;
 using iMS.AppCore;
 using WinApp.FormUI.Controls;
-using WinApp.FormUI.FormsMember;
 using WinApp.FormUI.Helpers;
 
 namespace WinApp.FormUI.Payment
@@ -265,23 +264,7 @@ namespace WinApp.FormUI.Payment
                 CustomMessageBox.Show("此会员卡已锁定、挂失或过期,无法消费!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (SysConfig.Membership.RequirePassword && !member.IsFIT)
-            {
-                FormPasswordConfirm confirm = new FormPasswordConfirm { CurrentMember = member };
-                confirm.Confirmed += ok => { if (ok) BeginInvoke(new MethodInvoker(ShowCheckout)); };
-                confirm.ShowDialog(this);
-            }
-            else
-            {
-                ShowCheckout();
-            }
-        }
-
-        private void ShowCheckout()
-        {
-            FormCheckout checkout = new FormCheckout(payable, member.IsFIT, member);
-            checkout.PayConfirmed += PayConfirmed;
-            checkout.ShowDialog(this);
+            ShowCheckout(payable, PayConfirmed);
         }
 
         /// <summary>

@@ -37,6 +37,29 @@ namespace WinApp.FormUI.Payment
 
         protected virtual void OnLoadActivities() { }
 
+        /// <summary>
+        /// 消费需验证密码时(散客除外)先验证会员密码,再打开收银结算
+        /// </summary>
+        protected void ShowCheckout(decimal payable, PayConfirmHandler payConfirmed)
+        {
+            MethodInvoker checkout = () =>
+            {
+                FormCheckout form = new FormCheckout(payable, member.IsFIT, member);
+                form.PayConfirmed += payConfirmed;
+                form.ShowDialog(this);
+            };
+            if (SysConfig.Membership.RequirePassword && !member.IsFIT)
+            {
+                FormsMember.FormPasswordConfirm confirm = new FormsMember.FormPasswordConfirm { CurrentMember = member };
+                confirm.Confirmed += ok => { if (ok) BeginInvoke(checkout); };
+                confirm.ShowDialog(this);
+            }
+            else
+            {
+                checkout();
+            }
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

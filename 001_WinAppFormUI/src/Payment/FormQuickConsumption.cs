@@ -9,7 +9,6 @@ using Data.Entity.Enum;
 using Fx.Common;
 using iMS.AppCore;
 using WinApp.FormUI.Controls;
-using WinApp.FormUI.FormsMember;
 
 namespace WinApp.FormUI.Payment
 {
@@ -69,23 +68,7 @@ namespace WinApp.FormUI.Payment
                 CustomMessageBox.Show("请输入正确的消费金额!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (SysConfig.Membership.RequirePassword && !member.IsFIT)
-            {
-                FormPasswordConfirm confirm = new FormPasswordConfirm { CurrentMember = member };
-                confirm.Confirmed += ok => { if (ok) BeginInvoke(new MethodInvoker(ShowCheckout)); };
-                confirm.ShowDialog(this);
-            }
-            else
-            {
-                ShowCheckout();
-            }
-        }
-
-        private void ShowCheckout()
-        {
-            FormCheckout checkout = new FormCheckout(payable, member.IsFIT, member);
-            checkout.PayConfirmed += PayConfirmed;
-            checkout.ShowDialog(this);
+            ShowCheckout(payable, PayConfirmed);
         }
 
         private void PayConfirmed(OrderPayType payType, decimal payMoney, decimal payCard, decimal payCash, decimal payCredit, decimal payVoucher, decimal moneyZero)
