@@ -136,6 +136,59 @@ namespace iMS.Tests
     
 
         [Fact]
+        public void QuantityEditedInTheGridChangesTheTotal()
+        {
+            Goods("21030", 5m);
+            string total = null;
+            Run(() =>
+            {
+                var form = Open<WinApp.FormUI.Payment.FormCommodityConsumption>("商品消费");
+                MemberCard.Enter("0");
+                TextBox code = Field<TextBox>(form, "txtGoodsCode");
+                code.Text = "21030";
+                PressEnter(code);
+                DataGridView grid = Field<DataGridView>(form, "dgvOrders");
+                form.Controls.Find("query", true)[0].Focus();
+                grid.CurrentCell = grid.Rows[0].Cells["Number"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "2";
+                grid.EndEdit();
+                Application.DoEvents();
+                total = Field<Label>(form, "lblTotal").Text;
+            });
+            Assert.EndsWith("应收:￥10.00", total);
+        }
+
+        [Fact]
+        public void LineAmountsKeepTwoDecimalsOrDropOrRoundThemAsSet()
+        {
+            Goods("21031", 8.85m);
+            List<string> totals = new List<string>();
+            try
+            {
+                Run(() =>
+                {
+                    var form = Open<WinApp.FormUI.Payment.FormCommodityConsumption>("商品消费");
+                    MemberCard.Enter("0");
+                    TextBox code = Field<TextBox>(form, "txtGoodsCode");
+                    foreach (int decimals in new[] { 0, 1, 2 })
+                    {
+                        SysConfig.Payment.Decimals = decimals;
+                        code.Text = "21031";
+                        PressEnter(code);
+                        string text = Field<Label>(form, "lblTotal").Text;
+                        totals.Add(text.Substring(text.IndexOf("折后:") + 3).Split(' ')[0]);
+                    }
+                });
+            }
+            finally
+            {
+                SysConfig.Payment.Decimals = 2;
+            }
+            Assert.Equal(new[] { "￥8.85", "￥17.00", "￥27.00" }, totals);
+        }
+
+        [Fact]
         public void HistorySettlesAHeldOrderFromTheBalanceThenCancelsIt()
         {
             ModelMember member = Member("21002", 100m);
@@ -278,6 +331,9 @@ namespace iMS.Tests
             new TimingRuleService().Add(new ModelTimingRule { RuleName = "按小时" });
             int rule = Convert.ToInt32(new TimingRuleService().GetList().Rows.Cast<DataRow>().Last()["ID"]);
             new TimingServiceService().Add(new ModelTimingService { ServiceName = "台球", RuleID = rule });
+            int service = Convert.ToInt32(new TimingServiceService().GetList().Rows.Cast<DataRow>().Last()["ID"]);
+            new OrderTimingService().Add(new ModelOrderTime { OrderCode = "T21032", CardID = "21032", CardName = "会员21032", MarchTime = DateTime.Now, CreateTime = DateTime.Now, ServiceID = service });
+            List<string> links = null;
             Run(() =>
             {
                 Form form = Open<WinApp.FormUI.Payment.FormTimingConsumption>("计时消费");
@@ -286,11 +342,13 @@ namespace iMS.Tests
                 Ui.Click(form, "btnStartTime");
                 Assert.Equal(-1, new OrderTimingService().Exists("21004"));
                 DataGridView grid = (DataGridView)form.Controls.Find("dataGridView", true)[0];
+                Func<string, DataGridViewRow> row = card => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[4].Value) == card);
                 Action clickLink = () =>
                 {
-                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == "21004"));
-                    row.Selected = true;
-                    Invoke(form, "dataGridView_List_CellClick", grid, new DataGridViewCellEventArgs(9, row.Index));
+                    // another session's row stays selected, as under Mono a link click selects none
+                    grid.ClearSelection();
+                    row("21032").Selected = true;
+                    Invoke(form, "dataGridView_List_CellClick", grid, new DataGridViewCellEventArgs(9, row("21004").Index));
                 };
                 clickLink();
                 clickLink();
@@ -298,7 +356,10 @@ namespace iMS.Tests
                 SetText(quick, "txtMoney", "30");
                 Ui.When<WinApp.FormUI.Payment.FormCheckout>(c => Ui.Click(c, "btnOK"));
                 Ui.Click(quick, "btnCheckout");
+                links = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value + " " + r.Cells[9].Value).ToList();
             });
+            Assert.Contains("21032 结束计时", links);
+            Assert.DoesNotContain(links, l => l.StartsWith("21004"));
             Assert.NotEqual(-1, new OrderTimingService().Exists("21004"));
             DataRow order = Order("21004");
             Assert.Equal(3, Convert.ToInt32(order["OrderType"]));

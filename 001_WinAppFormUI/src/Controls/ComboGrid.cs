@@ -222,9 +222,9 @@ namespace WinApp.FormUI.Controls
             Control c = GetFocusedControl();
 
             // A grid click moves focus into the DataGridView, so the list stays open in that case
-            // to let the click pick the row. If nothing in this process has focus, c is null and
-            // this line throws.
-            if (c.GetType() != typeof(DataGridView))
+            // to let the click pick the row. Under Mono a grid ending its edit can leave no control
+            // focused for a moment; the list is closed then.
+            if (c == null || c.GetType() != typeof(DataGridView))
             {
                 this._view.Visible = false;                
             }

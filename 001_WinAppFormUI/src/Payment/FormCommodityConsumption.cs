@@ -193,7 +193,7 @@ namespace WinApp.FormUI.Payment
             foreach (Order o in orders)
             {
                 o.Discount = Percent(o.GInfo);
-                o.DiscountPrice = Math.Round(o.GInfo.Price * o.Number * o.Discount, SysConfig.Payment.Decimals);
+                o.DiscountPrice = RoundMoney(o.GInfo.Price * o.Number * o.Discount);
                 totalMoney += o.GInfo.Price * o.Number;
                 discountMoney += o.DiscountPrice;
                 dgvOrders.Rows.Add(o.Guid, o.GInfo.GoodsCode, o.GInfo.Name, o.GInfo.Price.Format(), o.Number, o.Discount, o.DiscountPrice.Format());
@@ -201,6 +201,22 @@ namespace WinApp.FormUI.Payment
             lblPromotion.Text = ComputePromotion(discountMoney);
             payable = Math.Max(discountMoney - reduceMoney, 0);
             lblTotal.Text = string.Format("合计:{0}  折后:{1}  应收:{2}", totalMoney.Format(), discountMoney.Format(), payable.Format());
+        }
+
+        /// <summary>
+        /// 金额小数设置: 0 保留两位小数, 1 保留整数(小数部分舍弃), 其他 保留整数(小数四舍五入)
+        /// </summary>
+        private static decimal RoundMoney(decimal money)
+        {
+            switch (SysConfig.Payment.Decimals)
+            {
+                case 0:
+                    return Math.Round(money, 2);
+                case 1:
+                    return Math.Floor(money);
+                default:
+                    return Math.Round(money, MidpointRounding.AwayFromZero);
+            }
         }
 
         private void txtGoodsCode_KeyDown(object sender, KeyEventArgs e)

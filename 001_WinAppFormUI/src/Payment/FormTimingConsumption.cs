@@ -636,8 +636,8 @@ namespace WinApp.FormUI.Payment
                     dataRow["CardType"]
                 });
             }
-            // Selecting the first row gives the delete handler and the link handler a
-            // SelectedRows[0] to read right after a reload.
+            // Selecting the first row gives the delete handler a SelectedRows[0] to read right
+            // after a reload.
             if (this.dataGridView.Rows.Count != 0)
             {
                 this.dataGridView.Rows[0].Selected = true;
@@ -671,7 +671,8 @@ namespace WinApp.FormUI.Payment
             {
                 return;
             }
-            int id = int.Parse(this.dataGridView.SelectedRows[0].Cells[0].Value.ToString());
+            // Under Mono a click on the link column does not select its row first.
+            int id = int.Parse(this.dataGridView.Rows[e.RowIndex].Cells[0].Value.ToString());
             ModelOrderTime model = new OrderTimingService().GetModel(id);
             // A running session is ended here. An ended one goes to checkout instead.
             if (model.State == 0)
@@ -698,6 +699,7 @@ namespace WinApp.FormUI.Payment
                 formQuickConsumption.Payed += delegate(bool b)
                 {
                     new OrderTimingService().Delete(id);
+                    this.LoadDataGridView();
                 };
             }
         }
