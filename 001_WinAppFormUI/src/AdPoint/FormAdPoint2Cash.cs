@@ -517,6 +517,12 @@ namespace WinApp.FormUI.AdPoint
 				WinApp.Forms.CustomMessageBox.Show("本次兑换现金只能输入数字!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
+			int points;
+			if (!int.TryParse(this.txtPoint2Cash.Text, out points))
+			{
+				WinApp.Forms.CustomMessageBox.Show("本次兑换积分只能输入数字!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
+			}
 
 			// The order code is built only from the current clock as two-digit fields, giving 14
 			// characters.
