@@ -13,16 +13,18 @@ namespace WinApp.FormUI.Controls
         /// This value is only stored here and is never passed on to the ComboGrid.
         /// </summary>
         private int rowCount = 9999;
+        private bool isScanning;
         [Browsable(true), Description("是否是扫描卡号"), Category("杂项")]
         public bool IsScanning
         {
             get
             {
-                return this.comboGrid.IsScanning;
+                return this.comboGrid != null ? this.comboGrid.IsScanning : this.isScanning;
             }
             set
             {
-                this.comboGrid.IsScanning = value;
+                this.isScanning = value;
+                if (this.comboGrid != null) this.comboGrid.IsScanning = value;
             }
         }
 
@@ -92,6 +94,7 @@ namespace WinApp.FormUI.Controls
             // A null RenderTo puts the grid in Auto placement, hosted in the form that holds this
             // box.
             this.comboGrid.RenderTo = null;
+            this.comboGrid.IsScanning = this.isScanning;
 
 
             this.comboGrid.AddListen(this, this.rule, this.adapter);
