@@ -71,7 +71,10 @@ namespace WinApp.FormUI
                     if (Win32.InternetGetConnectedState(0, 0))
                     {
                         label3.Visible = true;
-                        backgroundWorker.RunWorkerAsync();
+                        if (!backgroundWorker.IsBusy)
+                        {
+                            backgroundWorker.RunWorkerAsync();
+                        }
                     }
                     else
                     {
