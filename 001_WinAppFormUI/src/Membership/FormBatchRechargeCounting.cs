@@ -284,6 +284,12 @@ namespace WinApp.FormUI.Membership
 
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.formStateDiagram.Close();
+                CustomMessageBox.Show(e.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.dataGridView.Rows.Clear();
             // Closing this form raises FormClosed, which fires Completed for the caller.
             this.formStateDiagram.Close();
