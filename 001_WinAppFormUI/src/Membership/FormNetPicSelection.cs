@@ -83,7 +83,16 @@ namespace WinApp.FormUI.Membership
                 return;
             }
 
-            System.Drawing.Image img = System.Drawing.Image.FromFile(serverPicPath);
+            System.Drawing.Image img;
+            try
+            {
+                img = System.Drawing.Image.FromFile(serverPicPath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             this.ipsPhoto.SetSourceImage(img);
             // Resets a result the click may have set, so the dialog stays open after loading.
             this.DialogResult = DialogResult.None;//防止点击确定语句会close了。必须得加这句。
