@@ -40,7 +40,17 @@ namespace WinApp.FormUI.Membership
                 return;
             }
 
-            Image img = Image.FromFile(file);
+            Image img;
+            try
+            {
+                img = Image.FromFile(file);
+            }
+            catch (Exception ee)
+            {
+                MessageBox.Show(ee.Message);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             ipsPhoto.SetSourceImage(img);
             // Keeps the dialog open after loading a picture, so the user can still crop.
             this.DialogResult = DialogResult.None;
