@@ -98,7 +98,8 @@ namespace WinApp.FormUI.Membership
             // KeyPress handler, so Enter there reformats tbMoney too.
             if (key == 13)
             {
-                tbMoney.Text = tbMoney.Text.Replace("￥", "") == "" ? "￥0.00" : decimal.Parse(tbMoney.Text.Replace("￥", "")).Format();
+                decimal 输入金额;
+                tbMoney.Text = decimal.TryParse(tbMoney.Text.Replace("￥", ""), out 输入金额) ? 输入金额.Format() : "￥0.00";
             }
             decimal 充值金额;
             decimal 赠送金额 = 0;
@@ -106,7 +107,7 @@ namespace WinApp.FormUI.Membership
             decimal.TryParse(tbMoney.Text.Replace("￥", ""), out 充值金额);
             // Index 0 is the placeholder entry with value 0, so no activity rule is looked up for
             // it.
-            if (cbActivity.SelectedIndex != 0)
+            if (cbActivity.SelectedIndex != 0 && cbActivity.Enabled)
             {
                 ModelActivityRule rule = new ActivityService().GetModel(int.Parse(((System.Collections.DictionaryEntry)cbActivity.SelectedItem).Value.ToString()));
                 rule.ParseXmlRule();
@@ -131,7 +132,7 @@ namespace WinApp.FormUI.Membership
                 }
             }
             // 生日当天的优惠叠加
-            if (SysConfig.Promotion.BirthdayAndCustom != 2 && member != null && member.IsBirthDay())
+            if (SysConfig.Promotion.BirthdayAndCustom != 2 && member != null && member.IsBirthDay() && cbActivity.Enabled)
             {
                 List<ModelActivityRule> list = new ActivityService().GetActivityRuleList(new[] { 0 }, DateTime.Now);
                 // Only the first rule with DeadlineType 3 is used; any later matches are ignored.
@@ -165,7 +166,8 @@ namespace WinApp.FormUI.Membership
             // The total shown is the amount plus the bonus. For example, 350 + 60 displays
             // ￥410.00.
             label_AllMoney.Text = (充值金额 + 可用金额).Format();
-            textBox_Remark.Text = strMsg.ToString();
+            if (!textBox_Remark.Focused)
+                textBox_Remark.Text = strMsg.ToString();
         }
 
         /// <summary>
