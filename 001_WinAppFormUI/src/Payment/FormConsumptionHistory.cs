@@ -158,7 +158,7 @@ namespace WinApp.FormUI.Payment
             //订单的详细信息
             string orderCode = this.dgvMaster.SelectedRows[0].Cells["Column_OrderCode"].Value.ToString();//订单编号
             DataTable dtGoodsList = new iMS.AppCore.OrderDetailService().GetOrderDetailByOrderCode(orderCode);//得到订单明细
-            if (dtGoodsList != null || dtGoodsList.Rows.Count > 0)
+            if (dtGoodsList != null)
             {
                 this.dgvDetail.DataSource = dtGoodsList;//绑定数据
             }
@@ -795,6 +795,7 @@ namespace WinApp.FormUI.Payment
         /// <param name="e"></param>
         private void btnQuery_Click(object sender, EventArgs e)
         {
+            this.pageIndex = 0;
             this.LoadGridMaster();//加载数据
             this.BindPagerMaster();//绑定数据
         }
@@ -866,7 +867,7 @@ namespace WinApp.FormUI.Payment
                 {
                     //得到订单明细
                     var dt = new OrderDetailService().GetOrderDetailByOrderCode(exportGrid.Rows[_rowIndex2].Cells[1].Value.ToString());
-                    if (dt != null || dt.Rows.Count > 0)
+                    if (dt != null)
                     {
 
                         // detailHeaderFlag is only ever 0 in this class, so each order's details
