@@ -709,6 +709,7 @@ namespace WinApp.FormUI.Payment
             // Rebuilt from scratch on each search so filters from an earlier search do not pile
             // up.
             this.criteria = "1=1";
+            this.currentPage = 0;
             this.dataGridView.Rows.Clear();
             if (this.txtSerachCard.Text.Trim() != "")
             {
