@@ -470,6 +470,10 @@ namespace WinApp.FormUI
                 ErrorLog.Add("打印小票错误", ex.Message, "");
                 CustomMessageBox.Show(ex.Message, "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
+            finally
+            {
+                content.Clear();
+            }
         }
 
 
