@@ -203,7 +203,7 @@ namespace WinApp.FormUI.Report
                         if (d1 != 0)
                         {
                              decimal qMoney = Convert.ToDecimal(dr["sumMoneys"].ToString());
-                             decimal jMoney = Convert.ToDecimal(dr["buyprice"].ToString()) * Convert.ToDecimal(dr["numbers"].ToString());
+                             decimal jMoney = Convert.ToDecimal(dr["buyprice"].ToString() == "" ? "0" : dr["buyprice"].ToString()) * Convert.ToDecimal(dr["numbers"].ToString());
                             decimal realMontyt = qMoney - jMoney;
 
                         dataGridViewMaster.Rows.Add(dr["GoodsCode"],
@@ -266,7 +266,7 @@ namespace WinApp.FormUI.Report
                 return;
             }
 
-            string goodsCode = dataGridViewMaster.SelectedRows[0].Cells[0].Value.ToString();
+            string goodsCode = dataGridViewMaster.SelectedRows.Count == 0 ? "" : dataGridViewMaster.SelectedRows[0].Cells[0].Value.ToString();
             FastReport.Report report = new FastReport.Report();
             switch (item.Name)
             {
@@ -298,6 +298,7 @@ namespace WinApp.FormUI.Report
                         break;
                     
                 case "ToolStripMenuItem_Detail":
+                    if (dataGridViewMaster.SelectedRows.Count == 0) break;
                     DataSet ds2 = new OrderLogService().GetListCollect("SELECT a.OrderCode,a.CardID,a.MemName,b.Number,b.DiscountPrice,a.DiscountMoney,a.OrderType,a.CreateTime,b.GoodsCode ,b.GoodsName,b.GoodsID  from OrderLog as a " +
                            " left join OrderDetail as b on a.OrderCode=b.OrderCode " +
                            " where  " + GetSearchCriteria() + " and b.GoodsCode='" + goodsCode.Replace("'", "''") + "' and a.OrderType not in (2,3,8)");
