@@ -161,9 +161,10 @@ namespace WinApp.FormUI.Report
 
             if (dataGridViewMaster.SelectedRows.Count == 0) return;
             string cardID = dataGridViewMaster.SelectedRows[0].Cells[0].Value.ToString();
-            string sql = string.Format("SELECT CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price, sum(DiscountPrice) as sumMoneys "
-                + " from orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode where CardID='{0}' "
-                + " and  orderType not in (2,8)  group by GoodsCode,GoodsName,Price,DiscountPrice,cardID", cardID.Replace("'", "''"));
+            string sql = string.Format("SELECT OrderLog.CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price, sum(DiscountPrice) as sumMoneys "
+                + " from (orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode) left join MemCard on OrderLog.MemID = MemCard.ID where OrderLog.CardID='{0}' ", cardID.Replace("'", "''"))
+                + " and " + GetSearchCriteria()
+                + " and  orderType not in (2,8)  group by GoodsCode,GoodsName,Price,DiscountPrice,OrderLog.CardID";
             DataSet ds = new OrderLogService().GetListCollect(sql);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
@@ -205,9 +206,9 @@ namespace WinApp.FormUI.Report
 
                     string cardID = dataGridViewMaster.SelectedRows[0].Cells[0].Value.ToString();
                     DataSet ds1 = new OrderLogService().GetListCollect(
-                        "SELECT CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price,sum(DiscountPrice) as sumMoneys  "
-                        + " from orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode  where "
-                        + "CardID='" + cardID.Replace("'", "''") + "' and orderType not in (2,8) group by GoodsCode,GoodsName,Price,DiscountPrice,cardID");
+                        "SELECT OrderLog.CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price,sum(DiscountPrice) as sumMoneys  "
+                        + " from (orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode) left join MemCard on OrderLog.MemID = MemCard.ID  where "
+                        + "OrderLog.CardID='" + cardID.Replace("'", "''") + "' and " + GetSearchCriteria() + " and orderType not in (2,8) group by GoodsCode,GoodsName,Price,DiscountPrice,OrderLog.CardID");
                     ds1.Tables[0].TableName = "Table";
                     report.Load(Application.StartupPath + "/ReportFiles/MemberConsumptionDetails.frx");
                     report.RegisterData(ds1);
