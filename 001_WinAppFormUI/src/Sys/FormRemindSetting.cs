@@ -316,6 +316,10 @@ namespace WinApp.FormUI.Sys
 					catch
 					{
 					}
+					if (list_0.Count != 0)
+					{
+						comboBox_Table.Text = list_0[0].TableText;
+					}
 					BindDataGridView();
 				}
 			}
