@@ -74,10 +74,13 @@ namespace WinApp.FormUI.Sys
 
         void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // The path from the dialog is loaded as is; a file that is not an image keeps the
+            // dialog open so another file can be picked.
+            Image img;
+            try { img = System.Drawing.Image.FromFile(this.openFileDialog1.FileName.Trim()); }
+            catch (OutOfMemoryException) { e.Cancel = true; return; }
             this.txtLogo.Text = this.openFileDialog1.FileName.Trim();
-            // The path from the dialog is loaded as is, so picking a file that is not an image
-            // throws here.
-            this.pictureBox1.BackgroundImage = System.Drawing.Image.FromFile(this.txtLogo.Text); 
+            this.pictureBox1.BackgroundImage = img; 
         }
 
 
