@@ -36,7 +36,8 @@ namespace DataAccess.OleDb
 					new System.Data.OleDb.OleDbParameter("@StartTime", System.Data.OleDb.OleDbType.Date),
 					new System.Data.OleDb.OleDbParameter("@EndTime", System.Data.OleDb.OleDbType.Date),
 					new System.Data.OleDb.OleDbParameter("@OverCount", System.Data.OleDb.OleDbType.Integer,4),
-					new System.Data.OleDb.OleDbParameter("@CreateTime", System.Data.OleDb.OleDbType.Date)};
+					new System.Data.OleDb.OleDbParameter("@CreateTime", System.Data.OleDb.OleDbType.Date),
+					new System.Data.OleDb.OleDbParameter("@IsClass", System.Data.OleDb.OleDbType.Boolean)};
             parameters[0].Value = model.ID;
             parameters[1].Value = model.CardID;
             parameters[2].Value = model.GoodsID;
@@ -45,6 +46,7 @@ namespace DataAccess.OleDb
             parameters[5].Value = model.EndTime;
             parameters[6].Value = model.OverCount;
             parameters[7].Value = System.DateTime.Now;
+            parameters[8].Value = model.ClassID != 0;
             return OleDbHelper.ExecuteSql(strSql.ToString(), parameters);
         }
         /// <summary>
