@@ -52,7 +52,7 @@ namespace DataAccess.OleDb
                 col.Name = columnName;
                 col.ParentCatalog = catalog;
                 col.Properties["jet oledb:allow zero length"].Value = true;
-                monthTable.Columns.Append(col, ADOX.DataTypeEnum.adIUnknown, model.Length);
+                monthTable.Columns.Append(col, ADOX.DataTypeEnum.adVarWChar, model.Length);
             }
             catch (Exception e)
             {
