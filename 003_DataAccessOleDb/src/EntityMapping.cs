@@ -31,10 +31,12 @@ namespace DataAccess.OleDb {
 
         public static EntityMapping GetMapping<T>() where T : BaseModel {
             string key = typeof(T).FullName;
-            if (!store.ContainsKey(key)) {
-                store[key] = LoadMapping<T>();
+            lock (store) {
+                if (!store.ContainsKey(key)) {
+                    store[key] = LoadMapping<T>();
+                }
+                return store[key];
             }
-            return store[key];
         }
 
         private static EntityMapping LoadMapping<T>() where T : BaseModel {
