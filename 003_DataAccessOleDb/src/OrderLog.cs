@@ -160,11 +160,11 @@ namespace DataAccess.OleDb
                 {
                     updateMem += " [Money]=[Money]+" + actGaveMoney;
                 }
-                else if (actGavePoint > 0)
+                if (actGavePoint > 0)
                 {
-                    updateMem += "Point=Point+" + actGavePoint;
+                    updateMem += (actGaveMoney > 0 ? "," : "") + "Point=Point+" + actGavePoint;
                 }
-                else if (actReductMoney > 0)
+                else if (actGaveMoney <= 0 && actReductMoney > 0)
                 {
                     updateMem += "[Money]=[Money]+0";
                 }
@@ -557,7 +557,7 @@ namespace DataAccess.OleDb
                     }
                     else
                     {
-                        string staffSql = "update StaffMoney set [Money]=[Money]-" + (s.Money * m.Number / originHaveNum) + " where OrderCode='" + SqlText(orderCode) + "' and goodsid=" + m.GoodsID;
+                        string staffSql = "update StaffMoney set [Money]=[Money]-" + (s.Money * m.Number / originHaveNum) + " where OrderCode='" + SqlText(orderCode) + "' and goodsid=" + m.GoodsID + " and StaffID=" + s.StaffID;
                         sqlList.Add(new DictionaryEntry(staffSql, null));
                     }
                 }
