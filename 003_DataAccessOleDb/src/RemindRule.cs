@@ -148,7 +148,7 @@ namespace DataAccess.OleDb
                         col.Append("<R>");
                         foreach (DataColumn dc in dt1.Columns)
                         {
-                            col.AppendFormat("<C Text=\"{0}\" Value=\"{1}\" />", dc.ColumnName, dr1[dc.ColumnName].ToString());
+                            col.AppendFormat("<C Text=\"{0}\" Value=\"{1}\" />", dc.ColumnName, System.Security.SecurityElement.Escape(dr1[dc.ColumnName].ToString()));
                         }
                         col.Append("</R>");
                     }
