@@ -95,10 +95,10 @@ namespace iMS.AppCore
             foreach (DataRow row in dt.Rows)
             {
                 sb.Append("<R>");
-                sb.Append("<C Text=\"商品编号\" Value=\"" + row["GoodsCode"].ToString() + "\" />");
+                sb.Append("<C Text=\"商品编号\" Value=\"" + System.Security.SecurityElement.Escape(row["GoodsCode"].ToString()) + "\" />");
                 // Double quotes in names are turned into spaces so they cannot end the Value
-                // attribute. Other fields are inserted as they are.
-                sb.Append("<C Text=\"商品名称\" Value=\"" + row["Name"].ToString().Replace("\"", " ") + "\" />");
+                // attribute. Codes and names are then escaped for XML.
+                sb.Append("<C Text=\"商品名称\" Value=\"" + System.Security.SecurityElement.Escape(row["Name"].ToString().Replace("\"", " ")) + "\" />");
                 sb.Append("<C Text=\"库存数量\" Value=\"" + row["Number"].ToString() + "\" />");
                 sb.Append("<C Text=\"销售数量\" Value=\"" + row["SaleNumber"].ToString() + "\" />");
                 sb.Append("</R>");
