@@ -493,7 +493,7 @@ namespace iMS.Tests
     
 
         [Fact]
-        public void PointsToCashWithAnEmptyPointsBoxIsRefused()
+        public void PointsToCashWithAnEmptyOrFractionalPointsBoxIsRefused()
         {
             Member("21011", 10m, 300);
             List<string> messages = Run(() =>
@@ -501,8 +501,10 @@ namespace iMS.Tests
                 Form form = Open<WinApp.FormUI.AdPoint.FormAdPoint2Cash>("积分返现");
                 MemberCard.Enter("21011");
                 Field<Button>(form, "btnSave").PerformClick();
+                SetText(form, "txtPoint2Cash", "12.5");
+                Field<Button>(form, "btnSave").PerformClick();
             });
-            Assert.Equal(new[] { "本次兑换积分只能输入数字!" }, messages);
+            Assert.Equal(new[] { "本次兑换积分只能输入数字!", "本次兑换积分只能输入数字!" }, messages);
             Assert.Equal(300, new MemberService().GetModel("21011").Point);
         }
 

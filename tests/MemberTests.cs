@@ -192,7 +192,7 @@ namespace iMS.Tests
             string deadline = DateTime.Today.AddDays(-1).ToString("yyyy'/'MM'/'dd") + "|" + DateTime.Today.AddDays(1).ToString("yyyy'/'MM'/'dd");
             new ActivityService().Add(new ModelActivityRule("每充100送30", 0, 0, deadline, 0, "<rule RuleType=\"0\" Reach=\"100\" Gave=\"30\" IsDouble=\"1\"/>", "", DateTime.Now));
             SysConfig.Membership.AutoRenew = true;
-            ModelMember recharged = null;
+            ModelMember recharged = null, cancelled = null;
             Ui.Run(() =>
             {
                 FormRechargeMoney form = new FormRechargeMoney("10002");
@@ -205,12 +205,17 @@ namespace iMS.Tests
                 DataGridView history = (DataGridView)form.Controls.Find("dgvHistory", true)[0];
                 history.Rows[0].Selected = true;
                 ((ContextMenuStrip)typeof(FormRechargeMoney).GetField("contextMenuStrip", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Items["ToolStripMenuItem_CancelOrder"].PerformClick();
+                cancelled = new MemberService().GetModel("10002");
+                // a deduction gets no bonus from the activity still chosen
+                form.Controls.Find("tbMoney", true)[0].Text = "-100";
+                Ui.Click(form, "btnSave");
                 CloseAll();
             });
             SysConfig.Membership.AutoRenew = false;
             Assert.Equal(310m, recharged.Money);
             Assert.Equal(DateTime.Today.AddYears(1), recharged.PastTime.Date);
-            Assert.Equal(0m, new MemberService().GetModel("10002").Money);
+            Assert.Equal(0m, cancelled.Money);
+            Assert.Equal(-100m, new MemberService().GetModel("10002").Money);
         }
 
         [Fact]
@@ -558,6 +563,8 @@ namespace iMS.Tests
             {
                 bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             }
+            string notImage = Path.Combine(Path.GetTempPath(), "photo-60010.png");
+            File.WriteAllText(notImage, "not an image");
             System.Collections.Generic.List<string> photos = new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<string> messages = Ui.Run(() =>
             {
@@ -571,6 +578,9 @@ namespace iMS.Tests
                 });
                 Ui.When<FormPhotoSelection>(f =>
                 {
+                    // a file that is no image is answered with a message and another can be picked
+                    Ui.When<Form>(dialog => Ui.Pick(dialog, notImage, "Open"), dialog => dialog.Text == "请选择要使用的图片");
+                    Ui.Click(f, "btnSelect");
                     Ui.When<Form>(dialog => Ui.Pick(dialog, png, "Open"), dialog => dialog.Text == "请选择要使用的图片");
                     Ui.Click(f, "btnSelect");
                     Ui.Click(f, "btnOK");
@@ -591,7 +601,7 @@ namespace iMS.Tests
                 }
                 CloseAll();
             });
-            Assert.Empty(messages);
+            Assert.Single(messages);
             Assert.Equal(3, photos.Take(3).Distinct().Count(p => p.StartsWith("\\Photo\\")));
             Assert.Equal(photos[2], photos[3]);
         }

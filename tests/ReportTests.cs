@@ -161,12 +161,19 @@ namespace iMS.Tests
         }
 
         [Fact]
-        public void MemberConsumptionFiltersByGoodsClassAndPriceSign()
+        public void MemberConsumptionFiltersByOrderTypeGoodsClassAndPriceSign()
         {
             Ui.Run(() =>
             {
                 FormMemberConsumptionReport form = new FormMemberConsumptionReport("30001");
                 form.Show();
+                // the member's lines follow the filter as the totals do
+                Find<ComboBox>(form, "comboBox_M_OrderType").SelectedIndex = 2;
+                Ui.Click(form, "btnQuery");
+                Assert.Equal("3", Find<Label>(form, "lbl_num").Text);
+                Assert.Equal("3", Rows(form, "dataGridViewDetail").Single()[4]);
+                Assert.Single(Ui.Print(() => ClickItem(form, "toolStripMenuItem_M_Detail")).Tables.Single().Rows);
+                Find<ComboBox>(form, "comboBox_M_OrderType").SelectedIndex = 0;
                 ComboBox classes = Find<ComboBox>(form, "comboBox_M_Class");
                 classes.SelectedIndex = classes.Items.Cast<DataRowView>().ToList().FindIndex(r => r["Value"].ToString() == classID.ToString());
                 Find<WinApp.Forms.IMoneyTextBox>(form, "textBox_M_Price").Text = "40";

@@ -52,5 +52,17 @@ namespace iMS.Tests
             Assert.False(Fx.DbHelper.OleDbHelper.ExecuteSqlTran(sql));
             Assert.Equal(10m, new MemberService().GetModel("9001").Money);
         }
+
+        [Fact]
+        public void SaleWithPromotionsGivingMoneyAndPointsCreditsBoth()
+        {
+            ModelMember member = Register("9002", 100m);
+            ModelOrderLog order = new ModelOrderLog("XF9002", 0, member.ID, member.CardID, member.Name, 1, 20m, 20m, "20|0|0|0|0", 0,
+                DateTime.Now, 1, "admin", OrderPayType.储值卡, "", "");
+            Assert.True(new OrderLogService().Add(order, new List<ModelOrderDetail>(), 20m, 5m, 7, 0, 0, ""));
+            member = new MemberService().GetModel("9002");
+            Assert.Equal(85m, member.Money);
+            Assert.Equal(7, member.Point);
+        }
     }
 }
