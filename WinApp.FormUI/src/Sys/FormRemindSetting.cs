@@ -83,7 +83,7 @@ namespace WinApp.FormUI.Sys
 
 		private WinApp.Forms.IMButton button3;
 
-		private System.Windows.Forms.ToolTip toolTip_0;
+		private System.Windows.Forms.ToolTip toolTip;
 
 		private System.Windows.Forms.LinkLabel linkLabel1;
 
@@ -99,15 +99,15 @@ namespace WinApp.FormUI.Sys
 
 		public int CurrentRemindID;
 
-		private int int_0;
+		private int remindType;
 
-		private XmlDocument xmlDocument_0;
+		private XmlDocument fieldXml;
 
-		private List<RuleInfo> list_0 = new List<RuleInfo>();
+		private List<RuleInfo> rules = new List<RuleInfo>();
 
-		private XmlDocument xmlDocument_1;
+		private XmlDocument ruleXml;
 
-		private bool bool_0;
+		private bool rulesChanged;
 
 		private Action ef;
 
@@ -150,24 +150,24 @@ namespace WinApp.FormUI.Sys
 
 		/// <summary>
 		/// Fills the table and operator lists. The field XML resource is parsed only once and kept
-		/// in xmlDocument_0, because the table-change handler and the save path read it again
+		/// in fieldXml, because the table-change handler and the save path read it again
 		/// later.
 		/// </summary>
 		private void LoadCombo()
 		{
-			if (xmlDocument_0 == null)
+			if (fieldXml == null)
 			{
-				xmlDocument_0 = new XmlDocument();
+				fieldXml = new XmlDocument();
 				try
 				{
-					xmlDocument_0.LoadXml(Resources.Str_RemindField);
+					fieldXml.LoadXml(Resources.Str_RemindField);
 				}
 				catch
 				{
 					throw new Exception("绑定提醒规则字段失败,XML格式错误");
 				}
 			}
-			XmlNodeList childNodes = xmlDocument_0.DocumentElement.ChildNodes;
+			XmlNodeList childNodes = fieldXml.DocumentElement.ChildNodes;
 			string key;
 			string value;
 			foreach (XmlNode item in childNodes)
@@ -180,7 +180,7 @@ namespace WinApp.FormUI.Sys
 			comboBox_Table.ValueMember = "Value";
 			// Selecting index 0 raises comboBox_Table_SelectedIndexChanged, which fills
 			// comboBox_Field for the first table. This must happen before the rule XML is parsed
-			// on load, while list_0 is still empty, so the table-change prompt is not shown.
+			// on load, while rules is still empty, so the table-change prompt is not shown.
 			comboBox_Table.SelectedIndex = 0;
 			comboBox_Sign.Items.Add(new DictionaryEntry("等于", "="));
 			comboBox_Sign.Items.Add(new DictionaryEntry("不等于", "<>"));
@@ -196,7 +196,7 @@ namespace WinApp.FormUI.Sys
 		private void BindDataGridView()
 		{
 			dataGridView_List.Rows.Clear();
-			foreach (RuleInfo item in list_0)
+			foreach (RuleInfo item in rules)
 			{
 				dataGridView_List.Rows.Add(item.Guid, item.TableText, item.FieldText, item.SignText, item.Value);
 			}
@@ -210,20 +210,20 @@ namespace WinApp.FormUI.Sys
 		{
 			if (radioButton_Only.Checked)
 			{
-				int_0 = 0;
+				remindType = 0;
 				dateTimePicker_Date.Visible = true;
 				textBox_Date.Visible = false;
 				dateTimePicker_Date.Enabled = true;
 			}
 			else if (radioButton_Day.Checked)
 			{
-				int_0 = 1;
+				remindType = 1;
 				dateTimePicker_Date.Enabled = false;
 				textBox_Date.Enabled = false;
 			}
 			else if (radioButton_Week.Checked)
 			{
-				int_0 = 2;
+				remindType = 2;
 				dateTimePicker_Date.Visible = false;
 				textBox_Date.Visible = true;
 				textBox_Date.Location = dateTimePicker_Date.Location;
@@ -231,7 +231,7 @@ namespace WinApp.FormUI.Sys
 			}
 			else if (radioButton_Month.Checked)
 			{
-				int_0 = 3;
+				remindType = 3;
 				dateTimePicker_Date.Visible = false;
 				textBox_Date.Visible = true;
 				textBox_Date.Enabled = true;
@@ -262,7 +262,7 @@ namespace WinApp.FormUI.Sys
 		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			string toolTipText = "当选择每周提醒时,提醒日期填写需要提要提醒的某天,\n例如需要在周一周三周五提醒,那么填写1,3,5即可(7表示周末).\n当选择每月提醒时,提醒日期填写具体的某天,\n例如要在1号12号26号提醒,则填写1,12,26即可.(请使用半角的逗号)";
-			toolTip_0.Show(toolTipText, linkLabel1);
+			toolTip.Show(toolTipText, linkLabel1);
 		}
 
 		private void RemindAppend_Load(object sender, EventArgs e)
@@ -273,8 +273,8 @@ namespace WinApp.FormUI.Sys
 				ModelRemindRule model = remindRule.GetModel(CurrentRemindID);
 				textBox_Title.Text = model.Title;
 				textBox_Content.Text = model.Content;
-				// TypeID matches int_0: 0 is one-off, 1 is daily, 2 is weekly and 3 is monthly.
-				// Checking a radio button runs radioButton_Only_CheckedChanged, which sets int_0
+				// TypeID matches remindType: 0 is one-off, 1 is daily, 2 is weekly and 3 is monthly.
+				// Checking a radio button runs radioButton_Only_CheckedChanged, which sets remindType
 				// and the visibility of the date inputs.
 				if (model.TypeID == 0)
 				{
@@ -301,24 +301,24 @@ namespace WinApp.FormUI.Sys
 				{
 					checkBox_Rule.Checked = true;
 					string rule = model.Rule;
-					xmlDocument_1 = new XmlDocument();
+					ruleXml = new XmlDocument();
 					try
 					{
-						xmlDocument_1.LoadXml(rule);
-						foreach (XmlNode childNode in xmlDocument_1.DocumentElement.ChildNodes)
+						ruleXml.LoadXml(rule);
+						foreach (XmlNode childNode in ruleXml.DocumentElement.ChildNodes)
 						{
 							// Every Rule child shares the table Name and Text attributes of the
 							// root element. If any attribute is missing, the empty catch keeps
 							// whatever rules were read before it.
-							list_0.Add(new RuleInfo(xmlDocument_1.DocumentElement.Attributes["Name"].InnerText, xmlDocument_1.DocumentElement.Attributes["Text"].InnerText, childNode.Attributes["FieldName"].InnerText, childNode.Attributes["FieldText"].InnerText, childNode.Attributes["SignName"].InnerText, childNode.Attributes["SignText"].InnerText, childNode.Attributes["Value"].InnerText));
+							rules.Add(new RuleInfo(ruleXml.DocumentElement.Attributes["Name"].InnerText, ruleXml.DocumentElement.Attributes["Text"].InnerText, childNode.Attributes["FieldName"].InnerText, childNode.Attributes["FieldText"].InnerText, childNode.Attributes["SignName"].InnerText, childNode.Attributes["SignText"].InnerText, childNode.Attributes["Value"].InnerText));
 						}
 					}
 					catch
 					{
 					}
-					if (list_0.Count != 0)
+					if (rules.Count != 0)
 					{
-						comboBox_Table.Text = list_0[0].TableText;
+						comboBox_Table.Text = rules[0].TableText;
 					}
 					BindDataGridView();
 				}
@@ -331,26 +331,26 @@ namespace WinApp.FormUI.Sys
 			XmlNodeList xmlNodeList = null;
 			string key;
 			string value;
-			// list_0 holds conditions for only one table. Its first entry stands for the table of
+			// rules holds conditions for only one table. Its first entry stands for the table of
 			// the whole set.
 			DictionaryEntry val = (DictionaryEntry)comboBox_Table.SelectedItem;
 			key = val.Key.ToString();
-			if (list_0.Count != 0 && list_0[0].TableText != key)
+			if (rules.Count != 0 && rules[0].TableText != key)
 			{
 				val2 = MessageBox.Show("当条件中的表对象更改时,之前选择的条件项目将自动被移除,\n因为不能将多个表糅合在一起作为提醒条件.\n只能针对同一个表的不同字段指定条件.\n确定要更改表对象么?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 				if (val2 != DialogResult.Yes)
 				{
 					// Putting the old table name back fires this handler again. This time the key
-					// matches list_0[0], so the prompt is not shown a second time.
-					comboBox_Table.Text = list_0[0].TableText;
+					// matches rules[0], so the prompt is not shown a second time.
+					comboBox_Table.Text = rules[0].TableText;
 					return;
 				}
 				// If the user confirms, every existing condition is dropped, because a stored rule
 				// covers a single table.
-				list_0 = new List<RuleInfo>();
+				rules = new List<RuleInfo>();
 				dataGridView_List.Rows.Clear();
 			}
-			XmlNodeList childNodes = xmlDocument_0.DocumentElement.ChildNodes;
+			XmlNodeList childNodes = fieldXml.DocumentElement.ChildNodes;
 			foreach (XmlNode item in childNodes)
 			{
 				// Looks up the fields of the chosen table by its Name attribute. If the table has
@@ -395,7 +395,7 @@ namespace WinApp.FormUI.Sys
 			}
 			// Only one condition per field is allowed. While an edit is in progress (label_Guid
 			// holds a Guid), the loop breaks and this check is skipped.
-			foreach (RuleInfo item in list_0)
+			foreach (RuleInfo item in rules)
 			{
 				if (!(item.FieldName == ((DictionaryEntry)comboBox_Field.SelectedItem).Value.ToString()))
 					continue;
@@ -406,7 +406,7 @@ namespace WinApp.FormUI.Sys
 			}
 			DictionaryEntry val = (DictionaryEntry)comboBox_Table.SelectedItem;
 			RuleInfo info = new RuleInfo(val.Value.ToString(), ((DictionaryEntry)comboBox_Table.SelectedItem).Key.ToString(), ((DictionaryEntry)comboBox_Field.SelectedItem).Value.ToString(), ((DictionaryEntry)comboBox_Field.SelectedItem).Key.ToString(), ((DictionaryEntry)comboBox_Sign.SelectedItem).Value.ToString(), ((DictionaryEntry)comboBox_Sign.SelectedItem).Key.ToString(), textBox_Value.Text);
-			RuleInfo ruleInfo = list_0.FirstOrDefault((RuleInfo t) => t.Guid == label_Guid.Text);
+			RuleInfo ruleInfo = rules.FirstOrDefault((RuleInfo t) => t.Guid == label_Guid.Text);
 			if (!(label_Guid.Text == "") && !(label_Guid.Text == "label_Guid") && ruleInfo != null)
 			{
 				ruleInfo.TableName = info.TableName;
@@ -419,14 +419,14 @@ namespace WinApp.FormUI.Sys
 			}
 			else
 			{
-				list_0.Add(info);
+				rules.Add(info);
 			}
 			BindDataGridView();
 			textBox_Value.Text = "";
 			label_Guid.Text = "";
 			// Marks the conditions as changed, so closing the form without saving asks the user
 			// first.
-			bool_0 = true;
+			rulesChanged = true;
 		}
 
 		private void dataGridView_List_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -447,8 +447,8 @@ namespace WinApp.FormUI.Sys
 		/// </summary>
 		private void ToolStripMenuItem_Delete_Click(object sender, EventArgs e)
 		{
-			string string_ = dataGridView_List.SelectedRows[0].Cells[0].Value.ToString();
-			RuleInfo ruleInfo = list_0.FirstOrDefault((RuleInfo t) => t.Guid == string_);
+			string guid = dataGridView_List.SelectedRows[0].Cells[0].Value.ToString();
+			RuleInfo ruleInfo = rules.FirstOrDefault((RuleInfo t) => t.Guid == guid);
 			ToolStripMenuItem val = (ToolStripMenuItem)sender;
 			string name2;
 			switch (name2 = val.Name)
@@ -470,9 +470,9 @@ namespace WinApp.FormUI.Sys
 				case "ToolStripMenuItem_Delete":
 					if (ruleInfo != null)
 					{
-						list_0.Remove(ruleInfo);
+						rules.Remove(ruleInfo);
 						BindDataGridView();
-						bool_0 = true;
+						rulesChanged = true;
 					}
 					break;
 			}
@@ -480,7 +480,7 @@ namespace WinApp.FormUI.Sys
 
 		private void Button_Save_Click(object sender, EventArgs e)
 		{
-			if (checkBox_Rule.Checked && list_0.Count == 0)
+			if (checkBox_Rule.Checked && rules.Count == 0)
 			{
 				CustomMessageBox.Show("如果启用按条件提醒,请选择条件.");
 			}
@@ -492,23 +492,23 @@ namespace WinApp.FormUI.Sys
 				{
 					StringBuilder stringBuilder = new StringBuilder();
 					StringBuilder stringBuilder2 = new StringBuilder();
-					if (checkBox_Rule.Checked && list_0.Count > 0)
+					if (checkBox_Rule.Checked && rules.Count > 0)
 					{
-						string n = list_0[0].TableName;
-						string tableText = list_0[0].TableText;
+						string n = rules[0].TableName;
+						string tableText = rules[0].TableText;
 						// Reads the Show attribute of the chosen table from the field resource and
 						// stores it on the rule's Table element.
-						string innerText = xmlDocument_0.SelectNodes($"/root/table[@Name='{n}']").Item(0).Attributes["Show"].InnerText;
+						string innerText = fieldXml.SelectNodes($"/root/table[@Name='{n}']").Item(0).Attributes["Show"].InnerText;
 						// Builds a query such as "select #Field# from T where A >= 100 and B < 5".
 						// #Field# is kept as literal text, and the conditions are joined with "
 						// and ", with none after the last one.
-						stringBuilder2.Append($"select #Field# from {list_0[0].TableName} where ");
+						stringBuilder2.Append($"select #Field# from {rules[0].TableName} where ");
 						stringBuilder.AppendFormat("<Table Name=\"{0}\" Text=\"{1}\" Show=\"{2}\">", n, tableText, innerText);
 						int num = 1;
-						foreach (RuleInfo item in list_0)
+						foreach (RuleInfo item in rules)
 						{
 							stringBuilder2.Append($"{item.FieldName} {item.SignName} {item.Value}");
-							if (num < list_0.Count)
+							if (num < rules.Count)
 							{
 								stringBuilder2.Append(" and ");
 							}
@@ -523,28 +523,28 @@ namespace WinApp.FormUI.Sys
 					// the typed list wrapped in commas: "1,3,5" becomes ",1,3,5,". The commas at
 					// each end mark off every entry, and the load step trims them off again.
 					string text = radioButton_Only.Checked ? dateTimePicker_Date.Value.ToShortDateString() : "," + textBox_Date.Text + ",";
-					ModelRemindRule model = new ModelRemindRule(textBox_Title.Text, textBox_Content.Text, "0", (byte)int_0, text, stringBuilder.ToString(), stringBuilder2.ToString());
+					ModelRemindRule model = new ModelRemindRule(textBox_Title.Text, textBox_Content.Text, "0", (byte)remindType, text, stringBuilder.ToString(), stringBuilder2.ToString());
 					if (CurrentRemindID == 0)
 					{
 						new RemindRule().Add(model);
 						CustomMessageBox.Show("提醒录入成功.");
-						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Add, $"提醒录入成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{int_0}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
+						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Add, $"提醒录入成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
 					}
 					else
 					{
 						model.ID = CurrentRemindID;
 						new RemindRule().Update(model);
 						CustomMessageBox.Show("提醒修改成功.");
-						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Update, $"提醒修改成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{int_0}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
+						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Update, $"提醒修改成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
 					}
 					// Listeners are told only after the add or update has returned.
 					if (ef != null)
 					{
 						ef();
 					}
-					// Clearing list_0 stops the unsaved-changes prompt in FormClosing when Close
+					// Clearing rules stops the unsaved-changes prompt in FormClosing when Close
 					// runs right after a successful save.
-					list_0 = null;
+					rules = null;
 					Close();
 				}
 				else
@@ -563,14 +563,14 @@ namespace WinApp.FormUI.Sys
 		{
 			// The prompt is shown only when the user closes the form and conditions were added,
 			// edited or deleted since it opened.
-			if (list_0 != null && list_0.Count != 0 && bool_0 && e.CloseReason == CloseReason.UserClosing)
+			if (rules != null && rules.Count != 0 && rulesChanged && e.CloseReason == CloseReason.UserClosing)
 			{
 				DialogResult val = MessageBox.Show("刚刚编辑过的提醒条件还未保存,关闭窗体则自动放弃对提醒条件的编辑.\n确定要关闭窗体么?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 				if (val == DialogResult.Yes)
 				{
 					// The flag is cleared before Close so that the re-entered FormClosing does not
 					// prompt again.
-					bool_0 = false;
+					rulesChanged = false;
 					Close();
 					return;
 				}
@@ -624,7 +624,7 @@ namespace WinApp.FormUI.Sys
 			this.checkBox_Rule = new System.Windows.Forms.CheckBox();
 			this.Button_Save = new WinApp.Forms.IMButton();
 			this.button3 = new WinApp.Forms.IMButton();
-			this.toolTip_0 = new System.Windows.Forms.ToolTip(this.components);
+			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.contextMenuStrip_Right = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.ToolStripMenuItem_Edit = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripMenuItem_Delete = new System.Windows.Forms.ToolStripMenuItem();
@@ -1009,11 +1009,11 @@ namespace WinApp.FormUI.Sys
 			this.button3.UseVisualStyleBackColor = false;
 			this.button3.Click += new System.EventHandler(this.button3_Click);
 			// 
-			// toolTip_0
+			// toolTip
 			// 
-			this.toolTip_0.AutoPopDelay = 50000;
-			this.toolTip_0.InitialDelay = 50;
-			this.toolTip_0.ReshowDelay = 100;
+			this.toolTip.AutoPopDelay = 50000;
+			this.toolTip.InitialDelay = 50;
+			this.toolTip.ReshowDelay = 100;
 			// 
 			// contextMenuStrip_Right
 			// 
