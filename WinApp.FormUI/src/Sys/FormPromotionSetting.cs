@@ -79,12 +79,12 @@ namespace WinApp.FormUI.Sys
         /// Set by TimePoint_CheckedChanged and LoadPromotion: 0 fixed range, 1 weekly, 2 monthly, 3
         /// birthday. It is saved as the deadline type and decides how the deadline string is built.
         /// </summary>
-        private int int_0;
+        private int deadlineType;
         /// <summary>
         /// Set by PromotionType_CheckedChanged and LoadPromotion: 0 recharge, 1 whole-order
         /// consumption, 2 discount. It picks which rule XML is saved.
         /// </summary>
-        private int int_1;
+        private int activityType;
         /// <summary>
         /// 当前操作的ID
         /// </summary>
@@ -828,8 +828,8 @@ namespace WinApp.FormUI.Sys
 
             // Set directly because checking a radio button that is already checked raises no
             // event, so the handlers would not update these fields.
-            int_1 = model.Type;
-            int_0 = model.DeadlineType;
+            activityType = model.Type;
+            deadlineType = model.DeadlineType;
         }
         private void FormPromotion_Load(object sender, EventArgs e)
         {
@@ -854,7 +854,7 @@ namespace WinApp.FormUI.Sys
                 return false;
             }
             // An equal start and end passes; only start later than end is rejected.
-            if (int_0 == 0)
+            if (deadlineType == 0)
             {
                 if (dtpStart.Value > dtpEnd.Value)
                 {
@@ -862,7 +862,7 @@ namespace WinApp.FormUI.Sys
                     return false;
                 }
             }
-            else if (int_0 == 1 || int_0 == 2)
+            else if (deadlineType == 1 || deadlineType == 2)
             {
                 // Only emptiness is checked, not the format of the day list.
                 if (txtDateEnun.Text == "")
@@ -876,14 +876,14 @@ namespace WinApp.FormUI.Sys
 
             int integer;
             // Only the points rule (index 1) requires a whole number in Gave.
-            if (int_1 == 1 && cbPromotionRule.SelectedIndex == 1 && !int.TryParse(textBox_Order_Gave.Text, out integer))
+            if (activityType == 1 && cbPromotionRule.SelectedIndex == 1 && !int.TryParse(textBox_Order_Gave.Text, out integer))
             {
                 CustomMessageBox.Show("请在赠送的积分栏填写整数!", "优惠活动");
                 textBox_Order_Gave.Focus();
                 return false;
             }
 
-            if (int_1 == 2)
+            if (activityType == 2)
             {
                 // "0.8" passes; "1.2" is rejected.
                 if (!FormValidate.IsDecimal(textBox_Discount.Text)
@@ -905,7 +905,7 @@ namespace WinApp.FormUI.Sys
             string deadLine;
             // Weekly and monthly input "8,18,28" is stored as ",8,18,28,". Birthday has an empty
             // day box, so it stores ",,". A fixed range is stored as e.g. "2020/01/01|2020/01/31".
-            if (int_0 != 0)
+            if (deadlineType != 0)
                 deadLine = "," + txtDateEnun.Text + ",";
             else
                 deadLine = dtpStart.Value.ToString("yyyy'/'MM'/'dd") + "|" + dtpEnd.Value.ToString("yyyy'/'MM'/'dd");
@@ -915,11 +915,11 @@ namespace WinApp.FormUI.Sys
             // The rate goes in Gave, with Reach and IsDouble fixed at 0.
             string ruleDiscount = string.Format("<rule RuleType=\"0\" Reach=\"0\" Gave=\"{0}\" IsDouble=\"0\"/>", textBox_Discount.Text);
 
-            string rule = int_1 == 0 ? ruleRecharge : int_1 == 1 ? ruleConsume : ruleDiscount;
+            string rule = activityType == 0 ? ruleRecharge : activityType == 1 ? ruleConsume : ruleDiscount;
             #endregion
 
-            var model = new ModelActivityRule(this.textBox_Title.Text, 0, int_0,
-                                              deadLine, int_1, rule,
+            var model = new ModelActivityRule(this.textBox_Title.Text, 0, deadlineType,
+                                              deadLine, activityType, rule,
                                               this.textBox_Remark.Text, DateTime.Now);
 
             // An ID of 0 adds a new row. Any other ID overwrites the row with that ID.
@@ -946,7 +946,7 @@ namespace WinApp.FormUI.Sys
                 switch (r.Tag.ToString())
                 {
                     case "Only":
-                        int_0 = 0;
+                        deadlineType = 0;
                         panel_Date.Visible = true;
                         panel_Date2.Visible = false;
                         break;
@@ -956,21 +956,21 @@ namespace WinApp.FormUI.Sys
                         // The designer puts the alternate panels off to the side. Each one is
                         // moved onto the spot of the panel it replaces.
                         panel_Date2.Location = panel_Date.Location;
-                        int_0 = 1;
+                        deadlineType = 1;
                         txtDateEnun.Text = "";
                         break;
                     case "Month":
                         panel_Date.Visible = false;
                         panel_Date2.Visible = true;
                         panel_Date2.Location = panel_Date.Location;
-                        int_0 = 2;
+                        deadlineType = 2;
                         txtDateEnun.Text = "";
                         break;
                     case "Birthday":
                         panel_Date.Visible = false;
                         panel_Date2.Visible = false;
                         txtDateEnun.Text = "";
-                        int_0 = 3;
+                        deadlineType = 3;
                         break;
                 }
         }
@@ -988,7 +988,7 @@ namespace WinApp.FormUI.Sys
                     textBox_Money_Gave.Text = "0";
                     panel_Order.Visible = false;
                     panel_Discount.Visible = false;
-                    int_1 = 0;
+                    activityType = 0;
                     break;
 
                 case "Consume":
@@ -1000,7 +1000,7 @@ namespace WinApp.FormUI.Sys
                     cbPromotionRule.SelectedIndex = 0;
                     PromotionRule_SelectedIndexChanged(cbPromotionRule, EventArgs.Empty);
                     panel_Order.Location = panel_Money.Location;
-                    int_1 = 1;
+                    activityType = 1;
                     break;
 
                 case "Discount":
@@ -1009,7 +1009,7 @@ namespace WinApp.FormUI.Sys
                     panel_Order.Visible = false;
                     textBox_Discount.Text = "1";
                     panel_Discount.Location = panel_Money.Location;
-                    int_1 = 2;
+                    activityType = 2;
                     break;
             }
         }
