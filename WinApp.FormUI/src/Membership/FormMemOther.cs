@@ -95,13 +95,13 @@ namespace WinApp.FormUI.Membership
         #endregion
 
         #region 会员转账
-        private ModelMember modelMemCard_0;
-        private ModelTransferLog modelTransferLog_0;
+        private ModelMember targetMember;
+        private ModelTransferLog transferLog;
 
         private void button_Trans_Save_Click(object sender, EventArgs e)
         {
             // A target member must be chosen through the search link before any amount is checked.
-            if (modelMemCard_0 == null)
+            if (targetMember == null)
             {
                 CustomMessageBox.Show("请先选择转入的会员.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -130,13 +130,13 @@ namespace WinApp.FormUI.Membership
 
             // The log entry is built before any password prompt because PwdConfirmed and Print
             // read it from this field rather than rebuilding it.
-            modelTransferLog_0 = new ModelTransferLog(
+            transferLog = new ModelTransferLog(
                   MemInfo.ID
                 , MemInfo.CardID
                 , MemInfo.Name
-                , modelMemCard_0.ID
-                , modelMemCard_0.CardID
-                , modelMemCard_0.Name
+                , targetMember.ID
+                , targetMember.CardID
+                , targetMember.Name
                 , money
                 , DateTime.Now
                 , LoginUser.Current.ID
@@ -165,7 +165,7 @@ namespace WinApp.FormUI.Membership
                 TransferLog tlservice = new TransferLog();
                 // Printing, refreshing, logging and closing all happen only when the transfer
                 // record is added successfully.
-                if (tlservice.Add(modelTransferLog_0))
+                if (tlservice.Add(transferLog))
                 {
                     Print();
                     CustomMessageBox.Show("会员转账成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -178,7 +178,7 @@ namespace WinApp.FormUI.Membership
                     var sysLogService = new SysLogService();
                     // The amount is logged as the formatted text from the box, including the "￥"
                     // sign.
-                    sysLogService.Add(new ModelSysLog(LoginUser.Current, "会员转账", DbOperation.Usage, string.Format("会员转账成功,转出卡号:{0}姓名:{1}转入卡号:{2}姓名:{3}金额:{4}", MemInfo.CardID, MemInfo.Name, modelMemCard_0.CardID, modelMemCard_0.Name, textBox_Money.Text), DateTime.Now));
+                    sysLogService.Add(new ModelSysLog(LoginUser.Current, "会员转账", DbOperation.Usage, string.Format("会员转账成功,转出卡号:{0}姓名:{1}转入卡号:{2}姓名:{3}金额:{4}", MemInfo.CardID, MemInfo.Name, targetMember.CardID, targetMember.Name, textBox_Money.Text), DateTime.Now));
 
                     this.Close();
                 }
@@ -201,11 +201,11 @@ namespace WinApp.FormUI.Membership
                 CustomMessageBox.Show("请选择其他会员.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            modelMemCard_0 = member;
-            label_t2_CardID.Text = modelMemCard_0.CardID;
-            label_t2_Money.Text = modelMemCard_0.Money.Format();
-            label_t2_Name.Text = modelMemCard_0.Name;
-            label_t2_TotalMoney.Text = modelMemCard_0.TotalMoney.Format();
+            targetMember = member;
+            label_t2_CardID.Text = targetMember.CardID;
+            label_t2_Money.Text = targetMember.Money.Format();
+            label_t2_Name.Text = targetMember.Name;
+            label_t2_TotalMoney.Text = targetMember.TotalMoney.Format();
         }
 
         private void textBox_Money_Enter(object sender, EventArgs e)
@@ -239,8 +239,8 @@ namespace WinApp.FormUI.Membership
             ThreadDelegator.Execute(() =>
             {
                 var parameter1 = this.MemInfo;
-                var parameter2 = modelMemCard_0;
-                var parameter3 = modelTransferLog_0;
+                var parameter2 = targetMember;
+                var parameter3 = transferLog;
                 var worker = new Printing();
                 worker.TransferPrint(parameter1, parameter2, parameter3);
             });
