@@ -29,7 +29,7 @@ namespace WinApp.FormUI.AdPoint
 		private System.Windows.Forms.DateTimePicker dateTimePicker_Black;
 		private WinApp.Forms.IMNumberTextBox txtPoint2Cash;
 		private WinApp.Forms.IMNumberTextBox txtCash;
-		private System.Windows.Forms.ToolTip toolTip_0;
+		private System.Windows.Forms.ToolTip toolTip;
 		private System.Windows.Forms.Label label13;
 		private System.Windows.Forms.RadioButton radioButton_Point2;
 		private System.Windows.Forms.RadioButton rbCashType;
@@ -81,7 +81,7 @@ namespace WinApp.FormUI.AdPoint
 			this.dateTimePicker_Black = new System.Windows.Forms.DateTimePicker();
 			this.txtPoint2Cash = new WinApp.Forms.IMNumberTextBox();
 			this.txtCash = new WinApp.Forms.IMNumberTextBox();
-			this.toolTip_0 = new System.Windows.Forms.ToolTip(this.components);
+			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.label13 = new System.Windows.Forms.Label();
 			this.radioButton_Point2 = new System.Windows.Forms.RadioButton();
 			this.rbCashType = new System.Windows.Forms.RadioButton();
@@ -205,13 +205,13 @@ namespace WinApp.FormUI.AdPoint
 			this.txtCash.TextChanged += new System.EventHandler(this.ValueChanged);
 			this.txtCash.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCash_KeyPress);
 			// 
-			// toolTip_0
+			// toolTip
 			// 
-			this.toolTip_0.AutoPopDelay = 20000;
-			this.toolTip_0.InitialDelay = 500;
-			this.toolTip_0.ReshowDelay = 100;
-			this.toolTip_0.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
-			this.toolTip_0.ToolTipTitle = "帮助提示";
+			this.toolTip.AutoPopDelay = 20000;
+			this.toolTip.InitialDelay = 500;
+			this.toolTip.ReshowDelay = 100;
+			this.toolTip.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+			this.toolTip.ToolTipTitle = "帮助提示";
 			// 
 			// label13
 			// 

@@ -47,7 +47,7 @@ namespace WinApp.FormUI.Membership
 
 		private IMButton button_Save;
 
-		private ToolTip toolTip_0;
+		private ToolTip toolTip;
 
 		private Label label_msg;
 
@@ -133,7 +133,7 @@ namespace WinApp.FormUI.Membership
 			this.label22 = new Label();
 			this.button_Close = new IMButton();
 			this.button_Save = new IMButton();
-			this.toolTip_0 = new ToolTip(this.components);
+			this.toolTip = new ToolTip(this.components);
 			this.label_msg = new Label();
 			this.lblPicked = new Label();
 			this.cbCredit = new CheckBox();
@@ -277,11 +277,11 @@ namespace WinApp.FormUI.Membership
 			this.button_Save.Text = "确   定";
 			this.button_Save.UseVisualStyleBackColor = false;
 			this.button_Save.Click += new EventHandler(this.button_Save_Click);
-			this.toolTip_0.AutoPopDelay = 20000;
-			this.toolTip_0.InitialDelay = 500;
-			this.toolTip_0.ReshowDelay = 100;
-			this.toolTip_0.ToolTipIcon = ToolTipIcon.Info;
-			this.toolTip_0.ToolTipTitle = "帮助提示";
+			this.toolTip.AutoPopDelay = 20000;
+			this.toolTip.InitialDelay = 500;
+			this.toolTip.ReshowDelay = 100;
+			this.toolTip.ToolTipIcon = ToolTipIcon.Info;
+			this.toolTip.ToolTipTitle = "帮助提示";
 			this.label_msg.AutoSize = true;
 			this.label_msg.BackColor = Color.Transparent;
 			this.label_msg.Location = new Point(653, 225);
@@ -485,7 +485,7 @@ namespace WinApp.FormUI.Membership
 		private void linkLabel_countType_Click(object sender, EventArgs e)
 		{
 			string tipStr = "单件商品计次,表示针对某一件商品凭会员卡可消费XX次\n分类商品计次,表示该类别下的全部商品累计共可凭卡消费XX次.\n例如:洗发水这个分类下面包含海飞丝、潘婷、拉芳等多个商品,如果洗发水这个分类可计次\n消费10次,那么当用户消费5瓶海飞丝,3瓶拉芳,2瓶潘婷时,10次就用完了.";
-			this.toolTip_0.Show(tipStr, this.linkLabel_countType);
+			this.toolTip.Show(tipStr, this.linkLabel_countType);
 		}
 
 		private void button_Save_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace WinApp.FormUI.Sys
     {
         private IContainer components;
         private IMButton btnSaveConfig;
-        private FolderBrowserDialog folderBrowserDialog_0;
+        private FolderBrowserDialog folderBrowserDialog;
         private IMGroupBox gbOtherSetting;
         private CheckBox CB_Sys_ShowGarmeRixMessage;
         private ComboBox CB_Sys_ClearLogBeforeDays;
@@ -67,7 +67,7 @@ namespace WinApp.FormUI.Sys
         private ComboBox ComboBox_Recformat;
         private Label label41;
         private Label label40;
-        private ToolTip toolTip_0;
+        private ToolTip toolTip;
         private CheckBox CB_Member_AllowCardNumber;
         private IMGroupBox gbConsumeSetting;
         private Label label38;
@@ -83,7 +83,7 @@ namespace WinApp.FormUI.Sys
         private CheckBox CB_Order_AllowTravelerMem;
         private CheckBox CB_Order_CompletedClearMem;
 
-        private DirectoryEntry directoryEntry_0;
+        private DirectoryEntry directoryEntry;
         private Panel panel1;
         private Panel pLine8;
         private Panel pLine7;
@@ -421,10 +421,10 @@ namespace WinApp.FormUI.Sys
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            this.folderBrowserDialog_0.SelectedPath = this.TB_Sys_DBBakPath.Text;
-            this.folderBrowserDialog_0.Description = "请选择系统数据备份文件的保存位置\n建议不要将备份文件存放在C盘、桌面和临时文件中.";
-            this.folderBrowserDialog_0.ShowDialog();
-            this.TB_Sys_DBBakPath.Text = this.folderBrowserDialog_0.SelectedPath;
+            this.folderBrowserDialog.SelectedPath = this.TB_Sys_DBBakPath.Text;
+            this.folderBrowserDialog.Description = "请选择系统数据备份文件的保存位置\n建议不要将备份文件存放在C盘、桌面和临时文件中.";
+            this.folderBrowserDialog.ShowDialog();
+            this.TB_Sys_DBBakPath.Text = this.folderBrowserDialog.SelectedPath;
         }
 
         /// <summary>
@@ -506,19 +506,19 @@ namespace WinApp.FormUI.Sys
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
-            this.folderBrowserDialog_0 = new global::System.Windows.Forms.FolderBrowserDialog();
+            this.folderBrowserDialog = new global::System.Windows.Forms.FolderBrowserDialog();
             this.textBox_Sys_RecPath = new global::System.Windows.Forms.TextBox();
             this.checkBox_AutoRecord = new global::System.Windows.Forms.CheckBox();
             this.checkBox_AutoPhone = new global::System.Windows.Forms.CheckBox();
             this.ComboBox_Recformat = new global::System.Windows.Forms.ComboBox();
             this.label41 = new global::System.Windows.Forms.Label();
             this.label40 = new global::System.Windows.Forms.Label();
-            this.toolTip_0 = new global::System.Windows.Forms.ToolTip(this.components);
+            this.toolTip = new global::System.Windows.Forms.ToolTip(this.components);
             this.CB_Order_ChangeMoneyRePoint = new global::System.Windows.Forms.CheckBox();
             this.CB_Sys_RechargeTime = new global::System.Windows.Forms.CheckBox();
             this.CB_Member_AutoLessenLevel = new global::System.Windows.Forms.CheckBox();
             this.CB_Member_AllowEditMoneyInfo = new global::System.Windows.Forms.CheckBox();
-            this.directoryEntry_0 = new global::System.DirectoryServices.DirectoryEntry();
+            this.directoryEntry = new global::System.DirectoryServices.DirectoryEntry();
             this.gbOtherSetting = new global::WinApp.Forms.IMGroupBox();
             this.pLine8 = new global::System.Windows.Forms.Panel();
             this.pLine7 = new global::System.Windows.Forms.Panel();
@@ -667,18 +667,18 @@ namespace WinApp.FormUI.Sys
             this.label40.Size = new global::System.Drawing.Size(113, 12);
             this.label40.TabIndex = 16;
             this.label40.Text = "录音文件压缩格式:";
-            this.toolTip_0.AutoPopDelay = 20000;
-            this.toolTip_0.InitialDelay = 500;
-            this.toolTip_0.ReshowDelay = 100;
-            this.toolTip_0.ToolTipIcon = global::System.Windows.Forms.ToolTipIcon.Info;
-            this.toolTip_0.ToolTipTitle = "温馨提示";
+            this.toolTip.AutoPopDelay = 20000;
+            this.toolTip.InitialDelay = 500;
+            this.toolTip.ReshowDelay = 100;
+            this.toolTip.ToolTipIcon = global::System.Windows.Forms.ToolTipIcon.Info;
+            this.toolTip.ToolTipTitle = "温馨提示";
             this.CB_Order_ChangeMoneyRePoint.AutoSize = true;
             this.CB_Order_ChangeMoneyRePoint.Location = new global::System.Drawing.Point(12, 99);
             this.CB_Order_ChangeMoneyRePoint.Name = "CB_Order_ChangeMoneyRePoint";
             this.CB_Order_ChangeMoneyRePoint.Size = new global::System.Drawing.Size(228, 16);
             this.CB_Order_ChangeMoneyRePoint.TabIndex = 5;
             this.CB_Order_ChangeMoneyRePoint.Text = "结账修改支付金额后是否重新计算积分";
-            this.toolTip_0.SetToolTip(this.CB_Order_ChangeMoneyRePoint, "积分=修改后的支付金额/当前等级积分兑换比例");
+            this.toolTip.SetToolTip(this.CB_Order_ChangeMoneyRePoint, "积分=修改后的支付金额/当前等级积分兑换比例");
             this.CB_Order_ChangeMoneyRePoint.UseVisualStyleBackColor = true;
             this.CB_Sys_RechargeTime.AutoSize = true;
             this.CB_Sys_RechargeTime.Location = new global::System.Drawing.Point(12, 110);
@@ -686,7 +686,7 @@ namespace WinApp.FormUI.Sys
             this.CB_Sys_RechargeTime.Size = new global::System.Drawing.Size(156, 16);
             this.CB_Sys_RechargeTime.TabIndex = 38;
             this.CB_Sys_RechargeTime.Text = "充值时是否自动延长一年";
-            this.toolTip_0.SetToolTip(this.CB_Sys_RechargeTime, "注:在充值时间上延长一年的时间");
+            this.toolTip.SetToolTip(this.CB_Sys_RechargeTime, "注:在充值时间上延长一年的时间");
             this.CB_Sys_RechargeTime.UseVisualStyleBackColor = true;
             this.CB_Member_AutoLessenLevel.AutoSize = true;
             this.CB_Member_AutoLessenLevel.Location = new global::System.Drawing.Point(278, 22);
@@ -694,7 +694,7 @@ namespace WinApp.FormUI.Sys
             this.CB_Member_AutoLessenLevel.Size = new global::System.Drawing.Size(96, 16);
             this.CB_Member_AutoLessenLevel.TabIndex = 1;
             this.CB_Member_AutoLessenLevel.Text = "允许会员降级";
-            this.toolTip_0.SetToolTip(this.CB_Member_AutoLessenLevel, "当会员兑换礼品、或者手动增、减积分过后,是否重新计算等级!");
+            this.toolTip.SetToolTip(this.CB_Member_AutoLessenLevel, "当会员兑换礼品、或者手动增、减积分过后,是否重新计算等级!");
             this.CB_Member_AutoLessenLevel.UseVisualStyleBackColor = true;
             this.CB_Member_AllowEditMoneyInfo.AutoSize = true;
             this.CB_Member_AllowEditMoneyInfo.Location = new global::System.Drawing.Point(12, 44);
@@ -702,7 +702,7 @@ namespace WinApp.FormUI.Sys
             this.CB_Member_AllowEditMoneyInfo.Size = new global::System.Drawing.Size(192, 16);
             this.CB_Member_AllowEditMoneyInfo.TabIndex = 2;
             this.CB_Member_AllowEditMoneyInfo.Text = "修改会员信息允许修改财务信息";
-            this.toolTip_0.SetToolTip(this.CB_Member_AllowEditMoneyInfo, "允许修改会员余额,会造成报表一些小误差!");
+            this.toolTip.SetToolTip(this.CB_Member_AllowEditMoneyInfo, "允许修改会员余额,会造成报表一些小误差!");
             this.CB_Member_AllowEditMoneyInfo.UseVisualStyleBackColor = true;
             this.gbOtherSetting.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
             this.gbOtherSetting.BackColor = global::System.Drawing.Color.Transparent;
@@ -1316,7 +1316,7 @@ namespace WinApp.FormUI.Sys
             this.TB_Email_From.Name = "TB_Email_From";
             this.TB_Email_From.Size = new global::System.Drawing.Size(170, 21);
             this.TB_Email_From.TabIndex = 6;
-            this.toolTip_0.SetToolTip(this.TB_Email_From, "同时作为SMTP服务器的登录帐号");
+            this.toolTip.SetToolTip(this.TB_Email_From, "同时作为SMTP服务器的登录帐号");
             this.label12.AutoSize = true;
             this.label12.Location = new global::System.Drawing.Point(278, 74);
             this.label12.Name = "label12";
@@ -1402,7 +1402,7 @@ namespace WinApp.FormUI.Sys
             this.TB_Print_Title.Name = "TB_Print_Title";
             this.TB_Print_Title.Size = new global::System.Drawing.Size(170, 21);
             this.TB_Print_Title.TabIndex = 6;
-            this.toolTip_0.SetToolTip(this.TB_Print_Title, "多行标题以 | 分隔");
+            this.toolTip.SetToolTip(this.TB_Print_Title, "多行标题以 | 分隔");
             this.label16.AutoSize = true;
             this.label16.Location = new global::System.Drawing.Point(278, 74);
             this.label16.Name = "label16";
@@ -1432,7 +1432,7 @@ namespace WinApp.FormUI.Sys
             this.TB_Print_Footer.Name = "TB_Print_Footer";
             this.TB_Print_Footer.Size = new global::System.Drawing.Size(435, 21);
             this.TB_Print_Footer.TabIndex = 10;
-            this.toolTip_0.SetToolTip(this.TB_Print_Footer, "多行页脚以 | 分隔");
+            this.toolTip.SetToolTip(this.TB_Print_Footer, "多行页脚以 | 分隔");
             this.CB_Print_PrintBalance.AutoSize = true;
             this.CB_Print_PrintBalance.Location = new global::System.Drawing.Point(12, 126);
             this.CB_Print_PrintBalance.Name = "CB_Print_PrintBalance";
