@@ -128,7 +128,7 @@ namespace iMS.Tests
                 Find<RadioButton>(form, "radioButton_Span").Checked = true;
                 Dates(form, "dateTimePicker_Start", "dateTimePicker_End", Day);
                 Ui.Click(form, "btnQuery");
-                Assert.Equal("1名", Find<Label>(form, "label_0").Text);
+                Assert.Equal("1名", Find<Label>(form, "lblAddNumber").Text);
                 Assert.Equal("￥100.00", Find<Label>(form, "lblRec_Money").Text);
                 Assert.Equal("￥20.00", Find<Label>(form, "lbl_GiveMoney").Text);
                 Assert.Equal("￥80", Find<Label>(form, "lblSumSellMoney").Text);

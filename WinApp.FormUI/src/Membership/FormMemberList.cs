@@ -185,22 +185,22 @@ namespace WinApp.FormUI.Membership
             pager.PagerBind();
         }
 
-        private void BindDataGridView(DataTable dataTable_0)
+        private void BindDataGridView(DataTable members)
         {
             // Clone copies only the schema, and a DataColumn's type can be changed only while the
             // table holds no rows. So the copy is retyped to string first, and only then filled
             // with display text such as level names and formatted dates.
-            DataTable dataTable_ = dataTable_0.Clone();
-            dataTable_.Columns["LevelID"].DataType = Type.GetType("System.String");
-            dataTable_.Columns["State"].DataType = Type.GetType("System.String");
-            dataTable_.Columns["Sex"].DataType = Type.GetType("System.String");
-            dataTable_.Columns["Birthday"].DataType = Type.GetType("System.String");
-            dataTable_.Columns["CreateTime"].DataType = typeof(string);
+            DataTable displayTable = members.Clone();
+            displayTable.Columns["LevelID"].DataType = Type.GetType("System.String");
+            displayTable.Columns["State"].DataType = Type.GetType("System.String");
+            displayTable.Columns["Sex"].DataType = Type.GetType("System.String");
+            displayTable.Columns["Birthday"].DataType = Type.GetType("System.String");
+            displayTable.Columns["CreateTime"].DataType = typeof(string);
 
-            foreach (DataRow row in dataTable_0.Rows)
+            foreach (DataRow row in members.Rows)
             {
-                DataRow row1 = dataTable_.NewRow();
-                foreach (DataColumn column in dataTable_0.Columns)
+                DataRow row1 = displayTable.NewRow();
+                foreach (DataColumn column in members.Columns)
                 {
                     if (column.ColumnName == "LevelID")
                     {
@@ -241,9 +241,9 @@ namespace WinApp.FormUI.Membership
                     
 
                 }
-                dataTable_.Rows.Add(row1);
+                displayTable.Rows.Add(row1);
             }
-            dataGridView.DataSource = dataTable_;
+            dataGridView.DataSource = displayTable;
             // The CheckBox column is unbound, so its cells start with no value. Each row is set to
             // false here because the batch point clearing casts Cells[0].Value straight to bool.
             foreach (DataGridViewRow row in dataGridView.Rows)

@@ -95,7 +95,7 @@ namespace WinApp.FormUI.Report
             this.label15 = new System.Windows.Forms.Label();
             this.lblMSumMoneys = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.label_0 = new System.Windows.Forms.Label();
+            this.lblAddNumber = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
             this.lblMaster = new System.Windows.Forms.Label();
@@ -979,16 +979,16 @@ namespace WinApp.FormUI.Report
             this.label13.Text = "详细:";
             this.label13.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label_0
+            // lblAddNumber
             // 
-            this.label_0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label_0.ForeColor = System.Drawing.Color.Red;
-            this.label_0.Location = new System.Drawing.Point(130, 20);
-            this.label_0.Name = "label_0";
-            this.label_0.Size = new System.Drawing.Size(571, 20);
-            this.label_0.TabIndex = 12;
-            this.label_0.Text = "0名";
-            this.label_0.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblAddNumber.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblAddNumber.ForeColor = System.Drawing.Color.Red;
+            this.lblAddNumber.Location = new System.Drawing.Point(130, 20);
+            this.lblAddNumber.Name = "lblAddNumber";
+            this.lblAddNumber.Size = new System.Drawing.Size(571, 20);
+            this.lblAddNumber.TabIndex = 12;
+            this.lblAddNumber.Text = "0名";
+            this.lblAddNumber.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label4
             // 
@@ -1097,7 +1097,7 @@ namespace WinApp.FormUI.Report
             this.panel2.Controls.Add(this.label44);
             this.panel2.Controls.Add(this.lblBankSumMoneys);
             this.panel2.Controls.Add(this.lbl_pay_credit);
-            this.panel2.Controls.Add(this.label_0);
+            this.panel2.Controls.Add(this.lblAddNumber);
             this.panel2.Controls.Add(this.label43);
             this.panel2.Controls.Add(this.lblrec_InitMoney);
             this.panel2.Controls.Add(this.label24);
@@ -1188,7 +1188,7 @@ namespace WinApp.FormUI.Report
         private System.Windows.Forms.Label lblMaster;
         private System.Windows.Forms.Label lblTime;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Label label_0;
+        private System.Windows.Forms.Label lblAddNumber;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lblMSumMoneys;
         private System.Windows.Forms.Label label13;

@@ -247,7 +247,7 @@ namespace WinApp.FormUI.Report
 
             //------------------会员统计数据------------------
 
-            label_0.Text = M_AddNumber + "名";
+            lblAddNumber.Text = M_AddNumber + "名";
             lblRemark.Text = M_Remark.ToString();
 
             lblRec_Init.Text = "￥" + M_Init.ToString("#0.00");
@@ -422,7 +422,7 @@ namespace WinApp.FormUI.Report
                 report.SetParameterValue("Time", lblTime.Text);
                 report.SetParameterValue("master", lblMaster.Text);
                 //会员统计
-                report.SetParameterValue("M_AddNumber", label_0.Text);
+                report.SetParameterValue("M_AddNumber", lblAddNumber.Text);
                 report.SetParameterValue("remark", lblRemark.Text);
 
                 report.SetParameterValue("M_SumMoney", lblMSumMoneys.Text);

@@ -108,12 +108,12 @@ namespace WinApp.FormUI.Sys
                 {
                     string RowValue = "";
                     int nIndex = 0;
-                    foreach (XmlNode node_1 in node.ChildNodes)
+                    foreach (XmlNode cell in node.ChildNodes)
                     {
                         // Each row's Value attributes are joined with "#@#" and split back into
                         // cells, so a value that itself contains "#@#" spreads over extra cells
                         // and shifts the rest of the row.
-                        RowValue += node_1.Attributes["Value"].Value;
+                        RowValue += cell.Attributes["Value"].Value;
                         if (nIndex != node.ChildNodes.Count - 1)
                         {
                             RowValue += "#@#";
