@@ -40,7 +40,7 @@ namespace WinApp.FormUI.FormsMember
         public bool isOpen;
 
         //窗口宽度 
-        private readonly int weight;
+        private readonly int videoWidth;
 
         //窗口高度 
         private readonly int videoHeight;
@@ -51,7 +51,7 @@ namespace WinApp.FormUI.FormsMember
         //视频窗口名称
         private string windowName;
 
-        private Action<string> gw;
+        private Action<string> cameraPhotoSelected;
 
         public string fileName = "*";
         public int width = 400;
@@ -63,7 +63,7 @@ namespace WinApp.FormUI.FormsMember
         public Camera()
         {
             InitializeComponent();
-            weight = videoWindow.Width;
+            videoWidth = videoWindow.Width;
             videoHeight = videoWindow.Height;
         }
 
@@ -193,7 +193,7 @@ namespace WinApp.FormUI.FormsMember
                 SendMessageA(iDevice, 0x432, -1, 0);
                 // Sizes the preview to the panel size read in the constructor, not to the 640x480
                 // it was created at.
-                SetWindowPos(iDevice, 1, 0, 0, weight, videoHeight, 6);
+                SetWindowPos(iDevice, 1, 0, 0, videoWidth, videoHeight, 6);
                 isOpen = true;
             }
             else
@@ -265,19 +265,19 @@ namespace WinApp.FormUI.FormsMember
             }
             // Name is the time down to hundredths of a second, so two saves within one hundredth
             // overwrite each other.
-            string fileName1 = DateTime.Now.ToString("yyMMddHHmmssff") + ".jpg";
-            string filePath1 = "\\Photo\\";
-            if (!System.IO.Directory.Exists(Application.StartupPath + filePath1))
+            string photoName = DateTime.Now.ToString("yyMMddHHmmssff") + ".jpg";
+            string photoFolder = "\\Photo\\";
+            if (!System.IO.Directory.Exists(Application.StartupPath + photoFolder))
             {
-                System.IO.Directory.CreateDirectory(Application.StartupPath + filePath1);
+                System.IO.Directory.CreateDirectory(Application.StartupPath + photoFolder);
             }
-            pictureBox_Show.Image.Save(Application.StartupPath + filePath1 + fileName1,
+            pictureBox_Show.Image.Save(Application.StartupPath + photoFolder + photoName,
                 System.Drawing.Imaging.ImageFormat.Jpeg);
-            if (gw != null)
+            if (cameraPhotoSelected != null)
             {
                 // Subscribers get the path relative to the startup folder, such as
                 // \Photo\<name>.jpg, not the full path.
-                gw(filePath1 + fileName1);
+                cameraPhotoSelected(photoFolder + photoName);
             }
             this.Close();
         }
@@ -317,8 +317,8 @@ namespace WinApp.FormUI.FormsMember
         /// </summary>
         public event Action<string> CameraPhotoSelected
         {
-            add { gw += value; }
-            remove { gw -= value; }
+            add { cameraPhotoSelected += value; }
+            remove { cameraPhotoSelected -= value; }
         }
 
         private void Camera_Activated(object sender, System.EventArgs e)

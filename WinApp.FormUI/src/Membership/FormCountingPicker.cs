@@ -71,7 +71,7 @@ namespace WinApp.FormUI.Membership
 
 		private Label label_goodscode;
 
-		private Action<CountInfo> gc;
+		private Action<CountInfo> completed;
 
 		/// <summary>
 		/// The add and remove accessors retry with CompareExchange until no other thread has
@@ -81,25 +81,25 @@ namespace WinApp.FormUI.Membership
 		{
 			add
 			{
-				Action<CountInfo> action = this.gc;
+				Action<CountInfo> action = this.completed;
 				Action<CountInfo> action2;
 				do
 				{
 					action2 = action;
 					Action<CountInfo> value2 = (Action<CountInfo>)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange<Action<CountInfo>>(ref this.gc, value2, action2);
+					action = Interlocked.CompareExchange<Action<CountInfo>>(ref this.completed, value2, action2);
 				}
 				while (action != action2);
 			}
 			remove
 			{
-				Action<CountInfo> action = this.gc;
+				Action<CountInfo> action = this.completed;
 				Action<CountInfo> action2;
 				do
 				{
 					action2 = action;
 					Action<CountInfo> value2 = (Action<CountInfo>)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange<Action<CountInfo>>(ref this.gc, value2, action2);
+					action = Interlocked.CompareExchange<Action<CountInfo>>(ref this.completed, value2, action2);
 				}
 				while (action != action2);
 			}
@@ -570,9 +570,9 @@ namespace WinApp.FormUI.Membership
 				this.CurrentItem.CardByCount = info;
 				this.CurrentItem.RecInfo = recInfo;
 			}
-			if (this.gc != null)
+			if (this.completed != null)
 			{
-				this.gc(this.CurrentItem);
+				this.completed(this.CurrentItem);
 			}
 			base.Close();
 		}

@@ -109,7 +109,7 @@ namespace WinApp.FormUI.Sys
 
 		private bool rulesChanged;
 
-		private Action ef;
+		private Action remindRuleClosed;
 
 		/// <summary>
 		/// Adds and removes handlers with a compare-and-swap loop, so concurrent subscribers do not
@@ -119,25 +119,25 @@ namespace WinApp.FormUI.Sys
 		{
 			add
 			{
-				Action action = ef;
+				Action action = remindRuleClosed;
 				Action action2;
 				do
 				{
 					action2 = action;
 					Action value2 = (Action)Delegate.Combine(action2, value);
-					action = Interlocked.CompareExchange(ref ef, value2, action2);
+					action = Interlocked.CompareExchange(ref remindRuleClosed, value2, action2);
 				}
 				while ((object)action != action2);
 			}
 			remove
 			{
-				Action action = ef;
+				Action action = remindRuleClosed;
 				Action action2;
 				do
 				{
 					action2 = action;
 					Action value2 = (Action)Delegate.Remove(action2, value);
-					action = Interlocked.CompareExchange(ref ef, value2, action2);
+					action = Interlocked.CompareExchange(ref remindRuleClosed, value2, action2);
 				}
 				while ((object)action != action2);
 			}
@@ -538,9 +538,9 @@ namespace WinApp.FormUI.Sys
 						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Update, $"提醒修改成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
 					}
 					// Listeners are told only after the add or update has returned.
-					if (ef != null)
+					if (remindRuleClosed != null)
 					{
-						ef();
+						remindRuleClosed();
 					}
 					// Clearing rules stops the unsaved-changes prompt in FormClosing when Close
 					// runs right after a successful save.
