@@ -385,17 +385,17 @@ namespace WinApp.FormUI
         /// <summary>
         /// 会员卡转账小票打印
         /// </summary>
-        /// <param name="memberInfo1">转出会员</param>
-        /// <param name="memberInfo2">转入会员</param>
+        /// <param name="fromMember">转出会员</param>
+        /// <param name="toMember">转入会员</param>
         /// <param name="transInfo">转账信息</param>
-        public void TransferPrint(ModelMember memberInfo1, ModelMember memberInfo2, ModelTransferLog transInfo)
+        public void TransferPrint(ModelMember fromMember, ModelMember toMember, ModelTransferLog transInfo)
         {
             // This receipt prints both card numbers and names directly, with no member lookup.
             content.Para("会员卡转账小票");
-            content.Para("转出会员编号:" + memberInfo1.CardID);
-            content.Para("转出会员名称:" + memberInfo1.Name);
-            content.Para("转入会员编号:" + memberInfo2.CardID);
-            content.Para("转入会员名称:" + memberInfo2.Name);
+            content.Para("转出会员编号:" + fromMember.CardID);
+            content.Para("转出会员名称:" + fromMember.Name);
+            content.Para("转入会员编号:" + toMember.CardID);
+            content.Para("转入会员名称:" + toMember.Name);
             content.Para("转账金额:" + transInfo.Money.Format());
             content.Para(separator);
             content.Para("操作员:" + transInfo.MasterName);

@@ -632,7 +632,7 @@ namespace WinApp.FormUI.Payment
         /// </summary>
         /// <param name="payType"></param>
         /// <param name="payMoney"></param>
-        private void PayConfirmAll(OrderPayType payType, decimal payMoney, decimal payDetail1, decimal payDetail2, decimal payDetail3, decimal payDetail4, decimal payDetail5)
+        private void PayConfirmAll(OrderPayType payType, decimal payMoney, decimal payCard, decimal payCash, decimal payCredit, decimal payVoucher, decimal moneyZero)
         {
 
             int id = int.Parse(this.dgvMaster.SelectedRows[0].Cells[0].Value.ToString());
@@ -655,10 +655,10 @@ namespace WinApp.FormUI.Payment
             currentOrder.PayType = payType;
             currentOrder.DiscountMoney = payMoney;//现金支付数额
             // Each payment part is split evenly across the pending orders. For example, 100 paid
-            // over 3 orders stores 33.333… per order. payDetail5 is not included.
-            batchPayInfo = (payDetail1 / pendingOrderCount) + "|" + (payDetail2 / pendingOrderCount) + "|" + (payDetail3 / pendingOrderCount) + "|" + (payDetail4 / pendingOrderCount);
+            // over 3 orders stores 33.333… per order. moneyZero is not included.
+            batchPayInfo = (payCard / pendingOrderCount) + "|" + (payCash / pendingOrderCount) + "|" + (payCredit / pendingOrderCount) + "|" + (payVoucher / pendingOrderCount);
 
-            if (_OrderLogService.Update(CardID, pendingOrderCount, pendingOrderCodes, pendingTotalMoney, pendingTotalPoint, payType, payDetail1, payDetail2, payDetail3, payDetail4))
+            if (_OrderLogService.Update(CardID, pendingOrderCount, pendingOrderCodes, pendingTotalMoney, pendingTotalPoint, payType, payCard, payCash, payCredit, payVoucher))
             {
                 new SysLogService().Add(new ModelSysLog(LoginUser.Current, "订单结算", DbOperation.Update, "挂单结算成功,订单号:" + currentOrder.OrderCode, DateTime.Now));
 
@@ -704,7 +704,7 @@ namespace WinApp.FormUI.Payment
         /// </summary>
         /// <param name="payType"></param>
         /// <param name="payMoney"></param>
-        private void PayConfirm(OrderPayType payType, decimal payMoney, decimal payDetail1, decimal payDetail2, decimal payDetail3, decimal payDetail4, decimal payDetail5)
+        private void PayConfirm(OrderPayType payType, decimal payMoney, decimal payCard, decimal payCash, decimal payCredit, decimal payVoucher, decimal moneyZero)
         {
             int id = int.Parse(this.dgvMaster.SelectedRows[0].Cells[0].Value.ToString());
             OrderLogService _OrderLogService = new OrderLogService();
@@ -722,9 +722,9 @@ namespace WinApp.FormUI.Payment
             currentOrder.PayType = payType;
             currentOrder.DiscountMoney = payMoney;//现金支付数额
             // Pipe-joined payment parts that Print passes to the receipt, for example "50|0|0|0".
-            payInfo = payDetail1 + "|" + payDetail2 + "|" + payDetail3 + "|" + payDetail4;
+            payInfo = payCard + "|" + payCash + "|" + payCredit + "|" + payVoucher;
 
-            if (_OrderLogService.Update(this.currentOrder, payDetail1, payDetail2, payDetail3, payDetail4))
+            if (_OrderLogService.Update(this.currentOrder, payCard, payCash, payCredit, payVoucher))
             {
                 new SysLogService().Add(new ModelSysLog(LoginUser.Current, "订单结算", DbOperation.Update, "挂单结算成功,订单号:" + currentOrder.OrderCode, DateTime.Now));
 
@@ -827,7 +827,7 @@ namespace WinApp.FormUI.Payment
 
             int _columnIndex;
             int _rowIndex = 0;
-            int _rowIndex2 = 0;
+            int gridRowIndex = 0;
 
             // Header row 0 is created once; its cells are filled while the first data row is
             // written.
@@ -856,17 +856,17 @@ namespace WinApp.FormUI.Payment
                     //单元格
                     ICell _title1 = _row2.CreateCell(_columnIndex - 1);
                     _title1.CellStyle = _title;
-                    _title1.SetCellValue(exportGrid.Rows[_rowIndex2].Cells[_columnIndex].Value.ToString());
+                    _title1.SetCellValue(exportGrid.Rows[gridRowIndex].Cells[_columnIndex].Value.ToString());
 
                 }
-                // _rowIndex counts sheet rows, which grow with detail rows. _rowIndex2 stays the
+                // _rowIndex counts sheet rows, which grow with detail rows. gridRowIndex stays the
                 // grid row index.
                 _rowIndex++;
                 //添加到订单详细数据
                 if (exportType == 3)
                 {
                     //得到订单明细
-                    var dt = new OrderDetailService().GetOrderDetailByOrderCode(exportGrid.Rows[_rowIndex2].Cells[1].Value.ToString());
+                    var dt = new OrderDetailService().GetOrderDetailByOrderCode(exportGrid.Rows[gridRowIndex].Cells[1].Value.ToString());
                     if (dt != null)
                     {
 
@@ -915,7 +915,7 @@ namespace WinApp.FormUI.Payment
                         detailHeaderFlag = 0;
                     }
                 }
-                _rowIndex2++;
+                gridRowIndex++;
             }
             //加载到文件流里面
             try

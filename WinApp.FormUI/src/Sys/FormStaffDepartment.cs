@@ -158,7 +158,7 @@ namespace WinApp.FormUI.Sys
             }
         }
 
-        private bool ValidateControls_1()
+        private bool ValidateDepartment()
         {
             if (txtDepartmentName.Text == "")
             {
@@ -189,7 +189,7 @@ namespace WinApp.FormUI.Sys
         /// 格式验证2
         /// </summary>
         /// <returns></returns>
-        private bool ValidateControls_2()
+        private bool ValidateStaff()
         {
             if (textBox_StaffName.Text == "")
             {
@@ -212,7 +212,7 @@ namespace WinApp.FormUI.Sys
 
         private void myButton_Class_Save_Click(object sender, EventArgs e)
         {
-            if (!ValidateControls_1())
+            if (!ValidateDepartment())
             {
                 return;
             }
@@ -256,12 +256,12 @@ namespace WinApp.FormUI.Sys
 
         private void myButton_Staff_Save_Click(object sender, EventArgs e)
         {
-            if (!ValidateControls_2())
+            if (!ValidateStaff())
             {
                 return;
             }
             // SelectedItem is taken to be a DictionaryEntry whose Value is the department ID as a
-            // string; the non-empty check in ValidateControls_2 relies on BindStaffClass having
+            // string; the non-empty check in ValidateStaff relies on BindStaffClass having
             // selected index 0.
             ModelStaff model = new ModelStaff(int.Parse(((DictionaryEntry)comboBox_StaffClass.SelectedItem).Value.ToString()), textBox_StaffName.Text, comboBox_StaffSex.Text, textBox_StaffTelephone.Text, textBox_StaffAddress.Text, textBox_StaffRemark.Text);
             string operationDetail;
