@@ -197,14 +197,14 @@ namespace WinApp.FormUI.Report
                 try
                 {
                    
-                        decimal d1 = Convert.ToDecimal(dr["price"].ToString()) * int.Parse(dr["numbers"].ToString());
+                        decimal listAmount = Convert.ToDecimal(dr["price"].ToString()) * int.Parse(dr["numbers"].ToString());
 
                         // A zero price or quantity shows profit as "0" without computing it.
-                        if (d1 != 0)
+                        if (listAmount != 0)
                         {
-                             decimal qMoney = Convert.ToDecimal(dr["sumMoneys"].ToString());
-                             decimal jMoney = Convert.ToDecimal(dr["buyprice"].ToString() == "" ? "0" : dr["buyprice"].ToString()) * Convert.ToDecimal(dr["numbers"].ToString());
-                            decimal realMontyt = qMoney - jMoney;
+                             decimal revenue = Convert.ToDecimal(dr["sumMoneys"].ToString());
+                             decimal cost = Convert.ToDecimal(dr["buyprice"].ToString() == "" ? "0" : dr["buyprice"].ToString()) * Convert.ToDecimal(dr["numbers"].ToString());
+                            decimal profit = revenue - cost;
 
                         dataGridViewMaster.Rows.Add(dr["GoodsCode"],
                                                     dr["GoodsName"],
@@ -212,7 +212,7 @@ namespace WinApp.FormUI.Report
                                                     dr["buyprice"],
                                                     dr["numbers"],
                                                     dr["sumMoneys"],
-                                                    realMontyt);
+                                                    profit);
                     }
                     else
                     {
