@@ -493,7 +493,7 @@ namespace WinApp.FormUI.AdPoint
 		{
 			// Accepts digits with at most one dot and at most one digit after it: "12" and "12.5"
 			// match, "12.55" and an empty string do not.
-			string str3 = @"^\d+\.{0,1}\d{0,1}$";//有效金额正则
+			string moneyPattern = @"^\d+\.{0,1}\d{0,1}$";//有效金额正则
 			if (this.member == null)
 			{
 				WinApp.Forms.CustomMessageBox.Show("请先刷卡选择会员，再兑换现金!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -507,12 +507,12 @@ namespace WinApp.FormUI.AdPoint
 				return;
 			}
 
-			if (!System.Text.RegularExpressions.Regex.IsMatch(txtPoint2Cash.Text, str3))
+			if (!System.Text.RegularExpressions.Regex.IsMatch(txtPoint2Cash.Text, moneyPattern))
 			{
 				WinApp.Forms.CustomMessageBox.Show("本次兑换积分只能输入数字!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			if (!System.Text.RegularExpressions.Regex.IsMatch(txtCash.Text, str3))
+			if (!System.Text.RegularExpressions.Regex.IsMatch(txtCash.Text, moneyPattern))
 			{
 				WinApp.Forms.CustomMessageBox.Show("本次兑换现金只能输入数字!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -626,13 +626,13 @@ namespace WinApp.FormUI.AdPoint
 
 		private void ValueChanged(object sender, System.EventArgs e)
 		{
-			string str3 = @"^\d*\.{0,1}\d{0,1}$";//有效金额正则
-			if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtPoint2Cash.Text, str3))
+			string moneyPattern = @"^\d*\.{0,1}\d{0,1}$";//有效金额正则
+			if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtPoint2Cash.Text, moneyPattern))
 			{
 				WinApp.Forms.CustomMessageBox.Show("本次兑换积分只能输入数字!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtCash.Text, str3))
+			if (!System.Text.RegularExpressions.Regex.IsMatch(this.txtCash.Text, moneyPattern))
 			{
 				WinApp.Forms.CustomMessageBox.Show("本次兑换现金只能输入数字!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -641,10 +641,10 @@ namespace WinApp.FormUI.AdPoint
 			{
 				// Cash equals points divided by Point_Number, times Point_Cash, rounded to one
 				// decimal. E.g. with 100 points worth 1.0, entering 250 gives 2.5.
-				this.txtCash.Text = "" + System.Math.Round((decimal)((decimal.Parse("0" + this.txtPoint2Cash.Text) / decimal.Parse(((double)SysConfig.Membership.Point_Number).ToString())) * SysConfig.Membership.Point_Cash), 1);
+				this.txtCash.Text = "" + System.Math.Round((decimal.Parse("0" + this.txtPoint2Cash.Text) / decimal.Parse(SysConfig.Membership.Point_Number.ToString())) * SysConfig.Membership.Point_Cash, 1);
 				// Without a member, or for a FIT member, the remaining points show 0 and are not
 				// taken from a balance.
-				this.txtRemainingPoint.Text = "" + (this.member == null || this.member.IsFIT ? "0" : ((decimal)member.Point - decimal.Parse("0" + this.txtPoint2Cash.Text)).ToString());
+				this.txtRemainingPoint.Text = "" + (this.member == null || this.member.IsFIT ? "0" : (member.Point - decimal.Parse("0" + this.txtPoint2Cash.Text)).ToString());
 				this.txtRemark.Text = string.Format("减少积分:{0} 返现金额:{1} 返现方式:{2} 返现后的积分:{3}", this.txtPoint2Cash.Text.Trim(), txtCash.Text.Trim(), WinApp.FormUI.Helpers.PayHelper.ToPayName(this.rbCashType.Checked ? Data.Entity.Enum.OrderPayType.储值卡 : Data.Entity.Enum.OrderPayType.现金), txtRemainingPoint.Text.Trim());
 			}
 			else

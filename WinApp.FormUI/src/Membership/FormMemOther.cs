@@ -238,11 +238,7 @@ namespace WinApp.FormUI.Membership
             // printer.
             ThreadDelegator.Execute(() =>
             {
-                var parameter1 = this.MemInfo;
-                var parameter2 = targetMember;
-                var parameter3 = transferLog;
-                var worker = new Printing();
-                worker.TransferPrint(parameter1, parameter2, parameter3);
+                new Printing().TransferPrint(this.MemInfo, targetMember, transferLog);
             });
         }
         #endregion
