@@ -269,7 +269,7 @@ namespace WinApp.FormUI.Membership
 
             if (MessageConfig.Auto.RechargeCounting)
             {
-                var message = VAS.MessageTemplate.ParseCommon(member.CardID, totalMoney, 3);//得到短信的内容
+                var message = VAS.MessageTemplate.ParseCommon(member.CardID, totalMoney, (int)ModelPointLog.EventType.充次);//得到短信的内容
                 if (!string.IsNullOrEmpty(message))
                 {
                     new VAS.MessageDispatcher().Notify(member.Mobile, message);

@@ -191,7 +191,7 @@ namespace WinApp.FormUI.Membership
                 CustomMessageBox.Show("请先刷卡选择会员,再充值", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (member.State != 0)
+            if (member.State != CardState.Normal)
             {
                 string str = (member.State == CardState.Locked) ? "锁定" : "挂失";
                 CustomMessageBox.Show("当前会员状态为:" + str + ",此状态会员将无法任何操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -254,7 +254,7 @@ namespace WinApp.FormUI.Membership
                 // 充值短信通知
                 if (MessageConfig.Auto.RechargeMoney)
                 {
-                    string templateContent = MessageTemplate.ParseCommon(member.CardID, rechargeLog.Money, 2);
+                    string templateContent = MessageTemplate.ParseCommon(member.CardID, rechargeLog.Money, (int)ModelPointLog.EventType.充值);
                     if (!string.IsNullOrEmpty(templateContent))
                     {
                         new MessageDispatcher().Notify(member.Mobile, templateContent);

@@ -216,7 +216,7 @@ namespace WinApp.FormUI.Payment
             var orderLogService = new OrderLogService();
             // A checked date picker back-dates the sale; otherwise it uses the current time.
             // totalNumber comes from the last LoadPickedGrid run.
-            this.orderLog = new ModelOrderLog(orderNO, 1, member.ID, member.CardID, member.Name, totalNumber, 0, 0, "", 0, dateTimePicker1.Checked ? dateTimePicker1.Value : DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name, (OrderPayType)100, "", textBox_Remark.Text.Trim());
+            this.orderLog = new ModelOrderLog(orderNO, (byte)OrderType.计次消费, member.ID, member.CardID, member.Name, totalNumber, 0, 0, "", 0, dateTimePicker1.Checked ? dateTimePicker1.Value : DateTime.Now, LoginUser.Current.ID, LoginUser.Current.Name, OrderPayType.CountPay, "", textBox_Remark.Text.Trim());
             // On failure the picked orders are kept, so the same checkout can be retried.
             if (orderLogService.Add(orderLog, list, hashtable))
             {
