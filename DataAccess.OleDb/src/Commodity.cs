@@ -329,8 +329,8 @@ namespace DataAccess.OleDb
                 }
             }
             string strWhere3 = strWhere1 == "" ? "" : " where " + strWhere1;
-            int recordCount = -1;
-            DataSet ds = OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select * from Goods", strWhere3, "ID desc", ref recordCount, ref resCount);
+            int pageCount = -1;
+            DataSet ds = OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select * from Goods", strWhere3, "ID desc", ref pageCount, ref resCount);
             return ds;
         }
 

@@ -537,8 +537,8 @@ namespace DataAccess.OleDb
             }
             string where = P_Where == "" ? "" : " where " + P_Where;
 
-            int resCount1 = -1;
-            return OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select MemCard.*, l.LevelName from MemCard left join CardLevel l on MemCard.LevelID = l.ID " + where, "", "ID desc", ref resCount1, ref resCount);
+            int pageCount = -1;
+            return OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select MemCard.*, l.LevelName from MemCard left join CardLevel l on MemCard.LevelID = l.ID " + where, "", "ID desc", ref pageCount, ref resCount);
         }
         /// <summary>
         /// 获取某等级的会员id

@@ -836,8 +836,8 @@ namespace DataAccess.OleDb
                 }
             }
             where = (where == "" ? "" : " where ") + where;
-            int recordCount = -1;
-            return OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select * from OrderLog", where, "ID desc", ref recordCount, ref resCount);
+            int pageCount = -1;
+            return OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select * from OrderLog", where, "ID desc", ref pageCount, ref resCount);
         }
 
         /// <summary>

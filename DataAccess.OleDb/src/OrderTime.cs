@@ -77,10 +77,10 @@ namespace DataAccess.OleDb
                 }
             }
             string sWhere = where == "" ? "" : " where "+where;
-            int recordCount = -1;
+            int pageCount = -1;
             return OleDbHelper.ExecutePager(PageIndex, PageSize, "*",
                 "select OrderTime.*, TimingService.ServiceName from OrderTime inner join TimingService on OrderTime.ServiceID = TimingService.ID",
-                sWhere, "ID desc", ref recordCount, ref resCount);
+                sWhere, "ID desc", ref pageCount, ref resCount);
         }
 
         public bool Delete(int ID)

@@ -30,9 +30,9 @@ namespace DataAccess.OleDb
                 }
             }
             var whereStr = Where == "" ? "" : " where " + Where;
-            var count = -1;
+            var pageCount = -1;
             return OleDbHelper.ExecutePager(PageIndex, PageSize, "*", "select * from SysLog", whereStr, "ID desc",
-                                            ref count, ref resCount);
+                                            ref pageCount, ref resCount);
         }
         /// <summary>
         /// 清理指定天数之前的日志
