@@ -266,22 +266,22 @@ namespace WinApp.FormUI.Inventory
 
         private void treeView_Class_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            string text = e.Node.Name;
-            if (text == "class_0")
+            string nodeName = e.Node.Name;
+            if (nodeName == "class_0")
             {
                 this.whereConditions = null;
             }
-            else if (text.IndexOf("class_") != -1)
+            else if (nodeName.IndexOf("class_") != -1)
             {
-                string text2 = text.Substring(6, text.Length - 6);
+                string classID = nodeName.Substring(6, nodeName.Length - 6);
                 //如果选择的分类拥有子分类,则查询这个分类下的所有子分类的资料,因此首先获取此分类下的所有子分类集合
 
-                if (!CommodityClassHelper.CheckIsLowestClass(this.classTable, text2))
+                if (!CommodityClassHelper.CheckIsLowestClass(this.classTable, classID))
                 {
                     this.whereConditions = new string[]
                     {
                         "ClassID in(" + 
-                        CommodityClassHelper.GetChildClassListStr(this.classTable, text2)
+                        CommodityClassHelper.GetChildClassListStr(this.classTable, classID)
                         + ")"
                     };
                 }
@@ -289,7 +289,7 @@ namespace WinApp.FormUI.Inventory
                 {
                     this.whereConditions = new string[]
                     {
-                        "ClassID=" + text2
+                        "ClassID=" + classID
                     };
                 }
             }
@@ -670,7 +670,7 @@ namespace WinApp.FormUI.Inventory
                     xmlElement2.SetAttribute("Font", "微软雅黑, 8pt");
                     xmlNode2.AppendChild(xmlElement2);
                     System.Xml.XmlElement xmlElement3 = xmlDocument.CreateElement("TextObject");
-                    xmlElement3.SetAttribute("Name", "Text" + (int.Parse(this.dgvList.Columns.Count.ToString()) + i));
+                    xmlElement3.SetAttribute("Name", "Text" + (this.dgvList.Columns.Count + i));
                     xmlElement3.SetAttribute("Width", num5.ToString());
                     xmlElement3.SetAttribute("Left", num4.ToString());
                     xmlElement3.SetAttribute("Height", "25");

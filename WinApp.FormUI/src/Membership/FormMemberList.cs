@@ -540,7 +540,7 @@ namespace WinApp.FormUI.Membership
                     // Data cells are numbered after all grid columns so they do not clash with
                     // header names. With 9 columns the headers are Text2 to Text8 and the data
                     // cells are Text11 to Text17.
-                    element3.SetAttribute("Name", "Text" + (int.Parse(this.dataGridView.Columns.Count.ToString()) + i).ToString());
+                    element3.SetAttribute("Name", "Text" + (this.dataGridView.Columns.Count + i).ToString());
                     element3.SetAttribute("Width", width.ToString());
                     element3.SetAttribute("Left", left.ToString());
                     element3.SetAttribute("Height", "25");

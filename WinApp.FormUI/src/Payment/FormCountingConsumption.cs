@@ -479,7 +479,7 @@ namespace WinApp.FormUI.Payment
             {
                 // Visits already picked but not yet saved are taken off the stored balance, so the
                 // list shows what can still be picked.
-                OrderCountInfo orderCountInfo = picked.FirstOrDefault(t => t.CountID == int.Parse(current.ID.ToString()));
+                OrderCountInfo orderCountInfo = picked.FirstOrDefault(t => t.CountID == current.ID);
                 int num = orderCountInfo != null ? orderCountInfo.CurrentCount : 0;
                 // Records with GoodsID 0 are never listed.
                 if (current.GoodsID != 0)
@@ -696,8 +696,8 @@ namespace WinApp.FormUI.Payment
             {
                     return;
             }
-            var medel=new StaffService().GetModel(staffID);
-            var modelStaffClass = new StaffClass().GetModel(medel.ClassID);
+            var staff=new StaffService().GetModel(staffID);
+            var modelStaffClass = new StaffClass().GetModel(staff.ClassID);
             // Each staff member is added once per slot, so choosing the same person again in that
             // slot adds nothing.
             if (!this.staffMoneys.Any(t => t.StaffID == staffID && t.StaffNo == staffNo))
