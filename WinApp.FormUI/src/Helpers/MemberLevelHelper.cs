@@ -52,30 +52,30 @@ namespace WinApp.FormUI.Helpers
             // Nothing changes unless IsPointAuto is 1. The type argument is not read.
             if (memInfo.IsPointAuto == 1)
             {
-                int num = 0;
-                foreach (ModelMemberLevel level2 in memberLevelList)
+                int highestNeedPoint = 0;
+                foreach (ModelMemberLevel candidate in memberLevelList)
                 {
                     // NeedPoint is parsed on every comparison, so a tier whose NeedPoint is not an
                     // integer throws a FormatException. The reached tier with the highest
                     // NeedPoint is chosen.
-                    if (memInfo.Point >= int.Parse(level2.NeedPoint))
+                    if (memInfo.Point >= int.Parse(candidate.NeedPoint))
                     {
-                        if (num == 0)
+                        if (highestNeedPoint == 0)
                         {
-                            level = level2;
-                            num = int.Parse(level2.NeedPoint);
+                            level = candidate;
+                            highestNeedPoint = int.Parse(candidate.NeedPoint);
                             continue;
                         }
-                        if (num < int.Parse(level2.NeedPoint))
+                        if (highestNeedPoint < int.Parse(candidate.NeedPoint))
                         {
-                            level = level2;
-                            num = int.Parse(level2.NeedPoint);
+                            level = candidate;
+                            highestNeedPoint = int.Parse(candidate.NeedPoint);
                         }
                         continue;
                     }
-                    if (memInfo.Point > int.Parse(level2.NeedPoint))
+                    if (memInfo.Point > int.Parse(candidate.NeedPoint))
                     {
-                        level = level2;
+                        level = candidate;
                     }
                 }
                 if (level != null)
@@ -85,11 +85,11 @@ namespace WinApp.FormUI.Helpers
                     {
                         return;
                     }
-                    ModelMemberLevel level4 = memberLevelList.FirstOrDefault<ModelMemberLevel>(current2 => current2.ID == memInfo.LevelID);
+                    ModelMemberLevel currentLevel = memberLevelList.FirstOrDefault<ModelMemberLevel>(t => t.ID == memInfo.LevelID);
                     // A move to a tier with a lower NeedPoint than the current one is a demotion.
                     // It is skipped unless SysConfig.Membership.AutoLessenLevel is set. If the
                     // current LevelID matches no tier, the move always goes ahead.
-                    if (((level4 != null) && (int.Parse(level.NeedPoint) < int.Parse(level4.NeedPoint))) && !SysConfig.Membership.AutoLessenLevel)
+                    if (((currentLevel != null) && (int.Parse(level.NeedPoint) < int.Parse(currentLevel.NeedPoint))) && !SysConfig.Membership.AutoLessenLevel)
                     {
                         return;
                     }
