@@ -327,18 +327,18 @@ namespace WinApp.FormUI.Sys
 
 		private void comboBox_Table_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			DialogResult val2;
+			DialogResult answer;
 			XmlNodeList xmlNodeList = null;
 			string key;
-			string value;
+			string fieldText;
 			// rules holds conditions for only one table. Its first entry stands for the table of
 			// the whole set.
-			DictionaryEntry val = (DictionaryEntry)comboBox_Table.SelectedItem;
-			key = val.Key.ToString();
+			DictionaryEntry selectedTable = (DictionaryEntry)comboBox_Table.SelectedItem;
+			key = selectedTable.Key.ToString();
 			if (rules.Count != 0 && rules[0].TableText != key)
 			{
-				val2 = MessageBox.Show("当条件中的表对象更改时,之前选择的条件项目将自动被移除,\n因为不能将多个表糅合在一起作为提醒条件.\n只能针对同一个表的不同字段指定条件.\n确定要更改表对象么?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-				if (val2 != DialogResult.Yes)
+				answer = MessageBox.Show("当条件中的表对象更改时,之前选择的条件项目将自动被移除,\n因为不能将多个表糅合在一起作为提醒条件.\n只能针对同一个表的不同字段指定条件.\n确定要更改表对象么?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+				if (answer != DialogResult.Yes)
 				{
 					// Putting the old table name back fires this handler again. This time the key
 					// matches rules[0], so the prompt is not shown a second time.
@@ -369,9 +369,9 @@ namespace WinApp.FormUI.Sys
 
 			foreach (XmlNode item2 in xmlNodeList)
 			{
-				value = item2.Attributes["Text"].InnerText;
-				string value2 = item2.Attributes["Name"].InnerText;
-				comboBox_Field.Items.Add(new DictionaryEntry(value, value2));
+				fieldText = item2.Attributes["Text"].InnerText;
+				string fieldName = item2.Attributes["Name"].InnerText;
+				comboBox_Field.Items.Add(new DictionaryEntry(fieldText, fieldName));
 			}
 			comboBox_Field.DisplayMember = "Key";
 			comboBox_Field.ValueMember = "Value";
@@ -490,8 +490,8 @@ namespace WinApp.FormUI.Sys
 				// characters.
 				if (!(textBox_Title.Text == "") && !(textBox_Content.Text == "") && textBox_Content.Text.Length <= 200)
 				{
-					StringBuilder stringBuilder = new StringBuilder();
-					StringBuilder stringBuilder2 = new StringBuilder();
+					StringBuilder ruleXmlText = new StringBuilder();
+					StringBuilder ruleSql = new StringBuilder();
 					if (checkBox_Rule.Checked && rules.Count > 0)
 					{
 						string n = rules[0].TableName;
@@ -502,40 +502,40 @@ namespace WinApp.FormUI.Sys
 						// Builds a query such as "select #Field# from T where A >= 100 and B < 5".
 						// #Field# is kept as literal text, and the conditions are joined with "
 						// and ", with none after the last one.
-						stringBuilder2.Append($"select #Field# from {rules[0].TableName} where ");
-						stringBuilder.AppendFormat("<Table Name=\"{0}\" Text=\"{1}\" Show=\"{2}\">", n, tableText, innerText);
+						ruleSql.Append($"select #Field# from {rules[0].TableName} where ");
+						ruleXmlText.AppendFormat("<Table Name=\"{0}\" Text=\"{1}\" Show=\"{2}\">", n, tableText, innerText);
 						int num = 1;
 						foreach (RuleInfo item in rules)
 						{
-							stringBuilder2.Append($"{item.FieldName} {item.SignName} {item.Value}");
+							ruleSql.Append($"{item.FieldName} {item.SignName} {item.Value}");
 							if (num < rules.Count)
 							{
-								stringBuilder2.Append(" and ");
+								ruleSql.Append(" and ");
 							}
 							num++;
 							// The operator goes into an XML attribute, so < and > are escaped.
 							// LoadXml turns them back when the rule is loaded.
-							stringBuilder.AppendFormat("<Rule  FieldName=\"{0}\" FieldText=\"{1}\" SignName=\"{2}\" SignText=\"{3}\" Value=\"{4}\" />", item.FieldName, item.FieldText, item.SignName.Replace("<", "&lt;").Replace(">", "&gt;"), item.SignText, item.Value);
+							ruleXmlText.AppendFormat("<Rule  FieldName=\"{0}\" FieldText=\"{1}\" SignName=\"{2}\" SignText=\"{3}\" Value=\"{4}\" />", item.FieldName, item.FieldText, item.SignName.Replace("<", "&lt;").Replace(">", "&gt;"), item.SignText, item.Value);
 						}
-						stringBuilder.Append("</Table>");
+						ruleXmlText.Append("</Table>");
 					}
 					// A one-off reminder stores the short date. Weekly and monthly reminders store
 					// the typed list wrapped in commas: "1,3,5" becomes ",1,3,5,". The commas at
 					// each end mark off every entry, and the load step trims them off again.
 					string text = radioButton_Only.Checked ? dateTimePicker_Date.Value.ToShortDateString() : "," + textBox_Date.Text + ",";
-					ModelRemindRule model = new ModelRemindRule(textBox_Title.Text, textBox_Content.Text, "0", (byte)remindType, text, stringBuilder.ToString(), stringBuilder2.ToString());
+					ModelRemindRule model = new ModelRemindRule(textBox_Title.Text, textBox_Content.Text, "0", (byte)remindType, text, ruleXmlText.ToString(), ruleSql.ToString());
 					if (CurrentRemindID == 0)
 					{
 						new RemindRule().Add(model);
 						CustomMessageBox.Show("提醒录入成功.");
-						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Add, $"提醒录入成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
+						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Add, $"提醒录入成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{ruleXmlText.ToString()}", DateTime.Now));
 					}
 					else
 					{
 						model.ID = CurrentRemindID;
 						new RemindRule().Update(model);
 						CustomMessageBox.Show("提醒修改成功.");
-						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Update, $"提醒修改成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{stringBuilder.ToString()}", DateTime.Now));
+						new SysLogService().Add(new ModelSysLog(LoginUser.Current, "提醒管理", DbOperation.Update, $"提醒修改成功,标题:{textBox_Title.Text}内容:{textBox_Content.Text}类型:{remindType}日期:{textBox_Date.Text}规则:{ruleXmlText.ToString()}", DateTime.Now));
 					}
 					// Listeners are told only after the add or update has returned.
 					if (remindRuleClosed != null)
