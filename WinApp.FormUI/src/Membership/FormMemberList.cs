@@ -351,8 +351,8 @@ namespace WinApp.FormUI.Membership
         {
             if (dataGridView.Rows.Count > 0)
             {
-                string str = "";
-                string str2 = "";
+                string memberIDs = "";
+                string cardIDs = "";
                 MemberService service = new MemberService();
                 for (int i = 0; i < dataGridView.Rows.Count; i++)
                 {
@@ -360,11 +360,11 @@ namespace WinApp.FormUI.Membership
                     // is shown.
                     if (Convert.ToBoolean(((DataGridViewCheckBoxCell)dataGridView.Rows[i].Cells[0]).EditedFormattedValue))
                     {
-                        str = str + dataGridView.Rows[i].Cells[1].Value + ",";
-                        str2 = str2 + "'" + Convert.ToString(dataGridView.Rows[i].Cells[2].Value).Replace("'", "''") + "',";
+                        memberIDs = memberIDs + dataGridView.Rows[i].Cells[1].Value + ",";
+                        cardIDs = cardIDs + "'" + Convert.ToString(dataGridView.Rows[i].Cells[2].Value).Replace("'", "''") + "',";
                     }
                 }
-                if (str.Length <= 0)
+                if (memberIDs.Length <= 0)
                 {
                     CustomMessageBox.Show("请勾选会员操作!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -378,13 +378,13 @@ namespace WinApp.FormUI.Membership
                 // The trailing commas are cut before the call. IDs go in as "12,15" and card
                 // numbers as "'A1','B2'", each card number single-quoted with any inner quote
                 // doubled.
-                if (service.Delete(str.Substring(0, str.Length - 1), str2.Substring(0, str2.Length - 1)))
+                if (service.Delete(memberIDs.Substring(0, memberIDs.Length - 1), cardIDs.Substring(0, cardIDs.Length - 1)))
                 {
                     CustomMessageBox.Show("批量删除会员成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     LoadDataGridView();
-                    // str still ends with a comma here, so "12,15," splits into three parts, the
+                    // memberIDs still ends with a comma here, so "12,15," splits into three parts, the
                     // last one empty. That is why the log counts Length - 1 members.
-                    string[] strArray = str.Split(new char[] { ',' });
+                    string[] strArray = memberIDs.Split(new char[] { ',' });
 
                     var syslog = new SysLogService();
                     syslog.Add(new ModelSysLog(LoginUser.Current, "批量删除会员", DbOperation.Update
@@ -992,8 +992,8 @@ namespace WinApp.FormUI.Membership
                         if (dataGridView.Rows.Count > 0)
                         {
                             MemberService service = new MemberService();
-                            DialogResult str = MessageBox.Show("您确定要清除所有的会员积分么?此操作不可恢复.\n注意:会员积分清零操作是对\"所有的会员\".", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
-                            if (str == DialogResult.No)
+                            DialogResult answer = MessageBox.Show("您确定要清除所有的会员积分么?此操作不可恢复.\n注意:会员积分清零操作是对\"所有的会员\".", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+                            if (answer == DialogResult.No)
                             {
                                 return;
                             }

@@ -15,12 +15,12 @@ namespace WinApp.FormUI.Payment
     {
         protected decimal giveMoney;
         protected int givePoint;
-        private decimal money2;
-        private decimal money3;
+        private decimal reductionMoney;
+        private decimal discountRuleMoney;
         
         protected decimal reduceMoney
         {
-            get { return this.money2 + this.money3; }
+            get { return this.reductionMoney + this.discountRuleMoney; }
         }
 
         protected List<ModelActivityRule> activities = new List<ModelActivityRule>();
@@ -135,8 +135,8 @@ namespace WinApp.FormUI.Payment
 
             string result=string.Empty;
             giveMoney = 0;
-            money2 = 0;
-            money3 = 0;
+            reductionMoney = 0;
+            discountRuleMoney = 0;
             givePoint = 0;
             // Every rule whose Reach the amount meets applies, and money gifts, points and
             // reductions add up across rules.
@@ -144,9 +144,9 @@ namespace WinApp.FormUI.Payment
             {
                 if (item.Type == 2)//折扣优惠
                 {
-                    // A discount rule replaces money3 rather than adding to it, so if several
+                    // A discount rule replaces discountRuleMoney rather than adding to it, so if several
                     // apply only the last one counts. Example: money 200, Gave 0.9 gives 20 off.
-                    money3 = money * (1 - item.Gave);
+                    discountRuleMoney = money * (1 - item.Gave);
                     continue;
                 }
                 decimal doubleGave;
@@ -168,7 +168,7 @@ namespace WinApp.FormUI.Payment
 
                         //减免RMB
                         doubleGave = Math.Floor(money / item.Reach) * item.Gave;
-                        money2 += (item.IsDouble == 1) ? doubleGave : item.Gave;
+                        reductionMoney += (item.IsDouble == 1) ? doubleGave : item.Gave;
                         break;
                 }
                 
@@ -176,8 +176,8 @@ namespace WinApp.FormUI.Payment
             // Parts are joined with two spaces, and a part whose value is zero is left out.
             if(giveMoney!=0)result += "送RMB:"+ giveMoney.Format() ;
             if (givePoint != 0) result += ((result!="")?"  ":"")+"送积分:" + givePoint;
-            if (money2 != 0) result += ((result != "") ? "  " : "") + "减RMB:" + money2.Format();
-            if (money3 != 0) result += ((result != "") ? "  " : "") + "折扣优惠减RMB:" + money3.Format();
+            if (reductionMoney != 0) result += ((result != "") ? "  " : "") + "减RMB:" + reductionMoney.Format();
+            if (discountRuleMoney != 0) result += ((result != "") ? "  " : "") + "折扣优惠减RMB:" + discountRuleMoney.Format();
             return result;
         }
 

@@ -264,8 +264,8 @@ namespace WinApp.FormUI.Sys
             // Accepts "C_" followed by 1 to 10 word characters, so the name is 3 to 12 characters
             // in all. For example, "C_Address" passes and "C_" alone fails. \w also matches the
             // underscore and non-ASCII letters.
-            bool a = Regex.IsMatch(txtFieldName.Text, "^C_\\w{1,10}$");
-            if (!a)
+            bool nameValid = Regex.IsMatch(txtFieldName.Text, "^C_\\w{1,10}$");
+            if (!nameValid)
             {
                 CustomMessageBox.Show("字段名输入错误,字段名必须以\"C_\"开头,加1-10为字母数字组成.");
                 txtFieldName.SelectAll();
