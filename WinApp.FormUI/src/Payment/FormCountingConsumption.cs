@@ -159,9 +159,9 @@ namespace WinApp.FormUI.Payment
                 int index = countings.TakeWhile(current => current.Guid != guid).Count();
                 // Only the first count record with this CountID gets the row's visits back; the
                 // break stops after one.
-                foreach (OrderCountInfo current2 in picked.Where(current2 => current2.CountID == countID))
+                foreach (OrderCountInfo count in picked.Where(count => count.CountID == countID))
                 {
-                    current2.CurrentCount -= number;
+                    count.CurrentCount -= number;
                     break;
                 }
                 countings.RemoveAt(index);
@@ -197,9 +197,9 @@ namespace WinApp.FormUI.Payment
             foreach (Order current in countings)
             {
                 var modelStaffMoneyList = new List<ModelStaffMoney>();
-                foreach (CommissionInfo current2 in current.Commissions)
+                foreach (CommissionInfo commission in current.Commissions)
                 {
-                    modelStaffMoneyList.Add(new ModelStaffMoney(current2.StaffID, current2.StaffName, current2.ClassID, current2.ClassName, current2.MoneyLimit, current2.Money));
+                    modelStaffMoneyList.Add(new ModelStaffMoney(commission.StaffID, commission.StaffName, commission.ClassID, commission.ClassName, commission.MoneyLimit, commission.Money));
                 }
                 list.Add(new ModelOrderDetail(orderNO, current.GInfo.ID, current.GInfo.GoodsCode, current.GInfo.Name, current.GInfo.Price, current.DiscountPrice, current.Number, current.GInfo.GoodsType != 0)
                 {
@@ -209,9 +209,9 @@ namespace WinApp.FormUI.Payment
             Hashtable hashtable = new Hashtable();
             // Only limited records are sent with their picked visit count, keyed by CountID;
             // NoLimit records have no balance to pass.
-            foreach (OrderCountInfo current3 in picked.Where(t => !t.NoLimit))
+            foreach (OrderCountInfo count in picked.Where(t => !t.NoLimit))
             {
-                hashtable.Add(current3.CountID, current3.CurrentCount);
+                hashtable.Add(count.CountID, count.CurrentCount);
             }
             var orderLogService = new OrderLogService();
             // A checked date picker back-dates the sale; otherwise it uses the current time.
