@@ -161,15 +161,23 @@ namespace WinApp.FormUI.Report
 
             if (dataGridViewMaster.SelectedRows.Count == 0) return;
             string cardID = dataGridViewMaster.SelectedRows[0].Cells[0].Value.ToString();
-            string sql = string.Format("SELECT OrderLog.CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price, sum(DiscountPrice) as sumMoneys "
-                + " from (orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode) left join MemCard on OrderLog.MemID = MemCard.ID where OrderLog.CardID='{0}' ", cardID.Replace("'", "''"))
-                + " and " + GetSearchCriteria()
-                + " and  orderType not in (2,8)  group by GoodsCode,GoodsName,Price,DiscountPrice,OrderLog.CardID";
-            DataSet ds = new OrderLogService().GetListCollect(sql);
+            DataSet ds = new OrderLogService().GetListCollect(MemberDetailSql(cardID));
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 dataGridViewDetail.Rows.Add(dr["GoodsCode"], dr["GoodsName"], dr["Price"], dr["sumMoneys"], dr["Numbers"], dr["sumMoneys"]);
             }
+        }
+
+        /// <summary>
+        /// The member's goods lines under the same criteria as the totals; the detail grid and its
+        /// print both read it.
+        /// </summary>
+        private string MemberDetailSql(string cardID)
+        {
+            return string.Format("SELECT OrderLog.CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price, sum(DiscountPrice) as sumMoneys "
+                + " from (orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode) left join MemCard on OrderLog.MemID = MemCard.ID where OrderLog.CardID='{0}' ", cardID.Replace("'", "''"))
+                + " and " + GetSearchCriteria()
+                + " and  orderType not in (2,8)  group by GoodsCode,GoodsName,Price,DiscountPrice,OrderLog.CardID";
         }
 
         private void toolStripMenuItem_Click(object sender, EventArgs e)
@@ -205,10 +213,7 @@ namespace WinApp.FormUI.Report
                 case "toolStripMenuItem_M_Detail"://打印该会员详细单据
 
                     string cardID = dataGridViewMaster.SelectedRows[0].Cells[0].Value.ToString();
-                    DataSet ds1 = new OrderLogService().GetListCollect(
-                        "SELECT OrderLog.CardID,GoodsCode,GoodsName,sum(Number) as Numbers,Price,sum(DiscountPrice) as sumMoneys  "
-                        + " from (orderLog  left join orderDetail on orderLog.orderCode=orderDetail.orderCode) left join MemCard on OrderLog.MemID = MemCard.ID  where "
-                        + "OrderLog.CardID='" + cardID.Replace("'", "''") + "' and " + GetSearchCriteria() + " and orderType not in (2,8) group by GoodsCode,GoodsName,Price,DiscountPrice,OrderLog.CardID");
+                    DataSet ds1 = new OrderLogService().GetListCollect(MemberDetailSql(cardID));
                     ds1.Tables[0].TableName = "Table";
                     report.Load(Application.StartupPath + "/ReportFiles/MemberConsumptionDetails.frx");
                     report.RegisterData(ds1);
