@@ -208,8 +208,8 @@ namespace WinApp.FormUI.Controls
 
             _adapters.Add(sender.Name, adapter);
 
-            // Only the last registered box is remembered, and UpdateListen always writes through
-            // that box's rule, whichever box raised the key.
+            // SetGridView sets this again to the box that opens the list, so UpdateListen writes
+            // through that box's rule.
             _senderName = sender.Name;
 
             sender.KeyUp += new KeyEventHandler(sender_KeyUp);
@@ -368,6 +368,7 @@ namespace WinApp.FormUI.Controls
 
         private void SetGridView(DataView dv, TextBox tb, Control container)
         {
+            _senderName = tb.Name;
             this._view.DataSource = dv;
             // Auto places the grid 3 pixels below the box, mapped from the box's parent
             // coordinates through screen coordinates into the top container. Static pins it to the
@@ -396,8 +397,9 @@ namespace WinApp.FormUI.Controls
             }
             // The height reserves one extra 24-pixel row for the header and caps at RowCount. For
             // example, 3 matches give (3+1)*24 = 96, and 50 matches with RowCount 20 give 21*24 =
-            // 504. The width gives 75 pixels to each display column.
-            this._view.ClientSize = new Size(_columnSet.Count * 75, (((_view.Rows.Count > _rowCount) ? _rowCount : _view.Rows.Count) + 1) * 24);
+            // 504. The width gives 75 pixels to each display column, or with none added the sum of
+            // all the columns' widths.
+            this._view.ClientSize = new Size(_columnSet.Count > 0 ? _columnSet.Count * 75 : _view.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width), (((_view.Rows.Count > _rowCount) ? _rowCount : _view.Rows.Count) + 1) * 24);
             _view.Height = (((_view.Rows.Count > _rowCount) ? _rowCount : _view.Rows.Count) + 1) * 24;
             _view.BringToFront();
 
@@ -508,7 +510,7 @@ namespace WinApp.FormUI.Controls
         /// </summary>
         private Dictionary<string, IListDataAdapter> _adapters;
 
-        private PositionFitModel _positionFit = PositionFitModel.Static;
+        private PositionFitModel _positionFit = PositionFitModel.Auto;
 
         private Point _zeroPoint;
 
