@@ -304,7 +304,12 @@ namespace iMS.Tests
         {
             new CommodityClassService().Add(new ModelCommodityClass { ClassName = "类21021", ParentID = 0 });
             ModelCommodity service = Goods("21021", 30m, 1);
-            Member("21021", 0, 0, new List<ModelCardByCount> { new ModelCardByCount(service.ID, 0, "剪发", "21021", 150m, DateTime.Today, DateTime.Today.AddYears(1), 5, 5, 1) { CardID = "21021" } });
+            ModelCommodity wash = Goods("21022", 10m, 1);
+            wash.MoneyType = 2;
+            wash.MoneyLimit = 3m;
+            new CommodityService().Update(wash, new Hashtable());
+            Member("21021", 0, 0, new List<ModelCardByCount> { new ModelCardByCount(service.ID, 0, "剪发", "21021", 150m, DateTime.Today, DateTime.Today.AddYears(1), 5, 5, 1) { CardID = "21021" },
+                new ModelCardByCount(wash.ID, 0, "洗头", "21022", 50m, DateTime.Today, DateTime.Today.AddYears(1), 5, 5, 1) { CardID = "21021" } });
             Staff("技师21021");
             Run(() =>
             {
@@ -319,9 +324,20 @@ namespace iMS.Tests
                 SetText(form, "tbCode", "21021");
                 Ui.Click(form, "btnPick");
                 Choose(Field<ComboBox>(form, "cbxStaff1"), "技师21021");
+                // the same staff member on a second item's order gets that order's fixed commission
+                SetText(form, "tbCode", "21022");
+                Ui.Click(form, "btnPick");
+                Choose(Field<ComboBox>(form, "cbxStaff1"), "技师21021");
+                // the first item's visits edited to 2 in the picked grid: its rate commission is 0.2 of 2 x 30
+                DataGridView picked = Field<DataGridView>(form, "dgvPicked");
+                picked.CurrentCell = picked[3, 0];
+                picked.BeginEdit(true);
+                picked.EditingControl.Text = "2";
+                picked.EndEdit();
+                Application.DoEvents();
                 Ui.Click(form, "button_Expense");
             });
-            Assert.Equal(6m, Convert.ToDecimal(new StaffMoneyService().GetList("StaffName='技师21021'").Tables[0].Rows.Cast<DataRow>().Single()["Money"]));
+            Assert.Equal(new[] { 3m, 12m }, new StaffMoneyService().GetList("StaffName='技师21021'").Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Money"])).OrderBy(m => m));
         }
 
         [Fact]

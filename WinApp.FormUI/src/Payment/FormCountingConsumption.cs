@@ -630,9 +630,9 @@ namespace WinApp.FormUI.Payment
             order.Number = decimal.Parse(number.ToString());
             foreach (var t in order.Commissions)
             {
-                // MoneyType 1 is a fixed amount per visit, e.g. 5 × 2 visits = 10; otherwise a
-                // rate of the discounted price, e.g. 0.1 × 2 × 100 × 0.9 = 18.
-                t.Money = t.MoneyType == 1 ? t.MoneyLimit * order.Number : t.MoneyLimit * order.Number * order.GInfo.Price * percent;
+                // MoneyType 2 is a fixed amount per visit, e.g. 5 × 2 visits = 10; type 1 a rate
+                // of the discounted price, e.g. 0.1 × 2 × 100 × 0.9 = 18, as in CalculateStaffMoney.
+                t.Money = t.MoneyType == 2 ? t.MoneyLimit * order.Number : t.MoneyLimit * order.Number * order.GInfo.Price * percent;
             }
             // The most allowed is what is left plus what this row already held. Past that the row
             // drops to 1 and the totals move by lastNumber - 1.
@@ -698,9 +698,9 @@ namespace WinApp.FormUI.Payment
             }
             var staff=new StaffService().GetModel(staffID);
             var modelStaffClass = new StaffClass().GetModel(staff.ClassID);
-            // Each staff member is added once per slot, so choosing the same person again in that
-            // slot adds nothing.
-            if (!this.staffMoneys.Any(t => t.StaffID == staffID && t.StaffNo == staffNo))
+            // Each order keeps its own commissions, with each staff member once per slot, so
+            // choosing the same person again in that slot of the same order adds nothing.
+            if (!CurrentOrderDetail.Commissions.Any(t => t.StaffID == staffID && t.StaffNo == staffNo))
             {
                 decimal money;
                 // MoneyType 1 is price × rate and 2 is a fixed amount; any other type records no
@@ -720,8 +720,7 @@ namespace WinApp.FormUI.Payment
                 }
 
                 CommissionInfo item = new CommissionInfo(CurrentOrderDetail.Guid, staffNo, staffID, staffName, modelStaffClass.ID, modelStaffClass.ClassName, CurrentOrderDetail.GInfo.MoneyType, CurrentOrderDetail.GInfo.MoneyLimit, money);
-                this.staffMoneys.Add(item);
-                CurrentOrderDetail.Commissions = this.staffMoneys;
+                CurrentOrderDetail.Commissions.Add(item);
             }
         }
 
