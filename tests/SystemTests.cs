@@ -85,6 +85,16 @@ namespace iMS.Tests
                 Ui.Click(form, "btnSaveConfig");
             });
             Assert.False(SysConfig.Membership.NotAllowInitialPoint);
+            // the other referral type's box is empty until it is filled: the save is refused with a message
+            List<string> messages = Run(() =>
+            {
+                FormAdvancedParams form = new FormAdvancedParams();
+                form.Show();
+                Get<RadioButton>(form, "RB_Point_RefererType2").Checked = true;
+                Ui.Click(form, "btnSaveConfig");
+            });
+            Assert.Equal(new[] { "请输入正确的推荐积分数值" }, messages);
+            Assert.Equal(0, SysConfig.Misc.PointReferType);
         }
 
         [Fact]

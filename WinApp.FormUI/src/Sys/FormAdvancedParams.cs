@@ -428,14 +428,47 @@ namespace WinApp.FormUI.Sys
         }
 
         /// <summary>
-        /// Checks the stock threshold, the log day count, the receipt copies and paper width and
-        /// the pole display's baud rate, in that order, and stops at the first failure. A failed
-        /// field gets focus and a message. It is then reset to its default, selected, and the save
-        /// is refused.
+        /// Checks the points exchange, the referral points and the chosen referral box, the stock
+        /// threshold, the log day count, the receipt copies and paper width and the pole display's
+        /// baud rate, in that order, and stops at the first failure. A failed field gets focus and
+        /// a message. It is then reset to its default, selected, and the save is refused.
         /// </summary>
         private bool ValidateControls()
         {
-            if (!FormValidate.IsNumber(this.TB_Remind_GoodsWarningNumber.Text))
+            IMNumberTextBox referPercent = RB_Point_RefererType1.Checked ? TB_Point_OrderPercent1 : TB_Point_OrderPercent2;
+            if (!FormValidate.IsDecimal(this.TB_Point_Number.Text))
+            {
+                this.TB_Point_Number.Focus();
+                CustomMessageBox.Show("请输入正确的积分兑换分数");
+                this.TB_Point_Number.Text = "10";
+                this.TB_Point_Number.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsDecimal(this.TB_Point_Cash.Text))
+            {
+                this.TB_Point_Cash.Focus();
+                CustomMessageBox.Show("请输入正确的积分兑换金额");
+                this.TB_Point_Cash.Text = "5";
+                this.TB_Point_Cash.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsNumber(this.TB_Point_RefererNumber.Text))
+            {
+                this.TB_Point_RefererNumber.Focus();
+                CustomMessageBox.Show("请输入正确的推荐会员积分");
+                this.TB_Point_RefererNumber.Text = "100";
+                this.TB_Point_RefererNumber.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsNumber(referPercent.Text))
+            {
+                referPercent.Focus();
+                CustomMessageBox.Show("请输入正确的推荐积分数值");
+                referPercent.Text = "10";
+                referPercent.SelectAll();
+                return false;
+            }
+            else if (!FormValidate.IsNumber(this.TB_Remind_GoodsWarningNumber.Text))
             {
                 this.TB_Remind_GoodsWarningNumber.Focus();
                 CustomMessageBox.Show("请输入正确的库存商品报警数量");
