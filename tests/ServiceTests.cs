@@ -37,11 +37,24 @@ namespace iMS.Tests
         }
 
         [Fact]
-        public void DailyReminderIsLoggedOnceADay()
+        public void DailyReminderIsLoggedOnceADayAndKeepsTheEarlierDays()
         {
             new RemindRule().Add(new ModelRemindRule("盘点", "每天盘点", "0", 1, "", "", ""));
+            new RemindRule().GetRemindModelList(DateTime.Today.AddDays(-1));
             Assert.Single(new RemindRule().GetRemindModelList(DateTime.Today), r => r.Title == "盘点");
             Assert.Single(new RemindRule().GetRemindModelList(DateTime.Today), r => r.Title == "盘点");
+            Assert.Single(new RemindLog().GetModelList(DateTime.Today.AddDays(-1)), r => r.Title == "盘点");
+        }
+
+        [Fact]
+        public void CountRecordUpdateWritesTheRecordItNames()
+        {
+            Register("9003");
+            Fx.DbHelper.OleDbHelper.ExecuteSql("insert into CardByCount(CardID,GoodsID,OverCount) values('9003',1,5)");
+            ModelCardByCount count = new CardByCount().Find("9003").Single();
+            count.OverCount = 3;
+            Assert.Equal(1, DataAccess.Factory.DataFactory.CreateObject<DataAccess.Core.ICardByCount>().Update(count));
+            Assert.Equal(3, new CardByCount().Find("9003").Single().OverCount);
         }
 
         [Fact]

@@ -73,7 +73,8 @@ namespace DataAccess.OleDb
 					new System.Data.OleDb.OleDbParameter("@ClassID", System.Data.OleDb.OleDbType.Integer,4),
 					new System.Data.OleDb.OleDbParameter("@StartTime", System.Data.OleDb.OleDbType.Date),
 					new System.Data.OleDb.OleDbParameter("@EndTime", System.Data.OleDb.OleDbType.Date),
-					new System.Data.OleDb.OleDbParameter("@OverCount", System.Data.OleDb.OleDbType.Integer,4)};
+					new System.Data.OleDb.OleDbParameter("@OverCount", System.Data.OleDb.OleDbType.Integer,4),
+					new System.Data.OleDb.OleDbParameter("@ID", System.Data.OleDb.OleDbType.Integer,4)};
             parameters[0].Value = model.ID;
             parameters[1].Value = model.CardID;
             parameters[2].Value = model.GoodsID;
@@ -81,6 +82,7 @@ namespace DataAccess.OleDb
             parameters[4].Value = model.StartTime;
             parameters[5].Value = model.EndTime;
             parameters[6].Value = model.OverCount;
+            parameters[7].Value = model.ID;
 
             return OleDbHelper.ExecuteSql(strSql.ToString(), parameters);
         }

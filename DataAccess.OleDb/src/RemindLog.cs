@@ -30,10 +30,15 @@ namespace DataAccess.OleDb
             return OleDbHelper.Exists(strSql.ToString(), parameters);
         }
 
-        public void Delete(int RuleID)
+        public void Delete(int RuleID, DateTime date)
         {
-            string sql = string.Format("delete from RemindLog where RuleID={0}", RuleID);
-            OleDbHelper.ExecuteSql(sql);
+            string sql = "delete from RemindLog where RuleID=@RuleID and CreateTime=@CreateTime";
+            OleDbParameter[] parameters = {
+					new OleDbParameter("@RuleID", OleDbType.Integer,4),
+                    new OleDbParameter("@CreateTime",OleDbType.Date)};
+            parameters[0].Value = RuleID;
+            parameters[1].Value = date.ToString("yyyy'/'MM'/'dd");
+            OleDbHelper.ExecuteSql(sql, parameters);
         }
 
         public DataSet GetList(DateTime dateTime)

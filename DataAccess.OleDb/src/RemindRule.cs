@@ -118,7 +118,7 @@ namespace DataAccess.OleDb
             {
                 if (new RemindLog().Exists(int.Parse(dr["ID"].ToString()), dateTime))
                 {
-                    new RemindLog().Delete(int.Parse(dr["ID"].ToString()));
+                    new RemindLog().Delete(int.Parse(dr["ID"].ToString()), dateTime);
                 }
                 var ruleSql = dr["RuleSql"].ToString();
                 var rule = dr["Rule"].ToString();
