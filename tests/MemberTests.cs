@@ -12,6 +12,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using WinApp.FormUI;
 using WinApp.FormUI.Common;
+using WinApp.FormUI.Controls;
 using WinApp.FormUI.FormsMember;
 using WinApp.FormUI.Helpers;
 using WinApp.FormUI.Membership;
@@ -494,6 +495,11 @@ namespace iMS.Tests
         {
             Register("60081", "30");
             Register("60082", "12.5");
+            // more members than the list's page of 50: the count is that of all the printed members
+            for (int i = 0; i < 50; i++)
+            {
+                OleDbHelper.ExecuteSql("insert into MemCard(CardID, Name, LevelID) values (?, ?, 1)", new SqliteParameter { Value = "6008" + i.ToString("00") }, new SqliteParameter { Value = "会员" + i });
+            }
             Ui.Preview preview = null;
             Ui.Run(() =>
             {
@@ -501,8 +507,8 @@ namespace iMS.Tests
                 preview = Ui.Print(() => Toolbar(list, "PrintMem"));
                 CloseAll();
             });
-            Assert.Equal(new[] { "60081", "60082" }, preview.Tables.Single().Rows.Cast<DataRow>().Select(r => r["CardID"].ToString()).OrderBy(c => c));
-            Assert.Equal("42.5", preview.Parameters["balanceMoneys"]);
+            Assert.Equal(Enumerable.Range(0, 50).Select(i => "6008" + i.ToString("00")).Concat(new[] { "60081", "60082" }).OrderBy(c => c), preview.Tables.Single().Rows.Cast<DataRow>().Select(r => r["CardID"].ToString()).OrderBy(c => c));
+            Assert.Equal(new[] { "52", "42.5" }, new[] { preview.Parameters["sumNumber"], preview.Parameters["balanceMoneys"] });
             System.Xml.XmlDocument template = new System.Xml.XmlDocument();
             template.Load(Path.Combine(Application.StartupPath, "ReportFiles", "MemberList.frx"));
             Assert.Equal("CardID", template.DocumentElement.ChildNodes[0].ChildNodes[0].ChildNodes[0].Attributes["Name"].Value);
@@ -553,6 +559,44 @@ namespace iMS.Tests
                 CloseAll();
             });
             Assert.Equal("60101:15", current.Replace(".00", ""));
+        }
+
+        [Fact]
+        public void ListOpenedFromOneOfTwoBoxesShowsEveryColumnAndFillsThatBoxesTargets()
+        {
+            DataTable members = new DataTable();
+            members.Columns.Add("CardID");
+            members.Columns.Add("Name");
+            members.Rows.Add("61101", "甲");
+            members.Rows.Add("61102", "乙");
+            string[] filled = null;
+            int[] widths = null;
+            Ui.Run(() =>
+            {
+                // a box registered with no placement set: the list hangs in the box's form
+                Form form = new Form();
+                TextBox first = new TextBox { Name = "first" }, second = new TextBox { Name = "second" }, firstName = new TextBox(), secondName = new TextBox();
+                form.Controls.AddRange(new Control[] { first, second, firstName, secondName });
+                form.Show();
+                ComboGrid list = new ComboGrid();
+                foreach (TextBox box in new[] { first, second })
+                {
+                    ExtractRule rule = new ExtractRule();
+                    rule.Add("Name", box == first ? firstName : secondName);
+                    DataTableAdapter adapter = new DataTableAdapter(members);
+                    adapter.SetKeyColumns("CardID");
+                    list.AddListen(box, rule, adapter);
+                }
+                first.Text = "611";
+                list.ShowGrid(first);
+                DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+                widths = new[] { grid.ClientSize.Width, grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) };
+                list.ShowGrid(first);
+                filled = new[] { firstName.Text, secondName.Text };
+                form.Dispose();
+            });
+            Assert.Equal(widths[1], widths[0]);
+            Assert.Equal(new[] { "甲", "" }, filled);
         }
 
         [Fact]

@@ -156,6 +156,10 @@ namespace iMS.Tests
                 Ui.Preview members = Ui.Print(() => ClickItem(form, "toolStripMenuItem_M_Print"));
                 Assert.Equal(new object[] { "30001", "￥80.00" }, new object[] { members.Tables.Single().Rows.Cast<DataRow>().Single()["CardID"], members.Parameters["TotalMoney"] });
                 Assert.Equal(2, Ui.Print(() => ClickItem(form, "toolStripMenuItem_M_Detail")).Tables.Single().Rows.Count);
+                // a filter changed without a new query: the totals are those of the printed members
+                Find<TextBox>(form, "tbMemberKey").Text = "30002";
+                members = Ui.Print(() => ClickItem(form, "toolStripMenuItem_M_Print"));
+                Assert.Equal(new object[] { 0, "0", "￥0.00" }, new object[] { members.Tables.Single().Rows.Count, members.Parameters["sumNumber"], members.Parameters["TotalMoney"] });
                 form.Close();
             });
         }
@@ -207,7 +211,11 @@ namespace iMS.Tests
                 Assert.Equal("5", Find<Label>(form, "lbl_xnum").Text);
                 Ui.Preview sales = Ui.Print(() => ClickItem(form, "ToolStripMenuItem_Print"));
                 Assert.Equal(new object[] { "CommoditySales", "G30001", "5" }, new object[] { sales.Title, sales.Tables.Single().Rows.Cast<DataRow>().Single()["GoodsCode"], sales.Parameters["sumNumber"] });
+                // the printed profit is the revenue taken less the cost, as shown
+                Assert.Equal(5m, Convert.ToDecimal(sales.Tables.Single().Rows[0]["buyprices"]));
                 Assert.Equal(2, Ui.Print(() => ClickItem(form, "ToolStripMenuItem_Detail")).Tables.Single().Rows.Count);
+                Find<TextBox>(form, "TextBox_G_Key").Text = "无此商品";
+                Assert.Equal("0", Ui.Print(() => ClickItem(form, "ToolStripMenuItem_Print")).Parameters["sumNumber"]);
                 form.Close();
             });
         }
@@ -263,6 +271,10 @@ namespace iMS.Tests
                 Assert.Equal("￥5.00", Find<Label>(register, "lblTotalMoney").Text);
                 Ui.Preview staffMoney = Ui.Print(() => Ui.Click(register, "btnExport"));
                 Assert.Equal(new object[] { 1, "￥5.00" }, new object[] { staffMoney.Tables.Single().Rows.Count, staffMoney.Parameters["TotalSumMoney"] });
+                // an end date changed without a new query: the total is that of the exported rows
+                Find<DateTimePicker>(register, "dtpEnd").Value = Day.AddDays(-1);
+                staffMoney = Ui.Print(() => Ui.Click(register, "btnExport"));
+                Assert.Equal(new object[] { 0, "￥0.00" }, new object[] { staffMoney.Tables.Single().Rows.Count, staffMoney.Parameters["TotalSumMoney"] });
                 register.Close();
                 new FormMain();
                 WinApp.FormUI.Sys.FormStaffMain staff = new WinApp.FormUI.Sys.FormStaffMain();
@@ -275,6 +287,8 @@ namespace iMS.Tests
                 Assert.Equal("XF30001", Rows(sales, "dataGridView").Single()[4]);
                 Assert.Equal("￥8.00", Find<Label>(sales, "lbl_staffM").Text);
                 Assert.Equal("1", Ui.Print(() => Ui.Click(sales, "btnPrint")).Parameters["rows"]);
+                Find<TextBox>(sales, "tbStaffName").Text = "无此人";
+                Assert.Equal("0", Ui.Print(() => Ui.Click(sales, "btnPrint")).Parameters["rows"]);
                 sales.Close();
             });
         }

@@ -695,7 +695,7 @@ namespace WinApp.FormUI.Inventory
             FastReport.Report report = new FastReport.Report();
             report.Load(Application.StartupPath + "/ReportFiles/CommodityList.frx");
             report.RegisterData(reportList);
-            report.SetParameterValue("sumNumber", dgvList.Rows.Count);
+            report.SetParameterValue("sumNumber", reportList.Tables[0].Rows.Count);
             report.SetParameterValue("CountNumber", num);
             report.SetParameterValue("sumMoneys", num2);
             report.Show();

@@ -577,9 +577,8 @@ namespace WinApp.FormUI.Membership
             FastReport.Report report = new FastReport.Report();
             report.Load(Application.StartupPath + @"/ReportFiles/MemberList.frx");
             report.RegisterData(reportList);
-            // sumNumber is the number of rows in the grid. The three sums come from the rows
-            // GetReportList returns for sqlWhere.
-            report.SetParameterValue("sumNumber", this.dataGridView.Rows.Count);
+            // sumNumber and the three sums come from the rows GetReportList returns for sqlWhere.
+            report.SetParameterValue("sumNumber", reportList.Tables[0].Rows.Count);
             report.SetParameterValue("balanceMoneys", balanceMoneys);
             report.SetParameterValue("sumMoneys", sumMoneys);
             report.SetParameterValue("sumPoint", sumPoint);

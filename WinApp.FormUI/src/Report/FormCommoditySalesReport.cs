@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Fx.Common;
@@ -272,10 +273,9 @@ namespace WinApp.FormUI.Report
             {
                 case "ToolStripMenuItem_Print":
                     
-                        // Here buyprices uses b.price times quantity instead of DiscountPrice, and
-                        // order lines without a goods record are kept.
+                        // The same rows and profit as the query shows.
                         DataSet ds = new OrderDetailService().GetListCollect("SELECT a.GoodsCode,a.GoodsName,a.price,sum(a.Number) as numbers" +
-                                        " ,sum(DiscountPrice) as sumMoneys,b.buyprice,(sum(b.price*a.Number)-sum(b.buyprice*a.Number)) as buyprices " +
+                                        " ,sum(DiscountPrice) as sumMoneys,b.buyprice,(sum(DiscountPrice)-sum(b.buyprice*a.Number)) as buyprices " +
                                         " from (select orderDetail.GoodsCode,orderDetail.GoodsName,orderDetail.price" +
                                         " ,orderDetail.Number,OrderLog.PayType,OrderLog.CardID,OrderLog.MemID,OrderLog.CreateTime" +
                                         " ,OrderLog.OrderType,orderDetail.DiscountPrice from orderLog" +
@@ -283,16 +283,14 @@ namespace WinApp.FormUI.Report
                                         " ) as a " +
                                         "  left join (select ID as GoodsID,GoodsCode,Name as GoodsName,Price,BuyPrice from goods) as b on b.goodscode=a.goodscode " +
                                         " where  " + GetSearchCriteria() +
-                                       " and a.OrderType not in (2,3,8)" +
+                                       " and a.goodsCode in(select goodscode from goods) and a.OrderType not in (2,3,8)" +
                                         " group by  a.goodsCode,a.goodsName,a.price,b.buyprice");
                         // RegisterData exposes each table under its TableName, so this name must
                         // match the data source the .frx file refers to.
                         ds.Tables[0].TableName = "Table";
                         report.Load(Application.StartupPath + "/ReportFiles/CommoditySales.frx");
                         report.RegisterData(ds);
-                        // This passes the footer's quantity from the last query, not a sum over
-                        // the data set printed here.
-                        report.SetParameterValue("sumNumber", lbl_xnum.Text);
+                        report.SetParameterValue("sumNumber", ds.Tables[0].Rows.Cast<DataRow>().Sum(dr => int.Parse(dr["numbers"].ToString())));
                         report.Show();
                         report.Dispose();
                         break;

@@ -203,10 +203,11 @@ namespace WinApp.FormUI.Report
                     ds.Tables[0].TableName = "Table";
                     report.Load(Application.StartupPath + "/ReportFiles/MemberConsumption.frx");
                     report.RegisterData(ds);
-                    // The totals come from the labels set by the last query, not from this data
-                    // set.
-                    report.SetParameterValue("sumNumber", lbl_num.Text);
-                    report.SetParameterValue("TotalMoney", lmoney.Text);
+                    // The totals are summed over this data set as the query sums its own.
+                    object printedNumber = ds.Tables[0].Compute("sum(TotalNumbers)", "");
+                    report.SetParameterValue("sumNumber", (printedNumber == DBNull.Value ? 0 : printedNumber).ToString());
+                    object printedMoney = ds.Tables[0].Compute("sum(DiscountMoneys)", "");
+                    report.SetParameterValue("TotalMoney", Convert.ToDecimal(printedMoney == DBNull.Value ? 0 : printedMoney).Format());
                     report.Show();
                     report.Dispose();
                     break;

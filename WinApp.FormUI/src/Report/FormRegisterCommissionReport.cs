@@ -128,7 +128,7 @@ namespace WinApp.FormUI.Report
             ds.Tables[0].TableName = "Table";
             report.Load(Application.StartupPath + "/ReportFiles/StaffMoney.frx");
             report.RegisterData(ds);
-            report.SetParameterValue("TotalSumMoney", this.lblTotalMoney.Text);
+            report.SetParameterValue("TotalSumMoney", ds.Tables[0].Rows.Cast<DataRow>().Sum(dr => Convert.ToDecimal(dr["StaffMoney"])).Format());
             report.Show();
             report.Dispose();
         }

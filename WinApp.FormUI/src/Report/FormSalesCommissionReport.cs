@@ -55,7 +55,7 @@ namespace WinApp.FormUI.Report
             list.Tables[0].TableName = "Table";
             report.Load(Application.StartupPath + "/ReportFiles/SalesCommission.frx");
             report.RegisterData(list);
-            report.SetParameterValue("rows", this.dataGridView.Rows.Count);
+            report.SetParameterValue("rows", list.Tables[0].Rows.Count);
             report.Show();
             report.Dispose();
         }
