@@ -328,12 +328,9 @@ namespace iMS.Tests
                 SetText(form, "tbCode", "21022");
                 Ui.Click(form, "btnPick");
                 Choose(Field<ComboBox>(form, "cbxStaff1"), "技师21021");
-                // the first item's visits edited to 2 in the picked grid: its rate commission is 0.2 of 2 x 30
-                DataGridView picked = Field<DataGridView>(form, "dgvPicked");
-                picked.CurrentCell = picked[3, 0];
-                picked.BeginEdit(true);
-                picked.EditingControl.Text = "2";
-                picked.EndEdit();
+                // the first item chosen again in the count list: 2 visits, its rate commission is 0.2 of 2 x 30
+                DataGridView counting = Field<DataGridView>(form, "dgvCounting");
+                Invoke(form, "dataGridView_Goods_CellContentClick", counting, new DataGridViewCellEventArgs(4, counting.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Column_GoodsID"].Value.ToString() == service.ID.ToString()).Index));
                 Application.DoEvents();
                 Ui.Click(form, "button_Expense");
             });

@@ -546,7 +546,7 @@ namespace WinApp.FormUI.Payment
                 this.dgvPicked.CurrentCell = this.dgvPicked[3, rowIndex];
                 this.dgvPicked.BeginEdit(true);
                 int num = int.Parse(dgvPicked.Rows[rowIndex].Cells["Column_Number"].Value.ToString());
-                dgvPicked.Rows[rowIndex].Cells["Column_Number"].Value = num + 1;
+                dgvPicked.EditingControl.Text = (num + 1).ToString();
                 dgvPicked.EndEdit();
             }
         }
